@@ -1,0 +1,37 @@
+using System.Linq;
+using System.Windows;
+using FenteVo.Modules.Drills.Views;
+using FenteVo.Modules.Shared.Helpers;
+using FenteVo.Source.Constants;
+using FenteVo.Source.Models;
+using FenteVo.Source.UI;
+using FenteVo.Source.Utilities;
+
+namespace FenteVo.Modules.Drills.Documents.Shared
+{
+    /// <summary>
+    /// Fills the review document with ESM alert details; only the first ESM alert is used.
+    /// </summary>
+    internal class EsmReviewDocument : DrillDocumentHelper
+    {
+        private void PopulateEsmDetails(Drill drill)
+        {
+            // Any drill that is not an ESM drill leaves the document untouched.
+            if (drill.DrillTypeId != (int)DrillType.Esm) return;
+
+            // Assumes at least one ESM alert exists; an empty list throws here.
+            var alert = Model.Alert.EsmAlerts[0];
+
+            UpdateField(EsmReview.Location, alert.ActualLocation);
+            UpdateField(EsmReview.Time, alert.DetectionDateTime);
+
+            // The facility type id must match a loaded facility type, or reading Name throws.
+            UpdateField(EsmReview.FacilityType,
+                Model.FacilityTypes.FirstOrDefault(a => a.Id == alert.FacilityTypeId).Name);
+
+            UpdateField(EsmReview.IntroductionMethod,
+                Model.IntroductionMethods.FirstOrDefault(x => x.Id == alert.IntroductionMethodId).Name);
+
+        }
+    }
+}

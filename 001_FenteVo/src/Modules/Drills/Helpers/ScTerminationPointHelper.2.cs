@@ -1,0 +1,50 @@
+using System.Linq;
+using System.Windows.Input;
+using FenteVo.Modules.Drills.Models;
+using FenteVo.Modules.Drills.Services;
+using FenteVo.Modules.Drills.Views;
+using FenteVo.Source.Events;
+using FenteVo.Source.Models;
+using FenteVo.Source.UI;
+
+namespace FenteVo.Modules.Drills.Helpers
+{
+	public class ScTerminationPointHelper : BaseViewHelper<IScTerminationPoint, ScDrillModel>
+	{
+		public ICommand SelectTerminationPoint { get; set; }
+		
+		public ScTerminationPointHelper( IScTerminationPoint view, ScDrillModel model, IScDrillService service) : base( view, model)
+		{
+			this.SelectTerminationPoint = new ActionCommand( this.HandleSelectTerminationPoint );
+			
+			// Restores the saved selection. FirstOrDefault gives null when no point matches, which
+			// just hides the extra field.
+			this.HandleSelectTerminationPoint( this.Model.TerminationPoints.FirstOrDefault( x => x.Id == model.ScDrillDetail.TerminationPointId ));
+		}
+		
+		private void HandleSelectTerminationPoint( object parameter )
+		{
+			if ( parameter != null )
+			{
+				// The parameter must be a PritavikTerminationPoint, or this cast throws.
+				var terminationPoint = (PritavikTerminationPoint)parameter;
+				
+				this.Model.ScDrillDetail.TerminationPointId = terminationPoint.Id;
+				
+				// Only the point with Id 10 shows the extra termination point input.
+				if ( terminationPoint.Id == 10 )
+				{
+					this.View.ShowOtherTerminationPoint();
+				}
+				else
+				{
+					this.View.HideOtherTerminationPoint();
+				}
+			}
+			else
+			{
+				this.View.HideOtherTerminationPoint();
+			}
+		}
+	}
+}

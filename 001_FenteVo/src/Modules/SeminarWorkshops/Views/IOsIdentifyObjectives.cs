@@ -1,0 +1,16 @@
+using System;
+using FenteVo.Source.Constants;
+using FenteVo.Source.UI;
+using FenteVo.Source.Models;
+
+namespace FenteVo.Modules.SeminarWorkshops.Views
+{
+    public interface IOsIdentifyObjectives : IView, IDisposable
+    {
+        /// <summary>
+        /// Takes a PritavikObjective, the item type of the IExerciseService objective lists.
+        /// </summary>
+        void SelectObjective(PritavikObjective objective);
+        void SetDefaults(Exercise exercise);
+    }
+}

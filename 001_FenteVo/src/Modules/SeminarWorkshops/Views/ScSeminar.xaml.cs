@@ -1,0 +1,37 @@
+using FenteVo.Modules.SeminarWorkshops.Helpers;
+using FenteVo.Modules.Shared.Services;
+using FenteVo.Modules.Shared.Views;
+using FenteVo.Source;
+using FenteVo.Source.UI;
+
+namespace FenteVo.Modules.SeminarWorkshops.Views {
+  /// <summary>
+  /// Screen for an SC seminar. The helper is built with this view and set as DataContext.
+  /// </summary>
+  public class ScSeminar : Exercise, IScSeminar {
+
+    private ScSeminarHelper helper;
+
+    public ScSeminar () {
+      SetTitle ("SC Seminar Development and Documentation");
+      helper = new ScSeminarHelper (this);
+      DataContext = helper;
+    }
+    /// <summary>
+    /// Reopens a saved record: swId and step go to the helper.
+    /// </summary>
+    public ScSeminar (int swId, int step) {
+      SetTitle ("SC Seminar Development and Documentation");
+      helper = new ScSeminarHelper (this, swId, step);
+      DataContext = helper;
+    }
+
+    /// <summary>
+    /// Disposes the helper, then clears DataContext so bindings no longer point at it.
+    /// </summary>
+    public override void Dispose () {
+      helper.Dispose ();
+      DataContext = null;
+    }
+  }
+}

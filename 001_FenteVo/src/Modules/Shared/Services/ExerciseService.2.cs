@@ -1,0 +1,242 @@
+using System.Collections.ObjectModel;
+using System.Collections.Generic;
+using System.Linq;
+using FenteVo.Source.Models;
+using FenteVo.Source.Constants;
+using FenteVo.Source.Utilities;
+
+namespace FenteVo.Modules.Shared.Services
+{
+    public partial class ExerciseService : Repository, IExerciseService
+    {
+        /// <summary>
+        /// The methods below cast the unit of work to ModelUnitOfWork, so anything else passed in
+        /// leads to an InvalidCastException on first use.
+        /// </summary>
+        public ExerciseService(Mindscape.LightSpeed.IUnitOfWork unitOfWork)
+            : base(unitOfWork)
+        {
+        }
+
+        public PritavikRole GetRoleById(int roleId)
+        {
+            return ((ModelUnitOfWork)this.UnitOfWork).FindById<PritavikRole>(roleId);
+        }
+
+        /// <summary>
+        /// Replaces all of a role's responsibilities. The stored ones are deleted and saved first,
+        /// then rebuilt from the incoming role and saved again. If the second save fails, the old
+        /// responsibilities are already gone. A role id that matches nothing leaves entity null and
+        /// throws.
+        /// </summary>
+        public void UpdateRole(PritavikRole role)
+        {
+            var entity = ((ModelUnitOfWork)this.UnitOfWork).FindById<PritavikRole>(role.Id);
+
+            foreach (var exerRole in entity.PritavikRoleExerciseResponsibilities)
+            {
+                this.Delete(exerRole);
+            }
+
+            SubmitChanges();
+
+            entity.RoleName = role.RoleName;
+
+            foreach (var exerRole in role.PritavikRoleExerciseResponsibilities)
+            {
+                // New entities are built from the incoming values, so the incoming objects, such
+                // as those made by CopyRoles, are never attached to this unit of work.
+                var ent = new PritavikRoleExerciseResponsibility { RoleId = exerRole.RoleId, Responsibility = exerRole.Responsibility, ExerciseTypeId = exerRole.ExerciseTypeId };
+                entity.PritavikRoleExerciseResponsibilities.Add(ent);
+            }
+
+            SubmitChanges();
+        }
+
+        public void UpdateParticipant(ParticipantRoleViewModel viewModel)
+        {
+            // Loads every participant and filters in memory. If no id matches, participant is null
+            // and the next line throws a NullReferenceException.
+            var participant = ((ModelUnitOfWork)this.UnitOfWork).Find<PritavikParticipant>().FirstOrDefault(x => x.Id == viewModel.ParticipantId);
+
+            participant.FirstName = viewModel.FirstName;
+            participant.LastName = viewModel.LastName;
+            participant.Title = viewModel.Title;
+            participant.AgencyName = viewModel.AgencyName;
+            participant.Address1 = viewModel.Address1;
+            participant.Address2 = viewModel.Address2;
+            participant.City = viewModel.City;
+            participant.State = viewModel.State;
+            participant.Zip = viewModel.Zip;
+            participant.UtilityDivision = viewModel.UtilityDivision;
+            participant.OfficePhone = viewModel.OfficePhone;
+            participant.CellPhone = viewModel.CellPhone;
+            participant.Email = viewModel.Email;
+            participant.Fax = viewModel.Fax;
+            participant.IsAlternate = viewModel.IsAlternate;
+
+            SubmitChanges();
+        }
+
+        public ObservableCollection<PritavikRoleType> GetRoleTypes()
+        {
+            // Each Get method copies the current rows into a new collection, so adding to or
+            // removing from the result does not change the database.
+            return new ObservableCollection<PritavikRoleType>(((ModelUnitOfWork)this.UnitOfWork).PritavikRoleTypes);
+        }
+
+        /// <summary>
+        /// Flattens the objectives into depth-first order, with each objective followed by its
+        /// sub-objectives. Level is depth times levelMultiplier: with the default 20, a grandchild
+        /// of a main objective gets 40.
+        /// </summary>
+        public ObservableCollection<PritavikObjective> GetObjectivesAsTree(ExerciseType type, uint levelMultiplier = 20)
+        {
+            var objs = new ObservableCollection<PritavikObjective>();
+            var levelObjs = GetMainObjectives(type);
+            this.BuildObjectivesTree(objs, levelObjs, 0, levelMultiplier);
+
+            return objs;
+        }
+
+        private void BuildObjectivesTree(ObservableCollection<PritavikObjective> objs, ObservableCollection<PritavikObjective> levelObjs, uint level, uint levelMultiplier)
+        {
+            foreach (var obj in levelObjs)
+            {
+                // Sets display state directly on the loaded objectives, so they are changed in
+                // place.
+                obj.Level = level * levelMultiplier;
+                obj.AreChildrenCollapsed = true;
+
+                if (obj.IsMain)
+                {
+                    // main objectives should always be shown
+                    obj.IsCollapsed = false;
+                }
+                else
+                {
+                    obj.IsCollapsed = true;
+                }
+
+                objs.Add(obj);
+
+                // Runs one query per objective. The links must form a tree, because the recursion
+                // has no depth limit and no check for objectives it has already visited.
+                ObservableCollection<PritavikObjective> subObjs = GetSubObjectives(obj.Id);
+
+                if (subObjs.Count > 0)
+                {
+                    // this objective has sub objectives, and thus should be marked as a parent
+                    obj.IsParent = true;
+                    this.BuildObjectivesTree(objs, subObjs, level + 1, levelMultiplier);
+                }
+                else
+                {
+                    obj.IsParent = false;
+                }
+
+                // Depends only on IsMain, not on depth.
+                obj.IsChild = (obj.IsMain) ? false : true;
+            }
+        }
+
+        public ObservableCollection<PritavikFacilityType> GetPritavikFacilityTypes()
+        {
+            return new ObservableCollection<PritavikFacilityType>(((ModelUnitOfWork)this.UnitOfWork).PritavikFacilityTypes);
+        }
+
+
+        public ObservableCollection<PritavikFacilityType> GetFacilityTypes()
+        {
+            return new ObservableCollection<PritavikFacilityType>(((ModelUnitOfWork)this.UnitOfWork).PritavikFacilityTypes);
+        }
+
+        public ObservableCollection<PritavikHazardCondition> GetHazardConditions()
+        {
+            return new ObservableCollection<PritavikHazardCondition>(((ModelUnitOfWork)this.UnitOfWork).PritavikHazardConditions);
+        }
+
+        public ObservableCollection<PritavikResponsePartner> GetResponsePartners()
+        {
+            return new ObservableCollection<PritavikResponsePartner>(((ModelUnitOfWork)this.UnitOfWork).PritavikResponsePartners);
+        }
+
+        public ObservableCollection<PritavikLaboratory> GetLaboratories()
+        {
+            return new ObservableCollection<PritavikLaboratory>(((ModelUnitOfWork)this.UnitOfWork).PritavikLaboratories);
+        }
+
+        public ObservableCollection<PritavikSamplingPoint> GetSamplingPoints()
+        {
+            return new ObservableCollection<PritavikSamplingPoint>(((ModelUnitOfWork)this.UnitOfWork).PritavikSamplingPoints);
+        }
+
+        public ObservableCollection<PritavikComponentType> GetComponentTypes()
+        {
+            return new ObservableCollection<PritavikComponentType>(((ModelUnitOfWork)this.UnitOfWork).PritavikComponentTypes);
+        }
+
+        public ObservableCollection<PritavikAestheticQuality> GetAestheticQualities()
+        {
+            return new ObservableCollection<PritavikAestheticQuality>(((ModelUnitOfWork)this.UnitOfWork).PritavikAestheticQualities);
+        }
+
+        public ObservableCollection<PritavikIncidentType> GetIncidentTypes()
+        {
+            return new ObservableCollection<PritavikIncidentType>(((ModelUnitOfWork)this.UnitOfWork).PritavikIncidentTypes);
+        }
+
+        public ObservableCollection<PritavikAlarmParameter> GetAlarmParameters()
+        {
+            return new ObservableCollection<PritavikAlarmParameter>(((ModelUnitOfWork)this.UnitOfWork).PritavikAlarmParameters);
+        }
+
+        public ObservableCollection<PritavikPhsEventDetectionSystem> GetEventDetectionSystems()
+        {
+            return new ObservableCollection<PritavikPhsEventDetectionSystem>(((ModelUnitOfWork)this.UnitOfWork).PritavikPhsEventDetectionSystems);
+        }
+
+        public ObservableCollection<PritavikPhsTtxEventDetectionSystem> GetTtxEventDetectionSystems()
+        {
+            return new ObservableCollection<PritavikPhsTtxEventDetectionSystem>(((ModelUnitOfWork)this.UnitOfWork).PritavikPhsTtxEventDetectionSystems);
+        }
+
+        /// <summary>
+        /// Makes detached copies that keep the stored Ids, with only the responsibilities for
+        /// exerciseTypeId. A role with none is still returned, with an empty list. Editing the
+        /// copies leaves stored roles alone until they are passed to UpdateRole.
+        /// </summary>
+        public ObservableCollection<PritavikRole> CopyRoles(List<PritavikRole> roles, int exerciseTypeId)
+        {
+            var newRoles = new ObservableCollection<PritavikRole>();
+
+            foreach (var role in roles)
+            {
+                // Keeping Id lets UpdateRole find the stored role from the copy.
+                var newRole = new PritavikRole()
+                {
+                    Id = role.Id,
+                    RoleName = role.RoleName,
+                    RoleTypeId = role.RoleTypeId
+                };
+
+                foreach (var responsibility in role.PritavikRoleExerciseResponsibilities.Where(x => x.ExerciseTypeId == exerciseTypeId))
+                {
+                    var newResp = new PritavikRoleExerciseResponsibility()
+                    {
+                        Id = responsibility.Id,
+                        RoleId = responsibility.RoleId,
+                        ExerciseTypeId = responsibility.ExerciseTypeId,
+                        Responsibility = responsibility.Responsibility
+                    };
+
+                    newRole.PritavikRoleExerciseResponsibilities.Add(newResp);
+                }
+
+                newRoles.Add(newRole);
+            }
+
+            return newRoles;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Windows.Documents;
+using FenteVo.Modules.Shared.Views;
+
+namespace FenteVo.Modules.TableTops.Views
+{
+    /// <summary>
+    /// A popup, not an IView; the caller builds the FlowDocument it shows.
+    /// </summary>
+    public interface ICmpPhsDetailComplain : IPopup
+    {
+        void DisplayComplains(FlowDocument doc);
+        void CopyComplainsToClipboard();
+    }
+}

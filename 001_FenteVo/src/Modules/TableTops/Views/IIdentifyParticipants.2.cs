@@ -1,0 +1,22 @@
+using System;
+using FenteVo.Source.UI;
+
+namespace FenteVo.Modules.TableTops.Views
+{
+    /// <summary>
+    /// Each participant group receives its responsibilities as a plain string through its own
+    /// method.
+    /// </summary>
+    public interface IIdentifyParticipants : IView, IDisposable
+    {
+        void UpdateTeamRoleResponsibilities(string responsibilities);
+        void UpdateUtilityPersonnelResponsibilities(string responsibilities);
+        void UpdateObserverRoleResponsibilities(string responsibilities);
+        /// <summary>
+        /// Enabling adding of observers is a bool toggle.
+        /// </summary>
+        void UpdateAddObserverState(bool isEnabled);
+        void UpdateResponsePartnerAgencyResponsibilities(string responsibilities);
+        void ClearResponsePartnerOptionSelection();
+    }
+}

@@ -1,0 +1,7 @@
+namespace FenteVo.Source.Models
+{
+    using FluentValidation;
+    using Mindscape.LightSpeed;
+    using Mindscape.LightSpeed.Linq;
+
+}
