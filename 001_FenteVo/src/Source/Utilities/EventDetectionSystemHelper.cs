@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FenteVo.Source.Mappings;
 using FenteVo.Source.Models;
 using Mindscape.LightSpeed;
 using System.Text;

@@ -1,0 +1,58 @@
+namespace FenteVo.Source.Models
+{
+    using Mindscape.LightSpeed;
+    using Mindscape.LightSpeed.Validation;
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    
+    
+    /// <summary>
+    /// There are no comments for PritavikResponsePlanType in the schema.
+    /// </summary>
+    [Table("PRITAVIK_RESPONSE_PLAN_TYPE", IdColumnName="RESPONSE_PLAN_TYPE_ID")]
+    [Serializable()]
+    [DataObject()]
+    [GeneratedCode("LightSpeedModelGenerator", "1.0.0.0")]
+    public class PritavikResponsePlanType : Entity<int>
+    {
+        public const string NameField = "Name";
+        
+        [ValidateLength(0, 100)]
+        [ValidatePresence()]
+        [Column("NAME")]
+        private string _name;
+        
+        [ReverseAssociation("ResponsePlanType")]
+        private readonly EntityCollection<PritavikDefaultResponsePlan> _pritavikDefaultResponsePlans = new EntityCollection<PritavikDefaultResponsePlan>();
+        
+        /// <summary>
+        /// There are no comments for PritavikDefaultResponsePlans in the schema.
+        /// </summary>
+        [DebuggerNonUserCode()]
+        public EntityCollection<PritavikDefaultResponsePlan> PritavikDefaultResponsePlans
+        {
+            get
+            {
+                return this.Get<PritavikDefaultResponsePlan>(this._pritavikDefaultResponsePlans);
+            }
+        }
+        
+        /// <summary>
+        /// There are no comments for Name in the schema.
+        /// </summary>
+        [DebuggerNonUserCode()]
+        public string Name
+        {
+            get
+            {
+                return this.Get(ref this._name, "Name");
+            }
+            set
+            {
+                this.Set(ref this._name, value, "Name");
+            }
+        }
+    }
+}
