@@ -25,6 +25,19 @@ namespace FenteVo.Source.Validators
 		}
 
 		/// <summary>
+		/// Registers a whole-model check that returns a failure, or null when the model passes.
+		/// </summary>
+		private void Custom(Func<PritavikTtxCcs, ValidationFailure> check)
+		{
+			RuleFor(m => m).Custom((m, context) =>
+			{
+				var failure = check(m);
+				if (failure != null)
+					context.AddFailure(failure);
+			});
+		}
+
+		/// <summary>
 		/// Returns at most one failure under the "*" property; null means the check passed.
 		/// </summary>
 		private ValidationFailure CheckCcsDrillAestheticQuality(PritavikTtxCcs model)

@@ -1,7 +1,8 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Events;
-using FenteVo.Source.Exceptions;
 using FenteVo.Source.Models;
 using FenteVo.Source.Utilities;
 using FenteVo.Modules.Home.Views;
@@ -24,6 +25,49 @@ namespace FenteVo.Modules.Home.Service
             // Unlike ApplicationService, the first row is taken without loading the whole list.
             // Returns null when no utilities exist.
             return queryUtility.FirstOrDefault();
+        }
+
+        public ObservableCollection<PritavikDrill> GetDrills(int utilityId)
+        {
+            return new ObservableCollection<PritavikDrill>(((ModelUnitOfWork)UnitOfWork).PritavikDrills.Where(c => c.UtilityId == utilityId));
+        }
+
+        /// <summary>
+        /// Functional exercises; GetFfsScales gives the full-scale ones.
+        /// </summary>
+        public ObservableCollection<PritavikFfs> GetFfss(int utilityId)
+        {
+            return new ObservableCollection<PritavikFfs>(((ModelUnitOfWork)UnitOfWork).PritavikFfs.Where(c => c.UtilityId == utilityId && c.ExerciseTypeId == (int)ExerciseType.Functional));
+        }
+
+        public ObservableCollection<PritavikFfs> GetFfsScales(int utilityId)
+        {
+            return new ObservableCollection<PritavikFfs>(((ModelUnitOfWork)UnitOfWork).PritavikFfs.Where(c => c.UtilityId == utilityId && c.ExerciseTypeId == (int)ExerciseType.FullScale));
+        }
+
+        /// <summary>
+        /// Workshops and seminars are told apart by the exercise their type belongs to.
+        /// </summary>
+        public ObservableCollection<PritavikSw> GetWorkshops(int utilityId)
+        {
+            var typeIds = GetExerciseTypies(Exercise.Workshop).Select(t => t.Id).ToList();
+            return new ObservableCollection<PritavikSw>(((ModelUnitOfWork)UnitOfWork).PritavikSws.Where(c => c.UtilityId == utilityId && typeIds.Contains(c.ExerciseTypeId)));
+        }
+
+        public ObservableCollection<PritavikSw> GetSeminars(int utilityId)
+        {
+            var typeIds = GetExerciseTypies(Exercise.Seminar).Select(t => t.Id).ToList();
+            return new ObservableCollection<PritavikSw>(((ModelUnitOfWork)UnitOfWork).PritavikSws.Where(c => c.UtilityId == utilityId && typeIds.Contains(c.ExerciseTypeId)));
+        }
+
+        public ObservableCollection<PritavikTtx> GetTtxs(int utilityId)
+        {
+            return new ObservableCollection<PritavikTtx>(((ModelUnitOfWork)UnitOfWork).PritavikTtxes.Where(c => c.UtilityId == utilityId));
+        }
+
+        public List<PritavikExerciseType> GetExerciseTypies(Exercise exerciseId)
+        {
+            return ((ModelUnitOfWork)UnitOfWork).PritavikExerciseTypes.Where(t => t.ExerciseId == (int)exerciseId).ToList();
         }
 
         public void DeleteDrill(int id)

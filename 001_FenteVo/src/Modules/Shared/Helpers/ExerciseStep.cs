@@ -42,6 +42,22 @@ namespace FenteVo.Modules.Shared.Helpers {
 
         public ExerciseStep(Int32 id, String label, Object step, Boolean isCurrent, Boolean isCompleted, Boolean isVisible) : this(id, label, step, isCurrent, isCompleted, isVisible, 1) { }
 		
+        /// <summary>
+        /// Takes the step's options by name; each one left out keeps its usual value.
+        /// </summary>
+        public ExerciseStep(Int32 id, String label, Object step, Boolean hasResources = false, Boolean hasIdentification = true, Boolean hasNavigation = true,
+            Boolean saveOnExit = false, Boolean canGoBack = true, Boolean canGoForward = true, Boolean canProceed = true, Boolean enableReporting = true)
+            : this(id, label, step) {
+            HasResources = hasResources;
+            HasIdentification = hasIdentification;
+            HasNavigation = hasNavigation;
+            SaveOnExit = saveOnExit;
+            CanGoBack = canGoBack;
+            CanGoForward = canGoForward;
+            CanProceed = canProceed;
+            EnableReporting = enableReporting;
+        }
+
         public ExerciseStep(Int32 id, String label, Object step, Boolean isCurrent, Boolean isCompleted, Boolean isVisible, Int32 level) {
             
             this.id = id;
@@ -51,6 +67,7 @@ namespace FenteVo.Modules.Shared.Helpers {
             this.isCompleted = isCompleted;
             this.isVisible = isVisible;
             this.level = level;
+            HasIdentification = HasNavigation = CanGoBack = CanGoForward = CanProceed = EnableReporting = true;
 
 		}
 
@@ -132,6 +149,18 @@ namespace FenteVo.Modules.Shared.Helpers {
                 NotifyPropertyChanged("Level");
             }
         }
+
+        /// <summary>
+        /// The step's options, given by name to the constructor.
+        /// </summary>
+        public Boolean HasResources { get; private set; }
+        public Boolean HasIdentification { get; private set; }
+        public Boolean HasNavigation { get; private set; }
+        public Boolean SaveOnExit { get; private set; }
+        public Boolean CanGoBack { get; private set; }
+        public Boolean CanGoForward { get; private set; }
+        public Boolean CanProceed { get; private set; }
+        public Boolean EnableReporting { get; private set; }
 
 		#endregion
 

@@ -19,6 +19,9 @@ namespace FenteVo.Modules.Shared.Models
 
         public PritavikObjective Objective { get; set; }
         public ObservableCollection<PritavikObjective> MainObjectives { get; set; }
+        public string ObjectiveText { get; set; }
+        public PritavikObjective SelectedParentObjective { get; set; }
+        public ObservableCollection<PritavikObjective> Toplevelobjs { get; set; }
 
         /// <summary>
         /// The parent picker is hidden while the objective is a main one.

@@ -202,6 +202,107 @@ namespace FenteVo.Modules.Shared.Services
         }
 
         /// <summary>
+        /// A role belongs to an exercise type through its responsibilities for that type.
+        /// </summary>
+        public ObservableCollection<PritavikRole> GetRoles(RoleType type, ExerciseType exerciseType)
+        {
+            var roleIds = ((ModelUnitOfWork)this.UnitOfWork).PritavikRoleExerciseResponsibilities.Where(x => x.ExerciseTypeId == (int)exerciseType).Select(x => x.RoleId).ToList();
+            return new ObservableCollection<PritavikRole>(((ModelUnitOfWork)this.UnitOfWork).PritavikRoles.Where(x => x.RoleTypeId == (int)type && roleIds.Contains(x.Id)));
+        }
+
+        /// <summary>
+        /// One line per responsibility, in Id order, the order AddRoleModel shows them in.
+        /// </summary>
+        public string GetRoleResponsibilities(ExerciseType exerciseType, Role role)
+        {
+            return string.Join("\n", ((ModelUnitOfWork)this.UnitOfWork).PritavikRoleExerciseResponsibilities
+                .Where(x => x.RoleId == (int)role && x.ExerciseTypeId == (int)exerciseType).OrderBy(x => x.Id).Select(x => x.Responsibility));
+        }
+
+        public ObservableCollection<PritavikObjective> GetObjectives(ExerciseType type)
+        {
+            return new ObservableCollection<PritavikObjective>(((ModelUnitOfWork)this.UnitOfWork).PritavikObjectives.Where(x => x.ExerciseTypeId == (int)type).OrderBy(x => x.OrderId));
+        }
+
+        public ObservableCollection<PritavikObjective> GetMainObjectives(ExerciseType type)
+        {
+            return new ObservableCollection<PritavikObjective>(((ModelUnitOfWork)this.UnitOfWork).PritavikObjectives.Where(x => x.ExerciseTypeId == (int)type && x.ParentId == null).OrderBy(x => x.OrderId));
+        }
+
+        public ObservableCollection<PritavikObjective> GetSubObjectives(int parentId)
+        {
+            return new ObservableCollection<PritavikObjective>(((ModelUnitOfWork)this.UnitOfWork).PritavikObjectives.Where(x => x.ParentId == parentId).OrderBy(x => x.OrderId));
+        }
+
+        /// <summary>
+        /// The first main objective by OrderId, or null when the type has none.
+        /// </summary>
+        public PritavikObjective GetFirstObjective(ExerciseType type)
+        {
+            return GetMainObjectives(type).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The plans of the given type that the utility has chosen on its response plan screen.
+        /// </summary>
+        public ObservableCollection<PritavikResponsePlan> GetResponsePlans(int utilityId, ResponsePlanType type)
+        {
+            var planIds = ((ModelUnitOfWork)this.UnitOfWork).PritavikUtilityResponsePlans.Where(x => x.UtilityId == utilityId).Select(x => x.ResponsePlanId).ToList();
+            return new ObservableCollection<PritavikResponsePlan>(((ModelUnitOfWork)this.UnitOfWork).PritavikResponsePlans
+                .Where(x => x.ResponsePlanTypeId == (int)type && planIds.Contains(x.Id)).OrderBy(x => x.OrderId));
+        }
+
+        public ObservableCollection<PritavikAlarmType> GetAllAlarmTypes(ExerciseType type)
+        {
+            return new ObservableCollection<PritavikAlarmType>(((ModelUnitOfWork)this.UnitOfWork).PritavikAlarmTypes.Where(x => x.ExerciseTypeId == (int)type));
+        }
+
+        public ObservableCollection<PritavikAlarmType> GetMainAlarmTypes(ExerciseType type)
+        {
+            return new ObservableCollection<PritavikAlarmType>(((ModelUnitOfWork)this.UnitOfWork).PritavikAlarmTypes.Where(x => x.ExerciseTypeId == (int)type && x.ParentId == null));
+        }
+
+        public ObservableCollection<PritavikAlarmType> GetSubAlarmTypes(int parentId)
+        {
+            return new ObservableCollection<PritavikAlarmType>(((ModelUnitOfWork)this.UnitOfWork).PritavikAlarmTypes.Where(x => x.ParentId == parentId));
+        }
+
+        public ObservableCollection<PritavikIntroductionMethod> GetIntroductionMethods(ExerciseType type)
+        {
+            return new ObservableCollection<PritavikIntroductionMethod>(((ModelUnitOfWork)this.UnitOfWork).PritavikIntroductionMethods.Where(x => x.ExerciseTypeId == (int)type));
+        }
+
+        public ObservableCollection<PritavikTerminationPoint> GetTerminationPoints(ExerciseType type)
+        {
+            return new ObservableCollection<PritavikTerminationPoint>(((ModelUnitOfWork)this.UnitOfWork).PritavikTerminationPoints.Where(x => x.ExerciseTypeId == (int)type));
+        }
+
+        public ObservableCollection<PritavikContaminant> GetContaminants(ExerciseType type)
+        {
+            return new ObservableCollection<PritavikContaminant>(((ModelUnitOfWork)this.UnitOfWork).PritavikContaminants.Where(x => x.ExerciseTypeId == (int)type));
+        }
+
+        public ObservableCollection<PritavikUtilityParticipant> GetUtilityParticipants(int utilityId)
+        {
+            return new ObservableCollection<PritavikUtilityParticipant>(((ModelUnitOfWork)this.UnitOfWork).PritavikUtilityParticipants.Where(x => x.UtilityId == utilityId));
+        }
+
+        public PritavikRole GetRole(ParticipantRoleViewModel pViewModel)
+        {
+            return ((ModelUnitOfWork)this.UnitOfWork).FindById<PritavikRole>(pViewModel.RoleId);
+        }
+
+        /// <summary>
+        /// True when a participant of any saved drill, FFS, TTX, seminar or workshop has the role.
+        /// </summary>
+        public bool FindUsedRole(PritavikRole role)
+        {
+            var context = (ModelUnitOfWork)this.UnitOfWork;
+            return context.PritavikDrillParticipants.Any(x => x.RoleId == role.Id) || context.PritavikFfsParticipants.Any(x => x.RoleId == role.Id)
+                || context.PritavikTtxParticipants.Any(x => x.RoleId == role.Id) || context.PritavikSwParticipants.Any(x => x.RoleId == role.Id);
+        }
+
+        /// <summary>
         /// Makes detached copies that keep the stored Ids, with only the responsibilities for
         /// exerciseTypeId. A role with none is still returned, with an empty list. Editing the
         /// copies leaves stored roles alone until they are passed to UpdateRole.

@@ -8,12 +8,12 @@ namespace FenteVo.Modules.Shared.Services
     /// <summary>
     /// Repository-backed service shared by the exercise types.
     /// </summary>
-    public class ExerciseService : Repository, IExerciseService
+    public partial class ExerciseService : Repository, IExerciseService
     {
         private PritavikParticipant GetParticipant(ParticipantRoleViewModel viewModel)
         {
             // Returns null when no participant has the view model's id.
-            var participant = Participants.FirstOrDefault(x => x.Id == viewModel.ParticipantId);
+            var participant = ((ModelUnitOfWork)this.UnitOfWork).PritavikParticipants.FirstOrDefault(x => x.Id == viewModel.ParticipantId);
 
             return participant;
         }

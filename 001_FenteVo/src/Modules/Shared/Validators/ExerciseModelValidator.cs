@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using FenteVo.Modules.Shared.Models;
 using FenteVo.Source.Models;
 using FluentValidation;
@@ -10,9 +12,33 @@ namespace FenteVo.Modules.Shared.Validators
         : AbstractValidator<T> where T : BaseExerciseModel
     {
         /// <summary>
-        /// Each derived validator sets up its rules for the given form step.
+        /// A derived validator may set up its rules for the given form step; by default the rules
+        /// it registers in its constructor and rule sets stand.
         /// </summary>
-        public abstract void CreateValidationRulesForStep(object step);
+        public virtual void CreateValidationRulesForStep(object step)
+        {
+        }
+
+        /// <summary>
+        /// Runs only the rule sets of the given pages, named "Page" and the number, e.g. "Page5".
+        /// </summary>
+        public ValidationResult Validate(T model, int[] pageNumbers)
+        {
+            return this.Validate(model, options => options.IncludeRuleSets(pageNumbers.Select(n => "Page" + n).ToArray()));
+        }
+
+        /// <summary>
+        /// Registers a whole-model check that returns a failure, or null when the model passes.
+        /// </summary>
+        protected void Custom(Func<T, ValidationFailure> check)
+        {
+            RuleFor(m => m).Custom((m, context) =>
+            {
+                var failure = check(m);
+                if (failure != null)
+                    context.AddFailure(failure);
+            });
+        }
 
         /// <summary>
         /// Check the objective view model collection

@@ -14,6 +14,23 @@ namespace FenteVo.Modules.Shared.Validators
         private IExerciseTitleService service;
 
         /// <summary>
+        /// The title must be given and unused, and one exercise type must be checked.
+        /// </summary>
+        public ExerciseTitleValidator(IExerciseTitleService service)
+        {
+            this.service = service;
+
+            RuleFor(x => x.Title).NotEmpty();
+            RuleFor(x => x).Custom((x, context) =>
+            {
+                var failure = CheckTitleExists(x.Title);
+                if (failure != null)
+                    context.AddFailure(failure);
+            });
+            RuleFor(x => x.ExerciseTypeList).Must(CheckSelectedType).WithMessage("Please select an exercise type.");
+        }
+
+        /// <summary>
         /// Returns null when no exercise has this title, so a null result means the title passed
         /// the check.
         /// </summary>

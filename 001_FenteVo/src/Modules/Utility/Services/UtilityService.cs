@@ -324,6 +324,7 @@ namespace FenteVo.Modules.Utility.Services
         void InsertUtility(PritavikUtility utility);
         void SaveResponsePlans(UtilityProfilesModel model);
         ObservableCollection<PritavikResponsePlan> GetResponsePlans(ResponsePlanType type, int utilityId);
+        ObservableCollection<PritavikResponsePlan> GetMainResponsePlans(ResponsePlanType type, int utilityId);
         ObservableCollection<PritavikResponsePlan> GetSubResponsePlans(int parentId);
         ObservableCollection<PritavikUtility> GetUtilities();
         ObservableCollection<PritavikState> GetStates();

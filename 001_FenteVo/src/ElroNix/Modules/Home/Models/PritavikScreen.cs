@@ -1,0 +1,10 @@
+namespace ElroNix.Modules.Home.Models
+{
+    /// <summary>
+    /// The screens that have a BaseModel.
+    /// </summary>
+    public enum PritavikScreen
+    {
+        TrainingModule
+    }
+}
