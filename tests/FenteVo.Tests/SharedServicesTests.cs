@@ -6,6 +6,7 @@ using FenteVo.Modules.Shared.Validators;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Models;
 using FenteVo.Source.Utilities;
+using FenteVo.Source.Validators;
 using Xunit;
 
 namespace FenteVo.Tests
@@ -87,6 +88,19 @@ namespace FenteVo.Tests
                 Assert.Equal(new[] { 5 }, service.GetTerminationPoints(ExerciseType.EsmDrill).Select(t => t.Id));
                 Assert.Equal(new[] { 9 }, service.GetIntroductionMethods(ExerciseType.CcsDrill).Select(m => m.Id));
             }
+        }
+
+        [Fact]
+        public void WholeModelCheckOfAValidatorReportsItsFailure()
+        {
+            var validator = new TtxCcsDetailValidator();
+            var alert = new PritavikTtxCcs { AlarmTypeId = 1, AlertLocation = "Plant", AlertTime = System.DateTime.Now };
+            Assert.Equal("Please select aesthetic quality.", Assert.Single(validator.Validate(alert).Errors).ErrorMessage);
+
+            alert.PritavikTtxCcsAestheticQualities.Add(new PritavikTtxCcsAestheticQuality { AestheticQualityId = 4 });
+            Assert.Equal("Please enter aesthetic quality other infomation.", Assert.Single(validator.Validate(alert).Errors).ErrorMessage);
+            alert.PritavikTtxCcsAestheticQualities[0].Other = "Oily film";
+            Assert.True(validator.Validate(alert).IsValid);
         }
 
         private class TitleService : IExerciseTitleService
