@@ -3,14 +3,13 @@ using Mindscape.LightSpeed;
 using FenteVo.Source.Models;
 using System;
 using System.Text;
-using FenteVo.Source.Models.ComputationModels;
 
 namespace FenteVo.Source.Utilities
 {
     /// <summary>
     /// Shared text formatting for generated documents that list utilities and participants.
     /// </summary>
-    public abstract class BaseGenerateDocumentHelper
+    public abstract partial class BaseGenerateDocumentHelper
     {
         #region Helpers
         /// <summary>

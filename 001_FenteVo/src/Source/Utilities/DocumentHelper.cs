@@ -48,7 +48,7 @@ namespace FenteVo.Source.Utilities
         {
             try
             {
-                Process.Start("winword.exe", docPath);
+                Process.Start(new ProcessStartInfo("winword.exe", docPath) { UseShellExecute = true });
             }
             catch (Exception)
             {
@@ -60,7 +60,7 @@ namespace FenteVo.Source.Utilities
         {
             try
             {
-                Process.Start("excel.exe", docPath);
+                Process.Start(new ProcessStartInfo("excel.exe", docPath) { UseShellExecute = true });
             }
             catch (Exception)
             {
@@ -72,7 +72,7 @@ namespace FenteVo.Source.Utilities
         {
             try
             {
-                Process.Start("powerpnt.exe", docPath);
+                Process.Start(new ProcessStartInfo("powerpnt.exe", docPath) { UseShellExecute = true });
             }
             catch (Exception)
             {
@@ -88,13 +88,13 @@ namespace FenteVo.Source.Utilities
         {
             try
             {
-                Process.Start(docPath);
+                Process.Start(new ProcessStartInfo(docPath) { UseShellExecute = true });
             }
             catch (Exception e1)
             {
                 try
                 {
-                    Process.Start("acrobat.exe", docPath);
+                    Process.Start(new ProcessStartInfo("acrobat.exe", docPath) { UseShellExecute = true });
                 }
                 catch (Exception e2)
                 {

@@ -1,0 +1,58 @@
+namespace FenteVo.Source.Constants
+{
+    /// <summary>
+    /// Field keys of the after-action reports (UpdateField keys; each is also the field's label).
+    /// </summary>
+    public static class ActionReport
+    {
+        public const string AlertTime = "Alert Time";
+        public const string AlertLocation = "Alert Location";
+        public const string AlertReceivedBy = "Alert Received By";
+        public const string EventDetectionSystem = "Event Detection System";
+        public const string EventDetectionSystemAlertReason = "Event Detection System Alert Reason";
+    }
+
+    /// <summary>
+    /// Field keys of the alert part of the inject documents.
+    /// </summary>
+    public static class ReviewInformation
+    {
+        public const string AlertTime = "Alert Time";
+        public const string AlertLocation = "Alert Location";
+        public const string EventDetectionSystem = "Event Detection System";
+        public const string EventDetectionSystemAlertReason = "Event Detection System Alert Reason";
+    }
+
+    /// <summary>
+    /// Field keys of the ESM drill scenario review.
+    /// </summary>
+    public static class EsmReview
+    {
+        public const string Location = "Alarm Location";
+        public const string Time = "Alarm Time";
+        public const string FacilityType = "Facility Type";
+        public const string IntroductionMethod = "Introduction Method";
+    }
+
+    /// <summary>
+    /// Field keys of the PHS drill scenario review.
+    /// </summary>
+    public static class PhsReview
+    {
+        public const string Time = "Alert Time";
+        public const string Location = "Alert Location";
+        public const string EventDetectionSystem = "Event Detection System";
+        public const string EventDetectionSystemAlertReason = "Event Detection System Alert Reason";
+    }
+
+    /// <summary>
+    /// Participant roles the documents look for, compared with ParticipantRoleViewModel.RoleId.
+    /// </summary>
+    public static class ParticipantType
+    {
+        /// <summary>
+        /// The utility's control-room operator: the SCADA operator role.
+        /// </summary>
+        public const int ControlOperator = (int)Role.ScadaOperator;
+    }
+}
