@@ -46,6 +46,42 @@ namespace FenteVo.Source.Constants
     }
 
     /// <summary>
+    /// Field keys of the tabletop exercise documents: scenario, evaluation form, situation manual
+    /// and after-action report.
+    /// </summary>
+    public static class TtxDocumentFields
+    {
+        public const string ExerciseName = "Exercise Name";
+        public const string Utility = "Utility";
+        public const string Date = "Exercise Date";
+        public const string Time = "Exercise Time";
+        public const string Objectives = "Objectives";
+        public const string ResponsePlans = "Response Plans";
+        public const string ResponsePartners = "Response Partner Agencies";
+        public const string Participants = "Participants";
+        public const string Evaluators = "Evaluators";
+        public const string Scenarios = "Scenarios";
+        public const string Alerts = "Alerts";
+        public const string EventDetectionSystems = "Event Detection Systems";
+        public const string ComponentAlerts = "Component Alerts";
+        public const string WqmAlerts = "WQM Alerts";
+        public const string CcsAlerts = "CCS Alerts";
+        public const string PhsAlerts = "PHS Alerts";
+        public const string EsmAlerts = "ESM Alerts";
+        public const string OtherAlerts = "Other Alerts";
+        public const string SiteCharacterization = "Site Characterization";
+        public const string Contaminants = "Contaminants";
+        public const string Laboratories = "Laboratories";
+        public const string Scope = "Scope";
+        public const string AlarmType = "Alarm Type";
+        public const string AlarmParameters = "Alarm Parameters";
+        public const string Location = "Location";
+        public const string HazardCondition = "Hazard Condition";
+        public const string Activities = "Activities";
+        public const string LabActivities = "Lab Activities";
+    }
+
+    /// <summary>
     /// Participant roles the documents look for, compared with ParticipantRoleViewModel.RoleId.
     /// </summary>
     public static class ParticipantType
