@@ -1322,6 +1322,13 @@ INSERT INTO PRITAVIK_SC_SCOPE (SC_SCOPE_ID, DESCRIPTION) VALUES (3, 'Laboratory 
 INSERT INTO PRITAVIK_SC_SCOPE (SC_SCOPE_ID, DESCRIPTION) VALUES (4, 'Utility Site Characterization and Laboratory Sample Analysis');
 INSERT INTO PRITAVIK_SC_SCOPE (SC_SCOPE_ID, DESCRIPTION) VALUES (5, 'Utility Response Partner Agency Site Characterization and Laboratory Sample Analysis');
 
+-- ScScope ids as the SC TTX scopes (TableTops ScTtxHelper, ScScopeObjectivesHelper).
+INSERT INTO PRITAVIK_TTX_SCOPE (TTX_SCOPE_ID, TITLE) VALUES (1, 'Utility Site Characterization');
+INSERT INTO PRITAVIK_TTX_SCOPE (TTX_SCOPE_ID, TITLE) VALUES (2, 'Utility Response Partner Agency Site Characterization');
+INSERT INTO PRITAVIK_TTX_SCOPE (TTX_SCOPE_ID, TITLE) VALUES (3, 'Laboratory Sample Analysis');
+INSERT INTO PRITAVIK_TTX_SCOPE (TTX_SCOPE_ID, TITLE) VALUES (4, 'Utility Site Characterization and Laboratory Sample Analysis');
+INSERT INTO PRITAVIK_TTX_SCOPE (TTX_SCOPE_ID, TITLE) VALUES (5, 'Utility Response Partner Agency Site Characterization and Laboratory Sample Analysis');
+
 -- FacilityType (Constants.cs).
 INSERT INTO PRITAVIK_FACILITY_TYPE (FACILITY_TYPE_ID, NAME) VALUES (7, 'Other');
 

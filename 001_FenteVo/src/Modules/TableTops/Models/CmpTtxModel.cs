@@ -310,6 +310,11 @@ namespace FenteVo.Modules.TableTops.Models
         public PritavikTtxCmScDetail TtxCmSc { get; set; }
 
         /// <summary>
+        /// The site map the validator asks for.
+        /// </summary>
+        public string SiteMap { get; set; }
+
+        /// <summary>
         /// These four alarm type lists are plain auto-properties. Fill them before the view binds,
         /// or change them in place.
         /// </summary>

@@ -25,7 +25,7 @@ namespace FenteVo.Modules.TableTops.Services
 
         #region Methods
 
-        public override CcsTtxModel CreateModel()
+        public CcsTtxModel CreateModel()
         {
             var model = new CcsTtxModel();
             base.CreateModel(model, ExerciseType.CcsTtx);
@@ -147,7 +147,7 @@ namespace FenteVo.Modules.TableTops.Services
             return coll;
         }
 
-        public override int InsertModel(CcsTtxModel model)
+        public int InsertModel(CcsTtxModel model)
         {
             base.InsertModel(model);
             int newId;
@@ -169,7 +169,7 @@ namespace FenteVo.Modules.TableTops.Services
             return newId;
         }
 
-        public override void UpdateModel(CcsTtxModel model)
+        public void UpdateModel(CcsTtxModel model)
         {
             base.UpdateModel(model);
 

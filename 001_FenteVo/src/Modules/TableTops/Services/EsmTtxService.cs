@@ -3,7 +3,6 @@ using System.Linq;
 using FenteVo.Modules.TableTops.Models;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Models;
-using FenteVo.Source.Services;
 using FenteVo.Source.Utilities;
 using Mindscape.LightSpeed;
 

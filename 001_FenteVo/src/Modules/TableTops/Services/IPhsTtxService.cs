@@ -9,7 +9,6 @@ namespace FenteVo.Modules.TableTops.Services
     /// </summary>
     public interface IPhsTtxService : ITtxService, Shared.Services.IExerciseModelService<PhsTtxModel>
     {
-        ObservableCollection<PritavikTtxPhsEventDetectionSystem> GetEventDetectionSystem(int Id);
         ObservableCollection<PritavikPhsToxidrome> GetToxidromes();
         ObservableCollection<PritavikPhsToxidrome> GetToxidromes(int[] edsIds);
         /// <summary>

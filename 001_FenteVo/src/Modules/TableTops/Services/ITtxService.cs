@@ -28,6 +28,5 @@ namespace FenteVo.Modules.TableTops.Services
         /// ObservableCollection.
         /// </summary>
         ObservableCollection<ParticipantRoleViewModel> GetParticipants(RoleType type, int ttxId, System.Collections.Generic.List<PritavikUtilityParticipant> utilityParticipants);
-        PritavikRole GetRole(int roleTypeId, TtxModel model, PritavikParticipant participant);
     }
 }

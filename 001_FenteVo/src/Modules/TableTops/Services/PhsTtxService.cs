@@ -3,7 +3,6 @@ using System.Linq;
 using FenteVo.Modules.TableTops.Models;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Models;
-using FenteVo.Source.Services;
 using Mindscape.LightSpeed;
 
 namespace FenteVo.Modules.TableTops.Services
@@ -145,6 +144,16 @@ namespace FenteVo.Modules.TableTops.Services
             // InvalidCastException.
             var unit = (ModelUnitOfWork)UnitOfWork;
             return new ObservableCollection<PritavikPhsToxidrome>(unit.PritavikPhsToxidromes);
+        }
+
+        /// <summary>
+        /// Gets the toxidromes linked to any of the given TTX event detection systems.
+        /// </summary>
+        public ObservableCollection<PritavikPhsToxidrome> GetToxidromes(int[] edsIds)
+        {
+            var unit = (ModelUnitOfWork)UnitOfWork;
+            return new ObservableCollection<PritavikPhsToxidrome>(unit.PritavikPhsTtxToxidromeEventDetections
+                .Where(x => edsIds.Contains(x.PhsTtxEventDetectionSystemId)).Select(x => x.Toxidrome).Distinct());
         }
 	}
 }

@@ -443,6 +443,22 @@ namespace FenteVo.Modules.TableTops.Services
         {
             return Find<PritavikTtxScope, int>(id);
         }
+
+        /// <summary>
+        /// Gets the scenario activities, or the lab activities when isLab is true.
+        /// </summary>
+        public ObservableCollection<PritavikTtxActivity> GetActivities(bool isLab)
+        {
+            return new ObservableCollection<PritavikTtxActivity>(((ModelUnitOfWork)UnitOfWork).PritavikTtxActivities.Where(x => x.IsLabActivity == isLab));
+        }
+
+        /// <summary>
+        /// Gets the Sc detail rows of a TTX.
+        /// </summary>
+        public ObservableCollection<PritavikTtxSc> GetTtxScs(int ttxId)
+        {
+            return new ObservableCollection<PritavikTtxSc>(((ModelUnitOfWork)UnitOfWork).PritavikTtxScs.Where(x => x.TtxId == ttxId));
+        }
         #endregion
     }
 }

@@ -753,6 +753,52 @@ namespace FenteVo.Modules.TableTops.Services
             return new ObservableCollection<PritavikTtxEvidence>(unitOfWork.PritavikTtxEvidences);
         }
 
+        /// <summary>
+        /// Gets the alert causes of an exercise type.
+        /// </summary>
+        public ObservableCollection<PritavikAlertCause> GetAlertCauses(ExerciseType type)
+        {
+            ModelUnitOfWork unitOfWork = (ModelUnitOfWork)UnitOfWork;
+            return new ObservableCollection<PritavikAlertCause>(unitOfWork.PritavikAlertCauses.Where(x => x.ExerciseTypeId == (int)type));
+        }
+
+        #endregion
+
+        #region Participants and titles
+
+        /// <summary>
+        /// The participants of a TTX whose role is of the given type, one per link row, for the
+        /// utility participants listed.
+        /// </summary>
+        public ObservableCollection<ParticipantRoleViewModel> GetParticipants(RoleType type, int ttxId, List<PritavikUtilityParticipant> utilityParticipants)
+        {
+            ModelUnitOfWork unitOfWork = (ModelUnitOfWork)UnitOfWork;
+            var participants = new ObservableCollection<ParticipantRoleViewModel>();
+            foreach (PritavikTtxParticipant tp in unitOfWork.PritavikTtxParticipants.Where(x => x.TtxId == ttxId && x.Role.RoleTypeId == (int)type))
+            {
+                PritavikUtilityParticipant up = utilityParticipants.FirstOrDefault(x => x.Id == tp.UtilityParticipantId);
+                if (up == null) continue;
+                PritavikParticipant p = up.Participant;
+                participants.Add(new ParticipantRoleViewModel
+                {
+                    ParticipantId = p.Id, UtilityId = up.UtilityId, FirstName = p.FirstName, LastName = p.LastName, Title = p.Title,
+                    AgencyName = p.AgencyName, Address1 = p.Address1, Address2 = p.Address2, City = p.City, State = p.State, Zip = p.Zip,
+                    UtilityDivision = p.UtilityDivision, OfficePhone = p.OfficePhone, CellPhone = p.CellPhone, Email = p.Email, Fax = p.Fax,
+                    IsAlternate = p.IsAlternate, RoleId = tp.RoleId, RoleName = tp.Role.RoleName,
+                    RoleTypeName = GetRoleTypes().Where(x => x.Id == tp.Role.RoleTypeId).Select(x => x.Name).FirstOrDefault(),
+                });
+            }
+            return participants;
+        }
+
+        /// <summary>
+        /// Whether a TTX with this title is stored.
+        /// </summary>
+        public bool ExistsExerciseWithTitle(string title)
+        {
+            return ((ModelUnitOfWork)UnitOfWork).PritavikTtxes.Any(x => x.Title == title);
+        }
+
         #endregion
 
         #region Delete Participants

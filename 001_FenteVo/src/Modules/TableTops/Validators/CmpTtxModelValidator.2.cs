@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using FenteVo.Modules.Shared.Extensions;
-using FenteVo.Modules.TableTops.ViewModels;
 using FenteVo.Source.Models;
 using FenteVo.Source.Validators;
 using FluentValidation;
@@ -536,18 +534,17 @@ namespace FenteVo.Modules.TableTops.Validators
             RuleFor(m => m).Must(m => m.SceDetail.TtxEvidenceId == 5)
                 .WithMessage("Please select an alert for the site characterization evidence.");
 
-            RuleFor(m => m.SceDetail.Other).Must(o => string.IsNullOrEmpty(o)).When(m => m.SceDetail.TtxEvidenceId != 5).WithMessage("Site Characterization Evidence Other cannot be empty.");
+            RuleFor(m => m.SceDetail.ScEvidenceOther).Must(o => string.IsNullOrEmpty(o)).When(m => m.SceDetail.TtxEvidenceId != 5).WithMessage("Site Characterization Evidence Other cannot be empty.");
 
-            // For evidence ids 1, 3 and 4, both this object and the matching Other text below are
-            // required.
-            RuleFor(m => m.SceDetail.SctWater).NotNull().When(m => m.SceDetail.TtxEvidenceId == 1).WithMessage("WQM Location cannot be empty.");
-            RuleFor(m => m.SceDetail.SctPublicHealth).NotNull().When(m => m.SceDetail.TtxEvidenceId == 3).WithMessage("PHS Location cannot be empty.");
-            RuleFor(m => m.SceDetail.SctAquiferInfra).NotNull().When(m => m.SceDetail.TtxEvidenceId == 4).WithMessage("ESM Location cannot be empty.");
+            // For evidence ids 1, 3 and 4, the type of the evidence is required.
+            RuleFor(m => m.SceDetail.ScEvidenceType).NotNull().When(m => m.SceDetail.TtxEvidenceId == 1).WithMessage("WQM Location cannot be empty.");
+            RuleFor(m => m.SceDetail.ScEvidenceType).NotNull().When(m => m.SceDetail.TtxEvidenceId == 3).WithMessage("PHS Location cannot be empty.");
+            RuleFor(m => m.SceDetail.ScEvidenceType).NotNull().When(m => m.SceDetail.TtxEvidenceId == 4).WithMessage("ESM Location cannot be empty.");
 
             // NotEmpty rejects both null and an empty string.
-            RuleFor(m => m.SceDetail.OtherWater).NotEmpty().When(m => m.SceDetail.TtxEvidenceId == 1).WithMessage("WQM Location cannot be empty.");
-            RuleFor(m => m.SceDetail.OtherPublicHealth).NotEmpty().When(m => m.SceDetail.TtxEvidenceId == 3).WithMessage("PHS Location cannot be empty.");
-            RuleFor(m => m.SceDetail.OtherAquiferInfra).NotEmpty().When(m => m.SceDetail.TtxEvidenceId == 4).WithMessage("ESM Location cannot be empty.");
+            RuleFor(m => m.SceDetail.ScEvidenceType).NotEmpty().When(m => m.SceDetail.TtxEvidenceId == 1).WithMessage("WQM Location cannot be empty.");
+            RuleFor(m => m.SceDetail.ScEvidenceType).NotEmpty().When(m => m.SceDetail.TtxEvidenceId == 3).WithMessage("PHS Location cannot be empty.");
+            RuleFor(m => m.SceDetail.ScEvidenceType).NotEmpty().When(m => m.SceDetail.TtxEvidenceId == 4).WithMessage("ESM Location cannot be empty.");
 
             Custom(m => CheckOtherDetails(m));
             // NotEmpty rejects null, an empty string and an empty collection.
