@@ -1,9 +1,20 @@
+using FenteVo.Modules.Drills.Documents.Shared;
+using FenteVo.Modules.Drills.Models;
+
 namespace FenteVo.Modules.Drills.Esm {
 
 	/// <summary>
-	/// Does not derive from the drill document base.
+	/// Inject document built on the drill document base.
 	/// </summary>
-	public class EsmAutomaticInjects {
+	public class EsmAutomaticInjects : DrillDocumentHelper<EsmDrillModel> {
+
+		public EsmAutomaticInjects(EsmDrillModel model) : base(model) { }
+
+		protected override void PopulateFields() {
+			DocumentTitle = "ESM Drill Automatic Injects";
+			UpdateDrillFields();
+			UpdateEsmScenarioFields(Model);
+		}
 
 	}
 

@@ -1,8 +1,6 @@
 using FenteVo.Source.Utilities;
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Drills.Helpers;
-using FenteVo.Modules.Drills.Views;
-using FenteVo.Modules.Drills.ViewModels;
 using FenteVo.Modules.Drills.Services;
 using FenteVo.Modules.Drills.Ccs;
 
@@ -146,6 +144,38 @@ namespace FenteVo.Modules.Drills.Helpers
 			string path = this.GetDocumentPath("CCS_WQSupervisorInjects.docx");
 			document.CreatePackage(path, (CcsDrillModel)model);
 			this.OpenDocument(path);
+		}
+
+		public void DisplayPoisonControlChecklist(DrillModel model)
+		{
+		}
+
+		public void DisplayPublicHealthPartnerChecklist(DrillModel model)
+		{
+		}
+
+		public void DisplayWUERMChecklist(DrillModel model)
+		{
+		}
+
+		public void DisplayPoisonControlInjects(DrillModel model)
+		{
+		}
+
+		public void DisplayPublicHealthPartnerInject(DrillModel model)
+		{
+		}
+
+		public void DisplayWUERMInjects(DrillModel model)
+		{
+		}
+
+		public void DisplayWaterQualityFieldTechChecklist(DrillModel model)
+		{
+		}
+
+		public void DisplayWaterQualityFieldTechInjects(DrillModel model)
+		{
 		}
 	}
 }

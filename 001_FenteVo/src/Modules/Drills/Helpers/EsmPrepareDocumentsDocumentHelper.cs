@@ -1,8 +1,6 @@
 using FenteVo.Source.Utilities;
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Drills.Helpers;
-using FenteVo.Modules.Drills.Views;
-using FenteVo.Modules.Drills.ViewModels;
 using FenteVo.Modules.Drills.Services;
 using FenteVo.Modules.Drills.Esm;
 
@@ -106,6 +104,58 @@ namespace FenteVo.Modules.Drills.Helpers
 			// This generator takes the model twice, in its constructor and again in CreatePackage.
 			document.CreatePackage(path, (EsmDrillModel)model);
 			this.OpenDocument(path);
+		}
+
+		public void DisplayPoisonControlChecklist(DrillModel model)
+		{
+		}
+
+		public void DisplayPublicHealthPartnerChecklist(DrillModel model)
+		{
+		}
+
+		public void DisplayWUERMChecklist(DrillModel model)
+		{
+		}
+
+		public void DisplayWaterQualitySupervisorChecklist(DrillModel model)
+		{
+		}
+
+		public void DisplayWaterQualitySupervisorInjects(DrillModel model)
+		{
+		}
+
+		public void DisplayPoisonControlInjects(DrillModel model)
+		{
+		}
+
+		public void DisplayPublicHealthPartnerInject(DrillModel model)
+		{
+		}
+
+		public void DisplayWUERMInjects(DrillModel model)
+		{
+		}
+
+		public void DisplayContactCenterChecklist(DrillModel model)
+		{
+		}
+
+		public void DisplayContactCenterInject(DrillModel model)
+		{
+		}
+
+		public void DisplayCsrChecklist(DrillModel model)
+		{
+		}
+
+		public void DisplayWaterQualityFieldTechChecklist(DrillModel model)
+		{
+		}
+
+		public void DisplayWaterQualityFieldTechInjects(DrillModel model)
+		{
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace FenteVo.Modules.Drills.Helpers
     /// </summary>
     public class HotWashHelper : BaseViewHelper<IHotWash, DrillModel>
     {
-        IHotWashDocumentHelper docHelper;
+        IAfterActionReportDocumentHelper docHelper;
 
         public HotWashHelper(IHotWash view, DrillModel model)
             : base(view, model)

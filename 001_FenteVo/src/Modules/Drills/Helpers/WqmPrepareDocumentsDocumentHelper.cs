@@ -1,8 +1,6 @@
 using FenteVo.Source.Utilities;
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Drills.Helpers;
-using FenteVo.Modules.Drills.Views;
-using FenteVo.Modules.Drills.ViewModels;
 using FenteVo.Modules.Drills.Services;
 using FenteVo.Modules.Drills.Documents.Shared;
 using FenteVo.Modules.Drills.Phs;
@@ -133,6 +131,38 @@ namespace FenteVo.Modules.Drills.Helpers
 			string path = this.GetDocumentPath("WQM_BriefingDocument.docx");
 			document.CreatePackage(path, (WqmDrillModel)model);
 			this.OpenDocument(path);
+		}
+
+		public void DisplayPoisonControlChecklist(DrillModel model)
+		{
+		}
+
+		public void DisplayPublicHealthPartnerChecklist(DrillModel model)
+		{
+		}
+
+		public void DisplayPoisonControlInjects(DrillModel model)
+		{
+		}
+
+		public void DisplayPublicHealthPartnerInject(DrillModel model)
+		{
+		}
+
+		public void DisplayWUERMInjects(DrillModel model)
+		{
+		}
+
+		public void DisplayContactCenterChecklist(DrillModel model)
+		{
+		}
+
+		public void DisplayContactCenterInject(DrillModel model)
+		{
+		}
+
+		public void DisplayCsrChecklist(DrillModel model)
+		{
 		}
 	}
 }

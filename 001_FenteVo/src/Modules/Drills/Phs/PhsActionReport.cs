@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows;
-using FenteVo.Modules.Drills.Views;
+using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Shared.Helpers;
 using FenteVo.Modules.Shared.Services;
 using FenteVo.Source.Constants;
@@ -9,7 +9,6 @@ using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 using FenteVo.Source.Utilities;
 using Mindscape.LightSpeed.Querying;
-using Helpers = FenteVo.Modules.Shared.Helpers.Helpers;
 using FenteVo.Modules.Drills.Documents.Shared;
 
 namespace FenteVo.Modules.Drills.Phs
@@ -17,30 +16,39 @@ namespace FenteVo.Modules.Drills.Phs
     /// <summary>
     /// Action report that takes its alert details from the first PHS alert.
     /// </summary>
-    public class PhsActionReport : DrillDocumentHelper
+    public class PhsActionReport : DrillDocumentHelper<PhsDrillModel>
     {
+        protected override void PopulateFields()
+        {
+            DocumentTitle = "PHS Drill After Action Report";
+            UpdateDrillFields();
+            UpdateObjectiveStatusFields();
+            AddFields(ActionReport.AlertTime, ActionReport.AlertLocation, ActionReport.AlertReceivedBy, ActionReport.EventDetectionSystem, ActionReport.EventDetectionSystemAlertReason);
+            PopulateAlertDetails();
+        }
+
         private void PopulateAlertDetails()
         {
             // With no PHS alert the alert fields keep their template text.
-            if (Model.Alert.PhsAlerts.Count <= 0) return;
+            if (Model.PhsDrillAlerts.Count <= 0) return;
 
-            var alert = Model.Alert.PhsAlerts[0];
+            var alert = Model.PhsDrillAlerts[0];
 
-            UpdateField(ActionReport.AlertTime, alert.DetectionDateTime);
-            UpdateField(ActionReport.AlertLocation, alert.ActualLocation);
+            UpdateField(ActionReport.AlertTime, alert.AlertTime);
+            UpdateField(ActionReport.AlertLocation, alert.AlertLocation);
 
             // The first control operator participant is shown as the receiver; if none is present,
             // reading ParticipantName throws.
             UpdateField(ActionReport.AlertReceivedBy,
-                Model.Participants.FirstOrDefault(a => a.ParticipantTypeId == ParticipantType.ControlOperator).ParticipantName);
+                GetAllParticipants(Model).FirstOrDefault(a => a.RoleId == ParticipantType.ControlOperator).ParticipantName);
 
             // The alert's system id must match a loaded detection system, or reading Name throws.
             UpdateField(ActionReport.EventDetectionSystem,
-                Model.EventDetectionSystems.FirstOrDefault(a => a.Id == alert.EventDetectionSystemId).Name);
+                Model.EventDetectionSystems.FirstOrDefault(a => a.Id == alert.EventDetectionSystemId).EventDetectionSystem);
             // The alert reason field is filled with the detection system name as well, the same
             // value as the field above.
             UpdateField(ActionReport.EventDetectionSystemAlertReason,
-                Model.EventDetectionSystems.FirstOrDefault(a => a.Id == alert.EventDetectionSystemId).Name);
+                Model.EventDetectionSystems.FirstOrDefault(a => a.Id == alert.EventDetectionSystemId).EventDetectionSystem);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace FenteVo.Modules.Drills.Sc
 	using System.Collections.Generic;
 	using System.Xml;
 
-	public partial class LabAnalysisActionReport : Documents.Shared.DrillDocumentHelper
+	public partial class LabAnalysisActionReport : Documents.Shared.DrillDocumentHelper<ScDrillModel>
 	{
 		// Creates an CustomXmlPart part with Xml content.
 		private void GenerateCustomXmlPart1Content(CustomXmlPart customXmlPart1)
@@ -52,10 +52,17 @@ namespace FenteVo.Modules.Drills.Sc
 		{
 		}
 
+		protected override void PopulateFields()
+		{
+			DocumentTitle = "Laboratory Sample Analysis Drill After Action Report";
+			UpdateDrillFields();
+			UpdateScLabFields(Model);
+		}
+
 		private bool IsSelectedTerminationPoint(PritavikScLabTerminationPoint x)
 		{
 			// The model and its ScDrillDetail must be set before this runs as a predicate.
-			return x.Id == this.model.ScDrillDetail.ScLabTerminationPointId;
+			return x.Id == this.Model.ScDrillDetail.ScLabTerminationPointId;
 		}
 
 		private sealed class LaboratoryMatcher

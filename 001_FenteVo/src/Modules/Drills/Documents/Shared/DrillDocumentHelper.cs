@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
@@ -7,6 +9,7 @@ using FenteVo.Source.Constants;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 using FenteVo.Source.Utilities;
+using Mindscape.LightSpeed;
 
 namespace FenteVo.Modules.Drills.Documents.Shared
 {
@@ -26,6 +29,150 @@ namespace FenteVo.Modules.Drills.Documents.Shared
         public DrillDocumentHelper()
         {
 
+        }
+
+        //Constructor: the model the document is written from
+        public DrillDocumentHelper(DrillModel _model)
+        {
+            model = _model;
+        }
+
+        //The model the document is written from
+        public DrillModel Model
+        {
+            get { return model; }
+        }
+
+        //Writes the document from the given model
+        public void CreatePackage(string path, DrillModel _model)
+        {
+            model = _model;
+            CreatePackage(path);
+        }
+
+        //The fields every drill document starts with: exercise name, utility, dates, response plans, objectives and participants
+        protected void UpdateDrillFields()
+        {
+            UpdateField("Exercise Name", model.Drill.Title);
+            UpdateField("Utility", GetUtilityName(ApplicationModel.Utility));
+            UpdateField("Drill Date", model.Drill.DrillDate.HasValue ? model.Drill.DrillDate.Value.ToString("D") : null);
+            UpdateField("Start Time", model.Drill.DrillStartTime);
+            UpdateField("End Time", model.Drill.DrillEndTime);
+            UpdateField("Response Plans", GetResponsePlans(model).ReplaceNullOrEmpty(null));
+            UpdateField("Objectives", model.Objectives.Any(o => o.IsChecked) ? GetObjectives(model) : null);
+            UpdateField("Exercise Team", GetParticipantRows(model.TeamParticipants));
+            UpdateField("Players", GetParticipantRows(model.PlayerParticipants));
+            UpdateField("Observers", GetParticipantRows(model.ObserverParticipants));
+            UpdateField("Response Partner Agencies", GetParticipantRows(model.RespPartnerAgencyParticipants));
+        }
+
+        //The alert stages (detection, notification, investigation, validation) and whether their objectives are selected
+        protected void UpdateObjectiveStatusFields()
+        {
+            foreach (var stage in new[] { "Detection", "Notification", "Investigation", "Validation" })
+                UpdateField("Alert " + stage, GetObjectiveStatus(model, stage));
+        }
+
+        //The players holding a role, as GetParticipantInfo formats them
+        protected void UpdateRoleField(string key, Role role)
+        {
+            UpdateField(key, model.PlayerParticipants.Where(p => p.RoleId == (int)role).Select(p => new[] { GetParticipantInfo(model, p) }));
+        }
+
+        //A table with a header row and one row per item; null when there are no items
+        protected static IEnumerable<string[]> GetRows<T>(IEnumerable<T> items, string[] header, Func<T, string[]> row)
+        {
+            return items == null || !items.Any() ? null : new[] { header }.Concat(items.Select(row)).ToList();
+        }
+
+        //The Name of the entity with this id in a lookup list
+        protected static string GetName(IEnumerable<Entity<int>> entities, int? id)
+        {
+            return new EntityLookupConverter().Convert<string>(entities, id, "Name");
+        }
+
+        //The ESM alarms and the termination point
+        protected void UpdateEsmScenarioFields(EsmDrillModel model)
+        {
+            UpdateField("Alarms", GetRows(model.EsmDrills, new[] { "Alarm Type", "Facility Type", "Location", "Time", "Recipient", "Introduction Method" },
+                a => new[] { GetEsmAlertType(a, model), GetName(model.FacilityTypes, a.FacilityTypeId), a.FacilityLocation, string.Format("{0:g}", a.AlarmTime), a.AlarmRecipient, GetName(model.IntroductionMethods, a.IntroductionMethodId) }));
+            UpdateField("Termination Point", GetName(model.TerminationPoints, model.EsmDrillDetail.TerminationPointId));
+        }
+
+        //The CCS alarms, their complaints, the aesthetic qualities and the termination point
+        protected void UpdateCcsScenarioFields(CcsDrillModel model)
+        {
+            UpdateField("Alarms", GetRows(model.CcsDrills, new[] { "Alarm Type", "Location", "Notification Time", "Number of Complaints" },
+                a => new[] { GetName(model.AlarmTypes, a.AlarmTypeId), a.AlarmLocation, string.Format("{0:g}", a.AlarmNotificationTime), a.NumberOfComplaints }));
+            UpdateField("Complaints", GetRows(model.CcsDrills.SelectMany(a => a.PritavikCcsDrillComplains), new[] { "Problem, Location, Time" }, c => new[] { GetCcsCompliantInfo(c) }));
+            UpdateField("Aesthetic Qualities", GetRows(model.SelectedAestheticQualities, new[] { "Aesthetic Quality" }, q => new[] { q.Name }));
+            UpdateField("Other Aesthetic Quality", model.OtherAestheticQuality);
+            UpdateField("Introduction Method", GetName(model.IntroductionMethods, model.CcsDrillDetail.IntroductionMethodId));
+            UpdateField("Termination Point", GetName(model.TerminationPoints, model.CcsDrillDetail.TerminationPointId));
+        }
+
+        //The PHS alerts, toxidromes, contaminant and termination point
+        protected void UpdatePhsScenarioFields(PhsDrillModel model)
+        {
+            var lookupConverter = new EntityLookupConverter();
+            UpdateField("Alerts", GetRows(model.PhsDrillAlerts, new[] { "Event Detection System", "Location", "Time", "Number of Cases" },
+                a => new[] { lookupConverter.Convert<string>(model.EventDetectionSystems, a.EventDetectionSystemId, "EventDetectionSystem"), a.AlertLocation, string.Format("{0:g}", a.AlertTime), string.Format("{0}", a.NumberOfCases) }));
+            UpdateField("Toxidromes", model.SelectedToxidromeAbbreviations);
+            if (model.PhsDrillDetail == null) return;
+            UpdateField("Contaminant", model.PhsDrillDetail.Contaminant);
+            UpdateField("Concentration", model.PhsDrillDetail.Concentration);
+            UpdateField("Injection Location", model.PhsDrillDetail.ComponentLocation);
+            UpdateField("Injection Time", model.PhsDrillDetail.ComponentInjectionTime);
+            UpdateField("Termination Point", GetName(model.TerminationPoints, model.PhsDrillDetail.TerminationPointId));
+        }
+
+        //The WQM alarms, the facility type, contaminant and termination point
+        protected void UpdateWqmScenarioFields(WqmDrillModel model)
+        {
+            UpdateField("Alarms", GetRows(model.WqmDrills, new[] { "WQM Station", "Location", "Detection Time", "Parameters" },
+                a => new[] { a.WqmStation, a.Location, string.Format("{0:g}", a.AlarmDetectionTime), a.Parameters }));
+            UpdateField("Facility Type", GetWqmFacilityType(model).ReplaceNullOrEmpty(null));
+            UpdateField("Contaminant", model.WqmDrillDetail.Contaminant);
+            UpdateField("Concentration", model.WqmDrillDetail.Concentration);
+            UpdateField("Injection Location", model.WqmDrillDetail.ComponentLocation);
+            UpdateField("Injection Time", model.WqmDrillDetail.InjectionTime);
+            UpdateField("Termination Point", GetName(model.TerminationPoints, model.WqmDrillDetail.TerminationPointId));
+        }
+
+        //The SC alert: scope, alarm type, location, contaminant, hazard condition and termination point
+        protected void UpdateScScenarioFields(ScDrillModel model)
+        {
+            var detail = model.ScDrillDetail;
+            UpdateField("Scope", new EntityLookupConverter().Convert<string>(model.Scopes, detail.ScScopeId, "Description"));
+            UpdateField("Alarm Type", GetName(model.AlarmTypes, detail.AlarmTypeId));
+            UpdateField("Alert Location", GetScLocationInfo(model).ReplaceNullOrEmpty(null));
+            UpdateField("Contaminant", detail.Contaminant);
+            UpdateField("Hazard Condition", GetName(model.HazardConditions, detail.HazardConditionId));
+            UpdateField("Termination Point", GetName(model.TerminationPoints, detail.TerminationPointId));
+        }
+
+        //The site characterization sub objectives: field safety screening, rapid field tests and sample collection
+        protected void UpdateScSubObjectiveFields(ScDrillModel model)
+        {
+            UpdateField("Field Safety Screening Measurements", GetFieldSafetyScreeningSubObjectives(model));
+            UpdateField("Rapid Field Tests", GetRapidFieldTestSubObjectives(model));
+            UpdateField("Sample Collection", GetSampleCollectionSubObjectives(model));
+        }
+
+        //The laboratory part of an SC drill: laboratories, lab objectives, lab termination point and the lab supervisor
+        protected void UpdateScLabFields(ScDrillModel model)
+        {
+            UpdateField("Laboratories", GetRows(model.SelectedLaboratories, new[] { "Laboratory", "Location" },
+                l => new[] { GetName(model.Laboratories, l.LaboratoryId), l.Location }));
+            UpdateField("Lab Objectives", model.LabObjectives != null && model.LabObjectives.Any(o => o.IsChecked) ? GetLabObjectives(model) : null);
+            UpdateField("Lab Termination Point", GetName(model.LabTerminationPoints, model.ScDrillDetail.ScLabTerminationPointId));
+            UpdateField("Laboratory Supervisor", GetLabSupervisorTitle(model));
+        }
+
+        //The response partners an SC drill with the response partner scope works with
+        protected void UpdateScResponsePartnerFields(ScDrillModel model)
+        {
+            UpdateField("Response Partners", GetRows(model.SelectedResponsePartners, new[] { "Response Partner" }, p => new[] { p.Name }));
         }
 
         //Returns the selected Respsonse Plans in a single formatted string
@@ -415,6 +562,25 @@ namespace FenteVo.Modules.Drills.Documents.Shared
                 return sampleCollectionSubObjectives = sampleCollectionSubObjectives.Substring(2);
             }
             return "[Sample Collection Not Selected]";
+        }
+    }
+
+    /// <summary>
+    /// A drill document written from one drill type's model: Model is that model.
+    /// </summary>
+    public class DrillDocumentHelper<TModel> : DrillDocumentHelper where TModel : DrillModel
+    {
+        public DrillDocumentHelper()
+        {
+        }
+
+        public DrillDocumentHelper(TModel model) : base(model)
+        {
+        }
+
+        public new TModel Model
+        {
+            get { return (TModel)base.Model; }
         }
     }
 }

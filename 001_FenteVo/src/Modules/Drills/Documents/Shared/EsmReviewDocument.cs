@@ -1,6 +1,6 @@
 using System.Linq;
 using System.Windows;
-using FenteVo.Modules.Drills.Views;
+using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Shared.Helpers;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Models;
@@ -12,18 +12,29 @@ namespace FenteVo.Modules.Drills.Documents.Shared
     /// <summary>
     /// Fills the review document with ESM alert details; only the first ESM alert is used.
     /// </summary>
-    internal class EsmReviewDocument : DrillDocumentHelper
+    internal class EsmReviewDocument : DrillDocumentHelper<EsmDrillModel>
     {
-        private void PopulateEsmDetails(Drill drill)
+        public EsmReviewDocument(EsmDrillModel model) : base(model)
+        {
+        }
+
+        protected override void PopulateFields()
+        {
+            DocumentTitle = "ESM Drill Scenario";
+            UpdateDrillFields();
+            PopulateEsmDetails(Model.Drill);
+        }
+
+        private void PopulateEsmDetails(PritavikDrill drill)
         {
             // Any drill that is not an ESM drill leaves the document untouched.
-            if (drill.DrillTypeId != (int)DrillType.Esm) return;
+            if (drill.ExerciseTypeId != (int)ExerciseType.EsmDrill) return;
 
             // Assumes at least one ESM alert exists; an empty list throws here.
-            var alert = Model.Alert.EsmAlerts[0];
+            var alert = Model.EsmDrills[0];
 
-            UpdateField(EsmReview.Location, alert.ActualLocation);
-            UpdateField(EsmReview.Time, alert.DetectionDateTime);
+            UpdateField(EsmReview.Location, alert.FacilityLocation);
+            UpdateField(EsmReview.Time, alert.AlarmTime);
 
             // The facility type id must match a loaded facility type, or reading Name throws.
             UpdateField(EsmReview.FacilityType,

@@ -1,0 +1,20 @@
+using FenteVo.Modules.Drills.Documents.Shared;
+using FenteVo.Modules.Drills.Models;
+
+namespace FenteVo.Modules.Drills.Sc
+{
+    /// <summary>
+    /// SC Drill Response Partner Site Characterization Injects, written from the drill model.
+    /// </summary>
+    public class ScRpUtilitySiteCharDrillInjects : DrillDocumentHelper<ScDrillModel>
+    {
+        protected override void PopulateFields()
+        {
+            DocumentTitle = "SC Drill Response Partner Site Characterization Injects";
+            UpdateDrillFields();
+            UpdateScScenarioFields(Model);
+            UpdateScSubObjectiveFields(Model);
+            UpdateScResponsePartnerFields(Model);
+        }
+    }
+}
