@@ -38,7 +38,7 @@ namespace FenteVo.Modules.Drills.Services
         public CcsDrillModel LoadModel(int id)
         {
             var model = new CcsDrillModel();
-            var drill = Find<PritavikDrill>(id);
+            var drill = Find<PritavikDrill, int>(id);
             PopulateExistingModel(model, drill, ExerciseType.CcsDrill);
             // A drill saved without a detail row still loads, with a fresh empty detail. When rows
             // exist, only the first one is used.
@@ -78,6 +78,23 @@ namespace FenteVo.Modules.Drills.Services
             return model;
         }
 
+        /// <summary>
+        /// The aesthetic qualities saved for the drill, as the same objects GetAestheticQualities
+        /// gives in this unit of work.
+        /// </summary>
+        private ObservableCollection<PritavikAestheticQuality> GetSelectedAestheticQualities(int drillId)
+        {
+            return new ObservableCollection<PritavikAestheticQuality>(Find<PritavikDrill, int>(drillId).PritavikCcsAestheticQualities.Select(x => x.AestheticQuality));
+        }
+
+        /// <summary>
+        /// The text saved with the "Other" quality (Id 4), or null when it isn't selected.
+        /// </summary>
+        private string GetOtherAestheticQuality(int drillId)
+        {
+            var other = Find<PritavikDrill, int>(drillId).PritavikCcsAestheticQualities.FirstOrDefault(x => x.AestheticQualityId == 4);
+            return other == null ? null : other.AestheticQualityOther;
+        }
      
 
         /// <summary>

@@ -175,6 +175,28 @@ namespace FenteVo.Modules.Drills.Services
 
 
         /// <summary>
+        /// The drill's participants whose role is of the given type, among the given utility
+        /// participants, with the person's details and the role's names.
+        /// </summary>
+        private ObservableCollection<ParticipantRoleViewModel> GetParticipants(RoleType type, int drillId, System.Collections.Generic.List<PritavikUtilityParticipant> utilityParticipants)
+        {
+            var roleTypes = GetRoleTypes();
+            return new ObservableCollection<ParticipantRoleViewModel>(
+                from drillParticipant in Find<PritavikDrill, int>(drillId).PritavikDrillParticipants
+                where drillParticipant.Role.RoleTypeId == (int)type
+                join utilityParticipant in utilityParticipants on drillParticipant.UtilityParticipantId equals utilityParticipant.Id
+                let p = utilityParticipant.Participant
+                select new ParticipantRoleViewModel
+                {
+                    ParticipantId = p.Id, RoleId = drillParticipant.RoleId, RoleName = drillParticipant.Role.RoleName,
+                    RoleTypeName = roleTypes.First(x => x.Id == drillParticipant.Role.RoleTypeId).Name, UtilityId = utilityParticipant.UtilityId,
+                    FirstName = p.FirstName, LastName = p.LastName, Title = p.Title, AgencyName = p.AgencyName, Address1 = p.Address1, Address2 = p.Address2,
+                    City = p.City, State = p.State, Zip = p.Zip, UtilityDivision = p.UtilityDivision, OfficePhone = p.OfficePhone, CellPhone = p.CellPhone,
+                    Email = p.Email, Fax = p.Fax, IsAlternate = p.IsAlternate
+                });
+        }
+
+        /// <summary>
         /// This is a field-by-field copy, so a property added to ParticipantRoleViewModel is lost
         /// on reload unless it is copied here too.
         /// </summary>

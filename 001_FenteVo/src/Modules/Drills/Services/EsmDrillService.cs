@@ -33,7 +33,7 @@ namespace FenteVo.Modules.Drills.Services
         public EsmDrillModel LoadModel(int id)
         {
             var model = new EsmDrillModel();
-            var drill = Find<PritavikDrill>(id);
+            var drill = Find<PritavikDrill, int>(id);
             PopulateExistingModel(model, drill, ExerciseType.EsmDrill);
             // Uses only the first detail row.
             model.EsmDrillDetail = drill.PritavikEsmDrillDetails[0];

@@ -279,5 +279,13 @@ namespace FenteVo.Modules.Drills.Services
             ModelUnitOfWork theUnitOfWork = (ModelUnitOfWork)UnitOfWork;
             return new ObservableCollection<PritavikPhsToxidrome>(theUnitOfWork.PritavikPhsToxidromes);
         }
+
+        /// <summary>
+        /// The toxidromes linked to any of the given event detection systems, each once.
+        /// </summary>
+        public ObservableCollection<PritavikPhsToxidrome> GetToxidromes(int[] edsIds)
+        {
+            return new ObservableCollection<PritavikPhsToxidrome>(GetToxidromes().Where(t => t.PritavikPhsToxidromeEventDetections.Any(x => edsIds.Contains(x.EventDetectionSystemId))));
+        }
     }
 }

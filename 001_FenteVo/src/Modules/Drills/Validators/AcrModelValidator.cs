@@ -4,6 +4,7 @@ using System.Text;
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Source.Models;
 using FenteVo.Source.Validators;
+using FluentValidation;
 using FluentValidation.Results;
 
 namespace FenteVo.Modules.Drills.Validators
@@ -14,6 +15,27 @@ namespace FenteVo.Modules.Drills.Validators
     /// </summary>
     public class PhsDrillModelValidator : BaseDrillValidator<PhsDrillModel>
     {
+        /// <summary>
+        /// Adds to the shared steps: the alert objectives (1), the data streams (31) and the alerts
+        /// (34).
+        /// </summary>
+        public override void CreateValidationRulesForStep(object step)
+        {
+            base.CreateValidationRulesForStep(step);
+            switch ((int)step)
+            {
+                case 1:
+                    RuleFor(m => m.Objectives).Must(CheckValidationObjective).WithMessage(ValidationObjectiveMessage);
+                    break;
+                case 31:
+                    RuleFor(m => m.SelectedEventDetectionSystems).Must(CheckEventDetectionSystems).WithMessage("Please choose an event detection system before continuing.");
+                    break;
+                case 34:
+                    Custom(CheckDrillAlerts);
+                    break;
+            }
+        }
+
         /// <summary>
         /// Passes the two PHS alert objectives, validation and investigation, to the base overload.
         /// </summary>
@@ -88,6 +110,28 @@ namespace FenteVo.Modules.Drills.Validators
 
     public class ScDrillModelValidator : BaseDrillValidator<ScDrillModel>
     {
+        /// <summary>
+        /// Adds to the shared steps: the lab objectives (12), the component alert (31) and the
+        /// laboratories (35).
+        /// </summary>
+        public override void CreateValidationRulesForStep(object step)
+        {
+            base.CreateValidationRulesForStep(step);
+            switch ((int)step)
+            {
+                case 12:
+                    RuleFor(m => m.LabObjectives).Must(CheckLabObjectives).WithMessage("Please choose your lab objectives before continuing.");
+                    break;
+                case 31:
+                    Custom(CheckScAlertTypeOther);
+                    Custom(CheckScLocation);
+                    break;
+                case 35:
+                    Custom(CheckSelectedLaboratories);
+                    break;
+            }
+        }
+
         private ValidationFailure CheckScAlertTypeOther(ScDrillModel model)
         {
             StringBuilder errors = new StringBuilder();
@@ -245,6 +289,27 @@ namespace FenteVo.Modules.Drills.Validators
     /// </summary>
     public class WqmDrillModelValidator : BaseDrillValidator<WqmDrillModel>
     {
+        /// <summary>
+        /// Adds to the shared steps: the alert objectives (1), the alerts (31) and the drill
+        /// information (33).
+        /// </summary>
+        public override void CreateValidationRulesForStep(object step)
+        {
+            base.CreateValidationRulesForStep(step);
+            switch ((int)step)
+            {
+                case 1:
+                    RuleFor(m => m.Objectives).Must(CheckValidationObjective).WithMessage(ValidationObjectiveMessage);
+                    break;
+                case 31:
+                    Custom(CheckWqmDrills);
+                    break;
+                case 33:
+                    Custom(CheckWqmDrillDetail);
+                    break;
+            }
+        }
+
         private bool CheckValidationObjective(IEnumerable<PritavikObjective> objectives)
         {
             return CheckValidationObjective(objectives, Source.Constants.Objective.WqmAlertValidation,

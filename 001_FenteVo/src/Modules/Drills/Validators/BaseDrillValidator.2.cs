@@ -1,18 +1,60 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Shared.Validators;
 using FenteVo.Source.Constants;
-using FenteVo.Source.Extensions;
 using FenteVo.Source.Models;
 using FenteVo.Source.Validators;
+using FluentValidation;
 using FluentValidation.Results;
 
 namespace FenteVo.Modules.Drills.Validators
 {
     public abstract class BaseDrillValidator<T> : ExerciseModelValidator<T> where T : DrillModel
     {
+        /// <summary>
+        /// Adds the rules of the wizard step whose ExerciseStep.Id is given (boxed int) that every
+        /// drill shares: objectives (step 1, or 11 in the SC drill), response procedures (2, or 20
+        /// in the SC drill) and participants (40). The drill validators add their own steps.
+        /// </summary>
+        public override void CreateValidationRulesForStep(object step)
+        {
+            switch ((int)step)
+            {
+                case 1:
+                case 11:
+                    RuleFor(m => m.Objectives).Must(CheckObjectives).WithMessage("Please choose your objectives before continuing.");
+                    break;
+                case 2:
+                case 20:
+                    Custom(CheckResponsePlans);
+                    break;
+                case 40:
+                    Custom(CheckTeamParticipants);
+                    Custom(CheckPlayers);
+                    Custom(CheckObservers);
+                    Custom(CheckReponsePartnerAgencies);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Registers a check that returns one failure, or null when the model passes.
+        /// </summary>
+        protected void Custom(Func<T, ValidationFailure> check)
+        {
+            RuleFor(m => m).Custom((m, context) =>
+            {
+                var failure = check(m);
+                if (failure != null)
+                    context.AddFailure(failure);
+            });
+        }
+
+        protected const string ValidationObjectiveMessage = "Please choose Alert Investigation as well when Alert Validation is chosen.";
+
         /// <summary>
         /// Check the objective view model collection for validation and investigation of the alert
         /// </summary>

@@ -4,12 +4,35 @@ using FenteVo.Modules.Drills.Models;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Models;
 using FenteVo.Source.Validators;
+using FluentValidation;
 using FluentValidation.Results;
 
 namespace FenteVo.Modules.Drills.Validators
 {
     public partial class CcsDrillModelValidator : BaseDrillValidator<CcsDrillModel>
     {
+        /// <summary>
+        /// Adds to the shared steps: the alert objectives (1), the alerts (31) and the drill
+        /// information (32).
+        /// </summary>
+        public override void CreateValidationRulesForStep(object step)
+        {
+            base.CreateValidationRulesForStep(step);
+            switch ((int)step)
+            {
+                case 1:
+                    RuleFor(m => m.Objectives).Must(CheckValidationObjective).WithMessage(ValidationObjectiveMessage);
+                    break;
+                case 31:
+                    Custom(CheckCcsDrills);
+                    break;
+                case 32:
+                    Custom(CheckCcsDrillDetail);
+                    Custom(CheckCcsDrillAestheticQuality);
+                    break;
+            }
+        }
+
         /// <summary>
         /// Check the objective view model collection for validation and investigation of the alert
         /// </summary>

@@ -4,12 +4,30 @@ using FenteVo.Modules.Drills.Models;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Models;
 using FenteVo.Source.Validators;
+using FluentValidation;
 using FluentValidation.Results;
 
 namespace FenteVo.Modules.Drills.Validators
 {
     public partial class EsmDrillModelValidator : BaseDrillValidator<EsmDrillModel>
     {
+        /// <summary>
+        /// Adds to the shared steps: the alert objectives (1) and the alerts (31).
+        /// </summary>
+        public override void CreateValidationRulesForStep(object step)
+        {
+            base.CreateValidationRulesForStep(step);
+            switch ((int)step)
+            {
+                case 1:
+                    RuleFor(m => m.Objectives).Must(CheckValidationObjective).WithMessage(ValidationObjectiveMessage);
+                    break;
+                case 31:
+                    Custom(CheckEsmDrills);
+                    break;
+            }
+        }
+
         /// <summary>
         /// Fails only when there are no ESM alerts. The entries themselves are checked in
         /// CheckEsmDrills.

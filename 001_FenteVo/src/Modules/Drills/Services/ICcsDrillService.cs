@@ -1,0 +1,9 @@
+using FenteVo.Source.Models;
+
+namespace FenteVo.Modules.Drills.Services
+{
+    public interface ICcsDrillService : IDrillService, Shared.Services.IExerciseModelService<Models.CcsDrillModel>
+    {
+        PritavikCcsDrill CopyCcsDrillAlert(PritavikCcsDrill alert);
+    }
+}
