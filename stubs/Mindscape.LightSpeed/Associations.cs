@@ -101,8 +101,14 @@ namespace Mindscape.LightSpeed
             finally { loading = false; }
         }
 
+        /// <summary>
+        /// A child is in its parent's collection once: adding one that setting its holder already put
+        /// there changes nothing.
+        /// </summary>
         protected override void InsertItem(int index, T item)
         {
+            if (Contains(item))
+                return;
             base.InsertItem(index, item);
             if (!loading && Owner != null)
                 Map.Reverse.Attach(item, Owner);
