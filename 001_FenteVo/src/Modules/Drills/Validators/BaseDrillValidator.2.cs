@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -38,19 +37,6 @@ namespace FenteVo.Modules.Drills.Validators
                     Custom(CheckReponsePartnerAgencies);
                     break;
             }
-        }
-
-        /// <summary>
-        /// Registers a check that returns one failure, or null when the model passes.
-        /// </summary>
-        protected void Custom(Func<T, ValidationFailure> check)
-        {
-            RuleFor(m => m).Custom((m, context) =>
-            {
-                var failure = check(m);
-                if (failure != null)
-                    context.AddFailure(failure);
-            });
         }
 
         protected const string ValidationObjectiveMessage = "Please choose Alert Investigation as well when Alert Validation is chosen.";
