@@ -44,15 +44,4 @@ namespace FenteVo.Source.Constants
         public const string EventDetectionSystem = "Event Detection System";
         public const string EventDetectionSystemAlertReason = "Event Detection System Alert Reason";
     }
-
-    /// <summary>
-    /// Participant roles the documents look for, compared with ParticipantRoleViewModel.RoleId.
-    /// </summary>
-    public static class ParticipantType
-    {
-        /// <summary>
-        /// The utility's control-room operator: the SCADA operator role.
-        /// </summary>
-        public const int ControlOperator = (int)Role.ScadaOperator;
-    }
 }

@@ -37,10 +37,8 @@ namespace FenteVo.Modules.Drills.Phs
             UpdateField(ActionReport.AlertTime, alert.AlertTime);
             UpdateField(ActionReport.AlertLocation, alert.AlertLocation);
 
-            // The first control operator participant is shown as the receiver; if none is present,
-            // reading ParticipantName throws.
-            UpdateField(ActionReport.AlertReceivedBy,
-                GetAllParticipants(Model).FirstOrDefault(a => a.RoleId == ParticipantType.ControlOperator).ParticipantName);
+            // The receiver (ActionReport.AlertReceivedBy) keeps its template text: no participant
+            // role of this version is the "control operator" it was read from.
 
             // The alert's system id must match a loaded detection system, or reading Name throws.
             UpdateField(ActionReport.EventDetectionSystem,

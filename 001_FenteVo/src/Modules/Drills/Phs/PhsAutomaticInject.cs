@@ -44,6 +44,9 @@ namespace FenteVo.Modules.Drills.Phs
             // The alert reason field is filled with the same system name as the field above.
             UpdateField(ReviewInformation.EventDetectionSystemAlertReason,
                 Model.EventDetectionSystems.FirstOrDefault(x => x.Id == alert.EventDetectionSystemId).EventDetectionSystem);
+
+            // "EDSINJTime" keeps its template text: it was read from the alert's last refresh time
+            // (alert.LastRefresh), which no alert of this version has.
         }
     }
 }
