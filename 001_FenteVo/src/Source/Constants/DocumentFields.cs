@@ -81,14 +81,4 @@ namespace FenteVo.Source.Constants
         public const string LabActivities = "Lab Activities";
     }
 
-    /// <summary>
-    /// Participant roles the documents look for, compared with ParticipantRoleViewModel.RoleId.
-    /// </summary>
-    public static class ParticipantType
-    {
-        /// <summary>
-        /// The utility's control-room operator: the SCADA operator role.
-        /// </summary>
-        public const int ControlOperator = (int)Role.ScadaOperator;
-    }
 }
