@@ -69,9 +69,9 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
 			// Any exercise type other than FullScale or Functional leaves parentObjectiveId at 0,
 			// so the filter then matches objectives whose ParentId is 0.
 			if (ApplicationModel.ExerciseType == ExerciseType.FullScale)
-				parentObjectiveId = (int)Objective.ConsequenceManagementFSE;
+				parentObjectiveId = (int)Objective.FullScaleConsequenceManagement;
 			else if (ApplicationModel.ExerciseType == ExerciseType.Functional)
-				parentObjectiveId = (int)Objective.ConsequenceManagementFCE;
+				parentObjectiveId = (int)Objective.FunctionalConsequenceManagement;
 
 			var filteredObjectives = model.Objectives.Where(u => u.ParentId == parentObjectiveId);
 
@@ -314,7 +314,7 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
 			{
 				if (objective.IsChecked)
 				{
-					if (objective.ParentId == (int)Objective.Fste || objective.ParentId == (int)Objective.Fste_2)
+					if (objective.ParentId == (int)Objective.FullScaleFieldSafetyScreening || objective.ParentId == (int)Objective.FunctionalFieldSafetyScreening)
 					{
 						objectives.Append(", ");
 						objectives.Append(objective.Title);
@@ -338,7 +338,7 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
 			{
 				if (objective.IsChecked)
 				{
-					if (objective.ParentId == (int)Objective.Rft || objective.ParentId == (int)Objective.Rft_2)
+					if (objective.ParentId == (int)Objective.FullScaleSampleScreeningRapidFieldTests || objective.ParentId == (int)Objective.FunctionalSampleScreeningRapidFieldTests)
 					{
 						objectives.Append(", ");
 						objectives.Append(objective.Title);
@@ -360,7 +360,7 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
 			{
 				if (objective.IsChecked)
 				{
-					if (objective.ParentId == (int)Objective.Scpa || objective.ParentId == (int)Objective.Scpa_2)
+					if (objective.ParentId == (int)Objective.FullScaleSampleCollection || objective.ParentId == (int)Objective.FunctionalSampleCollection)
 					{
 						objectives.Append(", ");
 						objectives.Append(objective.Title);
