@@ -40,7 +40,7 @@ namespace FenteVo.Modules.Drills.Phs
             // The receiver (ActionReport.AlertReceivedBy) keeps its template text: no participant
             // role of this version is the "control operator" it was read from.
 
-            // The alert's system id must match a loaded detection system, or reading Name throws.
+            // The alert's system id must match a loaded detection system, or reading its name throws.
             UpdateField(ActionReport.EventDetectionSystem,
                 Model.EventDetectionSystems.FirstOrDefault(a => a.Id == alert.EventDetectionSystemId).EventDetectionSystem);
             // The alert reason field is filled with the detection system name as well, the same

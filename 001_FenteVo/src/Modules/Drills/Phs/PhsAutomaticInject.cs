@@ -37,7 +37,7 @@ namespace FenteVo.Modules.Drills.Phs
             UpdateField(ReviewInformation.AlertTime, alert.AlertTime);
             UpdateField(ReviewInformation.AlertLocation, alert.AlertLocation);
 
-            // The system id must match a loaded detection system, or reading Name throws.
+            // The system id must match a loaded detection system, or reading its name throws.
             UpdateField(ReviewInformation.EventDetectionSystem,
                 Model.EventDetectionSystems.FirstOrDefault(x => x.Id == alert.EventDetectionSystemId).EventDetectionSystem);
 
