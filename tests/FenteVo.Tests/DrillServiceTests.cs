@@ -135,6 +135,9 @@ namespace FenteVo.Tests
             using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
             {
                 var model = new EsmDrillService(unitOfWork).LoadModel(drillId);
+                // The new-drill popup refuses a title a drill already has.
+                Assert.True(new DrillService(unitOfWork).ExistsExerciseWithTitle("Night intrusion"));
+                Assert.False(new DrillService(unitOfWork).ExistsExerciseWithTitle("Day intrusion"));
                 Assert.Equal(new short?[] { 2, 3 }, model.EsmDrills.Select(a => a.AlarmNumber));
                 Assert.Equal(new[] { 1 }, model.Objectives.Where(o => o.IsChecked).Select(o => o.Id));
                 Assert.Equal(4, model.Drill.DrillStep);

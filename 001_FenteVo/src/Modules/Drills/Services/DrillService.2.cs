@@ -385,6 +385,14 @@ namespace FenteVo.Modules.Drills.Services
             SubmitChanges();
         }
 
+        /// <summary>
+        /// Whether a drill already has this title.
+        /// </summary>
+        public bool ExistsExerciseWithTitle(string title)
+        {
+            return ((ModelUnitOfWork)UnitOfWork).PritavikDrills.Any(x => x.Title == title);
+        }
+
         public void DeleteDrillParticipant(int drillId, ParticipantRoleViewModel pViewModel)
         {
             // The cast requires the injected unit of work to be a ModelUnitOfWork, otherwise it

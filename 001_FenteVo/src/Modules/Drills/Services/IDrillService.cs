@@ -4,9 +4,10 @@ namespace FenteVo.Modules.Drills.Services
 {
     /// <summary>
     /// The drill service as the drill helpers and document helpers see it: the exercise lookups,
-    /// participant and role queries, and the repository's Insert and SubmitChanges.
+    /// participant and role queries, the repository's Insert and SubmitChanges, and the title check
+    /// of the new-drill popup.
     /// </summary>
-    public interface IDrillService : IExerciseService
+    public interface IDrillService : IExerciseService, IExerciseTitleService
     {
     }
 }

@@ -3,7 +3,6 @@ using System.Linq;
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Models;
-using FenteVo.Source.Utilities;
 using Mindscape.LightSpeed;
 
 namespace FenteVo.Modules.Drills.Services
@@ -168,8 +167,8 @@ namespace FenteVo.Modules.Drills.Services
         }
 
         /// <summary>
-        /// Reads the lab termination points again after a laboratory was added, keeping the one
-        /// the detail has chosen.
+        /// Reads the lab termination points again after a laboratory was added; the chosen one
+        /// stays on the detail (ScLabTerminationPointId).
         /// </summary>
         public void UpdateLabTerminationPoint(ScDrillModel model)
         {
