@@ -1122,9 +1122,9 @@ namespace FenteVo.Modules.FunctionalFullScale.Services
 
             // FullScale picks the full-scale variants. Every other exercise type picks the
             // full-function variants.
-            model.PhsDataStreamTypes = GetAllAlarmTypes(ApplicationModel.ExerciseType == ExerciseType.FullScale ? ExerciseType.FullScalePhsDataStreamType : ExerciseType.FullFunctionPhsDataStreamType);
+            model.PhsDataStreamTypes = GetAllAlarmTypes(ApplicationModel.ExerciseType == ExerciseType.FullScale ? ExerciseType.PhsFullScale : ExerciseType.PhsFunctional);
 
-            model.EsmAlarmTypes = GetMainAlarmTypes(ApplicationModel.ExerciseType == ExerciseType.FullScale ? ExerciseType.FullScaleEsmAlarmType : ExerciseType.FullFunctionEsmAlarmType);
+            model.EsmAlarmTypes = GetMainAlarmTypes(ApplicationModel.ExerciseType == ExerciseType.FullScale ? ExerciseType.EsmFullScale : ExerciseType.EsmFunctional);
             model.EsmIntrusionAlarmTypes = GetSubAlarmTypes(ApplicationModel.ExerciseType == ExerciseType.FullScale ? 60 : 73);
 
             model.SiteCharacterizations = GetFfsSiteCharacterizations();
@@ -1157,6 +1157,43 @@ namespace FenteVo.Modules.FunctionalFullScale.Services
         #endregion
 
         #region Participants
+
+        /// <summary>
+        /// The exercise's participants whose role is of the given type, among the given utility
+        /// participants, with the person's details and the role's names.
+        /// </summary>
+        public ObservableCollection<ParticipantRoleViewModel> GetParticipants(RoleType type, int ffsId, List<PritavikUtilityParticipant> utilityParticipants)
+        {
+            var roleTypes = GetRoleTypes();
+            return new ObservableCollection<ParticipantRoleViewModel>(
+                from ffsParticipant in Find<PritavikFfs, int>(ffsId).PritavikFfsParticipants
+                where ffsParticipant.Role.RoleTypeId == (int)type
+                join utilityParticipant in utilityParticipants on ffsParticipant.UtilityParticipantId equals utilityParticipant.Id
+                let p = utilityParticipant.Participant
+                select new ParticipantRoleViewModel
+                {
+                    ParticipantId = p.Id, RoleId = ffsParticipant.RoleId, RoleName = ffsParticipant.Role.RoleName,
+                    RoleTypeName = roleTypes.First(x => x.Id == ffsParticipant.Role.RoleTypeId).Name, UtilityId = utilityParticipant.UtilityId,
+                    FirstName = p.FirstName, LastName = p.LastName, Title = p.Title, AgencyName = p.AgencyName, Address1 = p.Address1, Address2 = p.Address2,
+                    City = p.City, State = p.State, Zip = p.Zip, UtilityDivision = p.UtilityDivision, OfficePhone = p.OfficePhone, CellPhone = p.CellPhone,
+                    Email = p.Email, Fax = p.Fax, IsAlternate = p.IsAlternate
+                });
+        }
+
+        /// <summary>
+        /// The role of the given type that the person holds in the exercise, or null.
+        /// </summary>
+        public PritavikRole GetRole(int roleTypeId, FfsModel model, PritavikParticipant participant)
+        {
+            return model.Ffs.PritavikFfsParticipants
+                .Where(x => x.UtilityParticipant.ParticipantId == participant.Id && x.Role.RoleTypeId == roleTypeId)
+                .Select(x => x.Role).FirstOrDefault();
+        }
+
+        public bool ExistsExerciseWithTitle(string title)
+        {
+            return ((ModelUnitOfWork)UnitOfWork).PritavikFfs.Any(x => x.FfsTitle == title);
+        }
 
         /// <summary>
         /// Removes one participant's role in an exercise. The utility participant is found by

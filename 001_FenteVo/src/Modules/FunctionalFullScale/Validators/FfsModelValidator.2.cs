@@ -8,7 +8,7 @@ using FenteVo.Modules.Shared.Validators;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Models;
 using FenteVo.Source.Validators;
-using FenteVo.Source.Views.Wizard;
+using FluentValidation;
 using FluentValidation.Results;
 using FfsModel = FenteVo.Modules.FunctionalFullScale.Models.FfsModel;
 
@@ -21,6 +21,61 @@ namespace FenteVo.Modules.FunctionalFullScale.Validators
     /// </summary>
     public class FfsModelValidator : ExerciseModelValidator<FfsModel>
     {
+        /// <summary>
+        /// Adds the rules of the wizard step whose ExerciseStep.Id is given (boxed int), as
+        /// FfsHelper numbers them: objectives (10), response procedures (20), component alerts
+        /// (31), alert times (33), the WQM, CCS, PHS, ESM and Other alert details (34 to 37, 39),
+        /// site characterization (40), laboratory samples (41) and participants (50).
+        /// </summary>
+        public override void CreateValidationRulesForStep(object step)
+        {
+            switch ((int)step)
+            {
+                case 10:
+                    RuleFor(m => m.Objectives).Must(CheckObjectives).WithMessage("Please select at least one objective.");
+                    break;
+                case 20:
+                    Custom(CheckResponsePlans);
+                    break;
+                case 31:
+                    Custom(CheckComponent);
+                    break;
+                case 33:
+                    Custom(CheckAlertTimes);
+                    break;
+                case 34:
+                    Custom(CheckWqmDetails);
+                    Custom(CheckWaterQualityParameters);
+                    break;
+                case 35:
+                    Custom(CheckCcsDetails);
+                    break;
+                case 36:
+                    Custom(CheckPhsDetails);
+                    Custom(CheckPhsDetailComplains);
+                    break;
+                case 37:
+                    Custom(CheckEsmDetails);
+                    break;
+                case 39:
+                    Custom(CheckOtherDetails);
+                    break;
+                case 40:
+                    Custom(CheckCmSiteChartacterization);
+                    break;
+                case 41:
+                    Custom(CheckConsequenceManagement);
+                    break;
+                case 50:
+                    Custom(CheckTeamParticipants);
+                    Custom(CheckObservers);
+                    Custom(CheckUcsPersonnel);
+                    Custom(CheckUicsPersonnel);
+                    Custom(CheckReponsePartnerAgencies);
+                    break;
+            }
+        }
+
         #region CheckComponentAlert
         private ValidationFailure CheckComponent(FfsModel model)
         {
@@ -38,7 +93,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Validators
                 return new ValidationFailure("*", "Please select an additional component with Site Characterization Evidence alert.");
             }
 
-            var others = model.PritavikFfsComponentAlerts.Where(o => o.ComponentAlertId == (int)AlertTypes.Other).ToList();
+            var others = model.PritavikFfsComponentAlerts.Where(o => o.ComponentAlertId == (int)FfsComponentAlert.Other).ToList();
             // Both tests end the whole loop with break, so at most one line comes from this loop,
             // from whichever problem is met first in list order.
             foreach (var other in others)
@@ -88,7 +143,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Validators
 
             // This repeats the Other-alert name checks from CheckComponent, so this step reports
             // them too, even when run without that check.
-            var others = model.PritavikFfsComponentAlerts.Where(o => o.ComponentAlertId == (int)AlertTypes.Other).ToList();
+            var others = model.PritavikFfsComponentAlerts.Where(o => o.ComponentAlertId == (int)FfsComponentAlert.Other).ToList();
             foreach (var other in others)
             {
                 if (other.ComponentAlertOther == string.Empty)
@@ -105,47 +160,6 @@ namespace FenteVo.Modules.FunctionalFullScale.Validators
             }
 
             return sb.Length > 0 ? new ValidationFailure("*", sb.ToString()) : null;
-        }
-        #endregion
-
-        #region CheckObjectives
-        /// <summary>
-        /// Returns false only when the current exercise type's security-breach objective is checked
-        /// and none of its three follow-up objectives are. Full-scale exercises use one set of ids
-        /// and functional exercises use the Fe set; any other exercise type always passes. The type
-        /// comes from ApplicationModel, not from the objectives passed in.
-        /// </summary>
-        private bool CheckValidationObjective(IEnumerable<PritavikObjective> objectives)
-        {
-            // Each looked-up id must be present in objectives. If FirstOrDefault finds no match it
-            // returns null, and the IsChecked read then throws.
-            if (ApplicationModel.ExerciseType == ExerciseType.FullScale &&
-                objectives.FirstOrDefault(o => o.Id == (int)ObjectiveTypes.PhysicalSecurityBreach).IsChecked)
-            {
-                if (objectives.FirstOrDefault(o => o.Id == (int)ObjectiveTypes.LaboratorySampleCollection).IsChecked ||
-                    objectives.FirstOrDefault(o => o.Id == (int)ObjectiveTypes.LaboratoryAnalysis).IsChecked ||
-                    objectives.FirstOrDefault(o => o.Id == (int)ObjectiveTypes.CorrectiveActions).IsChecked)
-                {
-                    return true;
-                }
-
-                return false;
-            }
-
-            if (ApplicationModel.ExerciseType == ExerciseType.Functional &&
-                objectives.FirstOrDefault(o => o.Id == (int)ObjectiveTypes.CreateFailureSecurityBreach).IsChecked)
-            {
-                if (objectives.FirstOrDefault(o => o.Id == (int)ObjectiveTypes.LaboratorySampleCollectionFe).IsChecked ||
-                    objectives.FirstOrDefault(o => o.Id == (int)ObjectiveTypes.LaboratoryAnalysisFe).IsChecked ||
-                    objectives.FirstOrDefault(o => o.Id == (int)ObjectiveTypes.CorrectiveActionsFe).IsChecked)
-                {
-                    return true;
-                }
-
-                return false;
-            }
-
-            return true;
         }
         #endregion
 
@@ -166,32 +180,32 @@ namespace FenteVo.Modules.FunctionalFullScale.Validators
                 // lines at all.
                 switch (alertId)
                 {
-                    case (int)AlertTypes.WaterQualityMonitoring:
+                    case (int)FfsComponentAlert.Wqm:
                         if (string.IsNullOrEmpty(model.FfsSc.Station))
                             sb.AppendLine("WQM Station cannot be empty.");
                         if (string.IsNullOrEmpty(model.FfsSc.Location))
                             sb.AppendLine("WQM Location cannot be empty.");
                         break;
-                    case (int)AlertTypes.Ccs:
+                    case (int)FfsComponentAlert.Ccs:
                         if (model.FfsSc.SamplingPointId == null)
                             sb.AppendLine("Please select a CCS sampling point.");
                         if (string.IsNullOrEmpty(model.FfsSc.Location))
                             sb.AppendLine("CCS Location cannot be empty.");
                         break;
-                    case (int)AlertTypes.Phs:
+                    case (int)FfsComponentAlert.Phs:
                         if (model.FfsSc.SamplingPointId == null)
                             sb.AppendLine("Please select a PHS sampling point.");
                         if (string.IsNullOrEmpty(model.FfsSc.Location))
                             sb.AppendLine("PHS Location cannot be empty.");
                         break;
-                    case (int)AlertTypes.Esm:
+                    case (int)FfsComponentAlert.Esm:
                         if (string.IsNullOrEmpty(model.FfsSc.FacilityType))
                             sb.AppendLine("ESM Facility Type cannot be empty.");
                         if (string.IsNullOrEmpty(model.FfsSc.Location))
                             sb.AppendLine("ESM Location cannot be empty.");
                         break;
                     // The Other type requires SiteCharacterizationOther in place of Location.
-                    case (int)AlertTypes.Other:
+                    case (int)FfsComponentAlert.Other:
                         if (string.IsNullOrEmpty(model.FfsSc.SiteCharacterizationOther))
                             sb.AppendLine("Other Location cannot be empty.");
                         break;
@@ -209,7 +223,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Validators
 
             // Choosing the Other response partner makes the free-text OtherResponsePartner
             // required.
-            if (model.SelectedResponsePartners.FirstOrDefault(m => m.Id == (int)ResponsePartnerTypes.Other) != null)
+            if (model.SelectedResponsePartners.FirstOrDefault(m => m.Id == (int)ResponsePartner.Other) != null)
             {
                 if (String.IsNullOrEmpty(model.OtherResponsePartner))
                 {

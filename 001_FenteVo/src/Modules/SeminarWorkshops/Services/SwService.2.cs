@@ -341,6 +341,34 @@ namespace FenteVo.Modules.SeminarWorkshops.Services
         }
    
         /// <summary>
+        /// The seminar's or workshop's participants whose role is of the given type, among the
+        /// given utility participants, with the person's details and the role's names.
+        /// </summary>
+        private ObservableCollection<ParticipantRoleViewModel> GetSwParticipants(int swId, int roleTypeId, System.Collections.Generic.List<PritavikUtilityParticipant> utilityParticipants)
+        {
+            var roleTypes = GetRoleTypes();
+            return new ObservableCollection<ParticipantRoleViewModel>(
+                from swParticipant in Find<Source.Models.PritavikSw, int>(swId).PritavikSwParticipants
+                let role = GetRoleById(swParticipant.RoleId)
+                where role.RoleTypeId == roleTypeId
+                join utilityParticipant in utilityParticipants on swParticipant.UtilityParticipantId equals utilityParticipant.Id
+                let p = utilityParticipant.Participant
+                select new ParticipantRoleViewModel
+                {
+                    ParticipantId = p.Id, RoleId = role.Id, RoleName = role.RoleName,
+                    RoleTypeName = roleTypes.First(x => x.Id == role.RoleTypeId).Name, UtilityId = utilityParticipant.UtilityId,
+                    FirstName = p.FirstName, LastName = p.LastName, Title = p.Title, AgencyName = p.AgencyName, Address1 = p.Address1, Address2 = p.Address2,
+                    City = p.City, State = p.State, Zip = p.Zip, UtilityDivision = p.UtilityDivision, OfficePhone = p.OfficePhone, CellPhone = p.CellPhone,
+                    Email = p.Email, Fax = p.Fax, IsAlternate = p.IsAlternate
+                });
+        }
+
+        public bool ExistsExerciseWithTitle(string title)
+        {
+            return ((ModelUnitOfWork)UnitOfWork).PritavikSws.Any(x => x.SwTitle == title);
+        }
+
+        /// <summary>
         /// Fills the lookup lists for the current exercise type. The objective lookup differs by
         /// type: the two OS types get a list, every other type gets a single objective.
         /// </summary>

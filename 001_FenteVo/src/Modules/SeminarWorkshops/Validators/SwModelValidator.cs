@@ -16,6 +16,28 @@ namespace FenteVo.Modules.SeminarWorkshops.Validators
     {
         #region Methods
 
+        /// <summary>
+        /// Adds the rules of the wizard step whose ExerciseStep.Id is given (boxed int), as the
+        /// seminar and workshop helpers number them: objective (1), participants (2) and
+        /// logistics (3).
+        /// </summary>
+        public override void CreateValidationRulesForStep(object step)
+        {
+            switch ((int)step)
+            {
+                case 1:
+                    Custom(CheckObjective);
+                    break;
+                case 2:
+                    Custom(CheckUtilPersonParticipants);
+                    Custom(CheckResponsePartnerParticipants);
+                    break;
+                case 3:
+                    Custom(CheckSpeakers);
+                    break;
+            }
+        }
+
         protected ValidationFailure CheckObjective(SwModel model)
         {
             // The two Os types need an objective picked from the Scope and Objective list. Every
