@@ -94,7 +94,8 @@ namespace FenteVo.Tests
                 Assert.True(s.ExistsExerciseWithTitle("EsmTtx exercise"));
                 Assert.False(s.ExistsExerciseWithTitle("Another exercise"));
                 var esm = Assert.Single(m.EsmTtxs);
-                Assert.Equal(("North tank", "Pump house", Noon), (esm.AlertLocation, esm.FacilityTypeOther, esm.AlertTime.Value));
+                // The alert keeps its time of day only.
+                Assert.Equal(("North tank", "Pump house", Noon.TimeOfDay), (esm.AlertLocation, esm.FacilityTypeOther, esm.AlertTime.Value.TimeOfDay));
             }, (m, s) =>
             {
                 m.EsmTtxs[0].AlertLocation = "South tank";
