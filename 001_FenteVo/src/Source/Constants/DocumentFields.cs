@@ -10,6 +10,24 @@ namespace FenteVo.Source.Constants
         public const string AlertReceivedBy = "Alert Received By";
         public const string EventDetectionSystem = "Event Detection System";
         public const string EventDetectionSystemAlertReason = "Event Detection System Alert Reason";
+        public const string AlarmComponent = "Alarm Component";
+        public const string AlarmEndTime = "Alarm End Time";
+        public const string IsTimeCritical = "Time Critical";
+        /// <summary>
+        /// The mark written in a yes/no field.
+        /// </summary>
+        public const string X = "X";
+    }
+
+    /// <summary>
+    /// Field keys of the alarm part of the FFS controller and evaluator handbook.
+    /// </summary>
+    public static class ControllerAndEvaluator
+    {
+        public const string AlarmComponent = "Alarm Component";
+        public const string AlarmEndTime = "Alarm End Time";
+        public const string IsTimeCritical = "Time Critical";
+        public const string X = "X";
     }
 
     /// <summary>

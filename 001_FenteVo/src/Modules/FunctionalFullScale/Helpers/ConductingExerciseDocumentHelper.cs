@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using FenteVo.Source.Models;
-using FenteVo.Source.Services;
 using FenteVo.Source.UI;
 using FenteVo.Source.Utilities;
 using FenteVo.Source.Validators;

@@ -1,3 +1,4 @@
+using System;
 using FenteVo.Modules.SeminarWorkshops.Documents.CmpWorkshop;
 using FenteVo.Modules.SeminarWorkshops.Models;
 using FenteVo.Source.Utilities;
@@ -26,5 +27,15 @@ namespace FenteVo.Modules.SeminarWorkshops.Helpers
             document.CreatePackage(saveDocumentPath);
             OpenDocument(saveDocumentPath);
         }
+
+        // Not offered for this workshop type, as in the other types' helpers.
+        public void DisplayIcsPosition() { throw new NotImplementedException(); }
+        public void DisplayIcs207() { throw new NotImplementedException(); }
+        public void DisplayTldHandout() { throw new NotImplementedException(); }
+        public void DisplayScPlanTemplate() { throw new NotImplementedException(); }
+        public void DisplayScCustodyForm() { throw new NotImplementedException(); }
+        public void DisplayScResultsForm() { throw new NotImplementedException(); }
+        public void DisplayScDocumentationForm() { throw new NotImplementedException(); }
+        public void DisplayScReportForm() { throw new NotImplementedException(); }
     }
 }

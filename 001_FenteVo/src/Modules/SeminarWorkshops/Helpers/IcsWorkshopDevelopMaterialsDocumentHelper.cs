@@ -1,3 +1,4 @@
+using System;
 using FenteVo.Modules.SeminarWorkshops.Documents.IcsWorkshop;
 using FenteVo.Modules.SeminarWorkshops.Models;
 using FenteVo.Source.Utilities;
@@ -41,5 +42,13 @@ namespace FenteVo.Modules.SeminarWorkshops.Helpers
             var pdf = GetDocumentPath("SeminarWorkshops", "IcsWorkshop", "Tab10_SummaryofMajorICSPositions.pdf");
             OpenPdf(pdf);
         }
+
+        // Not offered for this workshop type, as in the other types' helpers.
+        public void DisplayTldHandout() { throw new NotImplementedException(); }
+        public void DisplayScPlanTemplate() { throw new NotImplementedException(); }
+        public void DisplayScCustodyForm() { throw new NotImplementedException(); }
+        public void DisplayScResultsForm() { throw new NotImplementedException(); }
+        public void DisplayScDocumentationForm() { throw new NotImplementedException(); }
+        public void DisplayScReportForm() { throw new NotImplementedException(); }
     }
 }

@@ -97,6 +97,11 @@ namespace FenteVo.Modules.Shared.Helpers
             }
         }
 
+        /// <summary>
+        /// Marks the alert as time critical in the FFS handbook and after-action report.
+        /// </summary>
+        public bool TimeCritical { get; set; }
+
         public DateTime? AlertTime
         {
             get { return alertTime; }
