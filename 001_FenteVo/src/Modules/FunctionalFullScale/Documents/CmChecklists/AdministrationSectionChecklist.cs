@@ -5,7 +5,7 @@ using FenteVo.Source.Constants;
 namespace FenteVo.Modules.FunctionalFullScale.Documents.CmChecklists
 {
     /// <summary>
-    /// The Finance/Administration Section checklist: the exercise and the participants holding the role.
+    /// The Finance/Administration Section checklist: the exercise and the participants holding its roles.
     /// </summary>
     public class AdministrationSectionChecklist : FfsDocument
     {

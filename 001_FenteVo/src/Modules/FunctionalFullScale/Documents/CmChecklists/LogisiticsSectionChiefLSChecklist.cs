@@ -5,7 +5,7 @@ using FenteVo.Source.Constants;
 namespace FenteVo.Modules.FunctionalFullScale.Documents.CmChecklists
 {
     /// <summary>
-    /// The Logistics Section Chief and Logistics Section checklist: the exercise and the participants holding the role.
+    /// The Logistics Section Chief and Logistics Section checklist: the exercise and the participants holding its roles.
     /// </summary>
     public class LogisiticsSectionChiefLSChecklist : FfsDocument
     {

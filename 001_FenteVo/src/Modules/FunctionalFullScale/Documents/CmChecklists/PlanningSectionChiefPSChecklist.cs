@@ -5,7 +5,7 @@ using FenteVo.Source.Constants;
 namespace FenteVo.Modules.FunctionalFullScale.Documents.CmChecklists
 {
     /// <summary>
-    /// The Planning Section Chief and Planning Section checklist: the exercise and the participants holding the role.
+    /// The Planning Section Chief and Planning Section checklist: the exercise and the participants holding its roles.
     /// </summary>
     public class PlanningSectionChiefPSChecklist : FfsDocument
     {
