@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using FenteVo.Modules.Shared.Helpers;
 using FenteVo.Modules.Shared.Services;
+using FenteVo.Modules.Shared.Validators;
 using FenteVo.Modules.TableTops.Models;
 using FenteVo.Modules.TableTops.Services;
 using FenteVo.Modules.TableTops.Validators;
@@ -318,6 +319,42 @@ namespace FenteVo.Tests
                 Assert.Equal("Reservoir", m.TtxCmSc.Location);
             });
             Assert.Equal((2, 1, 1), (Rows<PritavikTtxCmComponentAlert>(), Rows<PritavikTtxCmOtherDetail>(), Rows<PritavikTtxCmScDetail>()));
+        }
+
+        private static string[] StepErrors<TModel>(ExerciseModelValidator<TModel> validator, TModel model, int step) where TModel : TtxModel
+        {
+            validator.CreateValidationRulesForStep(step);
+            return validator.Validate(model).Errors.Select(e => e.ErrorMessage.Trim()).ToArray();
+        }
+
+        [Fact]
+        public void TtxStepRulesReportWhatTheStepLacks()
+        {
+            ApplicationModel.ExerciseType = ExerciseType.EsmTtx;
+            using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
+            {
+                EsmTtxModel esm = new EsmTtxService(unitOfWork).CreateModel();
+                Assert.Equal(new[] { "Please add scenario/alert details before continuing." }, StepErrors(new EsmTtxModelValidator(), esm, 31));
+                Assert.Equal(new[] { "Please add a team participant before continuing.", "Please add an observer before continuing.", "Please add a utility personnel before continuing.", "Please add a reponse partner before continuing." },
+                    StepErrors(new EsmTtxModelValidator(), esm, 50));
+                esm.AreObserversNotApplicable = esm.AreUtilityNotApplicable = esm.AreResponseAgencyNotApplicable = true;
+                esm.TeamParticipants.Add(new ParticipantRoleViewModel { FirstName = "Ann", LastName = "Lee", RoleId = (int)Role.Evaluator });
+                Assert.Empty(StepErrors(new EsmTtxModelValidator(), esm, 50));
+                // Steps with no rules of their own pass.
+                Assert.Empty(StepErrors(new EsmTtxModelValidator(), esm, 60));
+            }
+
+            ApplicationModel.ExerciseType = ExerciseType.ScTtx;
+            using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
+            {
+                ScTtxModel sc = new ScTtxService(unitOfWork).CreateModel();
+                sc.SetScScopesEnabledDisabled(1);
+                sc.ScTtx.AlarmTypeId = 159;
+                Assert.Equal(new[] { "WQM Station cannot be empty." + Environment.NewLine + "WQM Location cannot be empty." }, StepErrors(new ScTtxModelValidator(), sc, 31));
+                // A lab-only scope (3) asks for no location.
+                sc.SetScScopesEnabledDisabled(3);
+                Assert.Empty(StepErrors(new ScTtxModelValidator(), sc, 31));
+            }
         }
 
         [Fact]

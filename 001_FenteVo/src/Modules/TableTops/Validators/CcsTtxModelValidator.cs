@@ -13,6 +13,20 @@ namespace FenteVo.Modules.TableTops.Validators
     /// </summary>
     public class CcsTtxModelValidator : TtxModelValidator<CcsTtxModel>
     {
+        public override void CreateValidationRulesForStep(object step)
+        {
+            base.CreateValidationRulesForStep(step);
+            switch ((int)step)
+            {
+                case 31:
+                    Custom(CheckCcs);
+                    break;
+                case 32:
+                    Custom(CheckCcsDetails);
+                    break;
+            }
+        }
+
         /// <summary>
         /// Validates the CCS.
         /// </summary>

@@ -11,6 +11,20 @@ namespace FenteVo.Modules.TableTops.Validators
     /// </summary>
     public class EsmTtxModelValidator : TtxModelValidator<EsmTtxModel>
     {
+        public override void CreateValidationRulesForStep(object step)
+        {
+            base.CreateValidationRulesForStep(step);
+            switch ((int)step)
+            {
+                case 31:
+                    Custom(CheckEsmCount);
+                    break;
+                case 32:
+                    Custom(CheckEsmDetails);
+                    break;
+            }
+        }
+
         private ValidationFailure CheckEsmCount(EsmTtxModel model)
         {
             if (model.EsmTtxs.Count == 0)

@@ -10,6 +10,21 @@ namespace FenteVo.Modules.TableTops.Validators
 {
     public class PhsTtxModelValidator : TtxModelValidator<PhsTtxModel>
     {
+        public override void CreateValidationRulesForStep(object step)
+        {
+            base.CreateValidationRulesForStep(step);
+            switch ((int)step)
+            {
+                case 32:
+                    Custom(CheckPhsDetails);
+                    Custom(CheckPhsDetailComplains);
+                    break;
+                case 33:
+                    Custom(CheckTtxPhs);
+                    break;
+            }
+        }
+
         /// <summary>
         /// True when at least one system is present. Count() walks the whole sequence.
         /// </summary>

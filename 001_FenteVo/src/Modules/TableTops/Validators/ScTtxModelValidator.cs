@@ -8,6 +8,21 @@ namespace FenteVo.Modules.TableTops.Validators
 {
     public class ScTtxModelValidator : TtxModelValidator<ScTtxModel>
     {
+        public override void CreateValidationRulesForStep(object step)
+        {
+            base.CreateValidationRulesForStep(step);
+            switch ((int)step)
+            {
+                case 31:
+                    Custom(CheckScLocation);
+                    Custom(CheckOtherParameter);
+                    break;
+                case 35:
+                    Custom(CheckConsequenceManagement);
+                    break;
+            }
+        }
+
         /// <summary>
         /// True as soon as any sub-alarm type is checked. An empty sequence gives false.
         /// </summary>

@@ -16,6 +16,28 @@ namespace FenteVo.Modules.TableTops.Validators
     public abstract class TtxModelValidator<T> : ExerciseModelValidator<T> where T : TtxModel
     {
         /// <summary>
+        /// Adds the rules of the wizard step whose ExerciseStep.Id is given (boxed int) that every
+        /// TTX shares: response procedures (20) and participants (50). The TTX validators add
+        /// their own steps.
+        /// </summary>
+        public override void CreateValidationRulesForStep(object step)
+        {
+            switch ((int)step)
+            {
+                case 20:
+                    Custom(CheckResponsePlans);
+                    break;
+                case 50:
+                    Custom(CheckTeamParticipants);
+                    Custom(CheckObservers);
+                    Custom(CheckUcsPersonnel);
+                    Custom(CheckUicsPersonnel);
+                    Custom(CheckReponsePartnerAgencies);
+                    break;
+            }
+        }
+
+        /// <summary>
         /// Validates the consequence management details.
         /// </summary>
         /// <param name="model">The model.</param>

@@ -7,6 +7,20 @@ namespace FenteVo.Modules.TableTops.Validators
 {
     public class WqmTtxModelValidator : TtxModelValidator<WqmTtxModel>
     {
+        public override void CreateValidationRulesForStep(object step)
+        {
+            base.CreateValidationRulesForStep(step);
+            switch ((int)step)
+            {
+                case 31:
+                    Custom(CheckWqmCount);
+                    break;
+                case 32:
+                    Custom(CheckWqmDetails);
+                    break;
+            }
+        }
+
         /// <summary>
         /// Besides the empty check, this validates each scenario and returns all their errors as
         /// one failure keyed "*".
