@@ -149,6 +149,13 @@ namespace FenteVo {
 
 		}
 
+		/// <summary>
+		/// Menu > Exit goes through Close, as Ctrl+Q does, so the exit prompt appears.
+		/// </summary>
+		private void Exit_Click(object sender, RoutedEventArgs e) {
+			Close();
+		}
+
 		private void Window_PreviewKeyDown(object sender, KeyEventArgs e) {
 
 			// Ctrl+Q goes through Close, so the exit prompt still appears.

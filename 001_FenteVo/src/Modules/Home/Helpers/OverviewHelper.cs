@@ -4,7 +4,6 @@ using FenteVo.Modules.Home.Service;
 using FenteVo.Modules.Home.Views;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Events;
-using FenteVo.Source.Exceptions;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 using FenteVo.Source.Utilities;

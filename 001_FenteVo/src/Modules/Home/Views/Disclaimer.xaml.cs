@@ -60,7 +60,7 @@ namespace FenteVo.Modules.Home.Views
         {
             // Opens the link with the system's default handler. Marking it handled stops WPF from
             // navigating as well.
-            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(e.Uri.AbsoluteUri));
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(e.Uri.AbsoluteUri) { UseShellExecute = true });
             e.Handled = true;
         }
 

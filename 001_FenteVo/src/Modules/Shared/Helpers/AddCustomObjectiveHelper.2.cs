@@ -255,6 +255,37 @@ namespace FenteVo.Modules.Shared.Helpers
             }
         }
 
+        /// <summary>
+        /// Deletes the selected custom objective, unless an exercise of any kind has chosen it.
+        /// Listeners reload their objectives on CustomObjectiveAdded, here with DeleteObjective.
+        /// </summary>
+        private void HandleDeleteCustom(object parameter)
+        {
+            if (this.SelectedObjective == null)
+                return;
+
+            var id = this.SelectedObjective.Id;
+            string typeName = uow.PritavikDrillObjectives.Any(x => x.ObjectiveId == id) ? "Drill"
+                : uow.PritavikTtxObjectives.Any(x => x.ObjectiveId == id) ? "Tabletop"
+                : uow.PritavikFfsObjectives.Any(x => x.ObjectiveId == id) ? "Functional/Full Scale"
+                : uow.PritavikSws.Any(x => x.ObjectiveId == id) ? "Seminar/Workshop" : null;
+            if (typeName != null)
+            {
+                DisPleaseErrorMessage(typeName);
+                return;
+            }
+
+            service.Delete(this.SelectedObjective);
+            service.SubmitChanges();
+            DisplayCompleteMessage();
+
+            var evt = new Event("CustomObjectiveAdded");
+            evt.Attributes["DeleteObjective"] = this.SelectedObjective;
+            EventDispatcher.DispatchEvent(evt);
+
+            EventDispatcher.DispatchEvent(new Event("BackToIdentifyObjectives"));
+        }
+
         private void HandleCancel(object parameter)
         {
             EventDispatcher.DispatchEvent(new Event("BackToIdentifyObjectives"));

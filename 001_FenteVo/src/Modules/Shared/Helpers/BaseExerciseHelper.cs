@@ -20,6 +20,7 @@ using FenteVo.Source.Events;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 using FenteVo.Source.Utilities;
+using Exercise = FenteVo.Source.Constants.Exercise;
 
 namespace FenteVo.Modules.Shared.Helpers
 {
@@ -117,7 +118,7 @@ namespace FenteVo.Modules.Shared.Helpers
         private void CreateExercise()
         {
             Initialize();
-            View.ReplaceMainContent(this.Workflow.GetCurrentStep().Step);
+            View.ReplaceMainContent((Control)this.Workflow.GetCurrentStep().Step);
         }
         #endregion
 
@@ -146,7 +147,7 @@ namespace FenteVo.Modules.Shared.Helpers
 
                     exerciseStep.IsCompleted = false;
                     exerciseStep.IsCurrent = true;
-                    View.ReplaceMainContent(exerciseStep.Step);
+                    View.ReplaceMainContent((Control)exerciseStep.Step);
 
                     ResetButtonVisibility();
 
@@ -304,7 +305,7 @@ namespace FenteVo.Modules.Shared.Helpers
 
                 // The step view goes back in place before the sub-views are disposed and their
                 // references cleared.
-                this.View.ReplaceAndDisposeMainContent(this.Workflow.GetCurrentStep().Step);
+                this.View.ReplaceAndDisposeMainContent((Control)this.Workflow.GetCurrentStep().Step);
 
                 if (this.customObjective != null)
                 {
@@ -367,7 +368,7 @@ namespace FenteVo.Modules.Shared.Helpers
 
                         selectedStep.IsCompleted = false;
                         selectedStep.IsCurrent = true;
-                        View.ReplaceMainContent(selectedStep.Step);
+                        View.ReplaceMainContent((Control)selectedStep.Step);
 
                         ResetButtonVisibility();
                         AfterStepSelectionCompleted(selectedStep);
@@ -380,7 +381,7 @@ namespace FenteVo.Modules.Shared.Helpers
                 this.Workflow.GetCurrentStep().IsCurrent = false;
                 this.Workflow.SetCurrentStep(selectedStep);
                 selectedStep.IsCurrent = true;
-                View.ReplaceMainContent(selectedStep.Step);
+                View.ReplaceMainContent((Control)selectedStep.Step);
 
                 ResetButtonVisibility();
                 AfterStepSelectionCompleted(selectedStep);
@@ -391,6 +392,48 @@ namespace FenteVo.Modules.Shared.Helpers
         #region Step Changing
         protected virtual void AfterNextStepCompleted(ExerciseStep previousStep, ExerciseStep currentStep, bool isSaveMode) { }
         protected virtual void AfterPreviousStepCompleted(ExerciseStep currentStep, ExerciseStep nextStep, bool isSaveMode) { }
+
+        /// <summary>
+        /// In save mode the step is first checked by a new validator of the exercise's type, given
+        /// the rules of this step (CreateValidationRulesForStep with the step's Id); failures are
+        /// shown and the step stays. Moving on marks the step completed (save mode only) and the
+        /// next one current. AfterNextStepCompleted may rebuild the workflow, so the step shown
+        /// is then looked up again by its Id.
+        /// </summary>
+        private void HandleNextStep(object parameter)
+        {
+            if (!this.Workflow.IsNextStepAvailable)
+                return;
+
+            ExerciseStep currentStep = this.Workflow.GetCurrentStep();
+            this.Model.ClearErrors();
+
+            if (this.IsSaveMode && !this.ignoreErrors)
+            {
+                var validator = (TExerciseModelValidator)Activator.CreateInstance(typeof(TExerciseModelValidator));
+                validator.CreateValidationRulesForStep(currentStep.Id);
+                this.Model.Validate<TExerciseModel>(validator, this.Model);
+
+                if (this.Model.HasErrors)
+                {
+                    new ValidationErrors(this.Model).DisplayPopup();
+                    return;
+                }
+            }
+
+            if (this.IsSaveMode)
+                currentStep.IsCompleted = true;
+            currentStep.IsCurrent = false;
+
+            ExerciseStep nextStep = this.Workflow.NextStep();
+            nextStep.IsCurrent = true;
+
+            AfterNextStepCompleted(currentStep, nextStep, this.IsSaveMode);
+
+            this.Workflow.SetCurrentStep(s => s.Id == nextStep.Id);
+            View.ReplaceMainContent((Control)this.Workflow.GetCurrentStep().Step);
+            ResetButtonVisibility();
+        }
 
         /// <summary>
         /// In save mode both the step being left and the previous step become incomplete. View mode
@@ -411,7 +454,7 @@ namespace FenteVo.Modules.Shared.Helpers
                     ExerciseStep prevStep = this.Workflow.PreviousStep();
                     prevStep.IsCompleted = false;
                     prevStep.IsCurrent = true;
-                    View.ReplaceMainContent(prevStep.Step);
+                    View.ReplaceMainContent((Control)prevStep.Step);
 
                     ResetButtonVisibility();
                     AfterPreviousStepCompleted(prevStep, currentStep, this.IsSaveMode);
@@ -428,7 +471,7 @@ namespace FenteVo.Modules.Shared.Helpers
 
                     ExerciseStep prevStep = this.Workflow.PreviousStep();
                     prevStep.IsCurrent = true;
-                    View.ReplaceMainContent(prevStep.Step);
+                    View.ReplaceMainContent((Control)prevStep.Step);
 
                     ResetButtonVisibility();
                     AfterPreviousStepCompleted(prevStep, currentStep, this.IsSaveMode);
@@ -496,7 +539,7 @@ namespace FenteVo.Modules.Shared.Helpers
                 ExerciseStep firstStep = this.Workflow.Steps.FirstOrDefault();
                 this.Workflow.SetCurrentStep(firstStep);
 
-                View.ReplaceMainContent(firstStep.Step);
+                View.ReplaceMainContent((Control)firstStep.Step);
                 ResetButtonVisibility();
             }
             else
@@ -625,9 +668,9 @@ namespace FenteVo.Modules.Shared.Helpers
         {
             foreach (ExerciseStep s in this.Workflow.Steps)
             {
-                if (s.Step != null)
+                if (s.Step is IDisposable)
                 {
-                    s.Step.Dispose();
+                    ((IDisposable)s.Step).Dispose();
                 }
             }
 

@@ -35,7 +35,7 @@ namespace FenteVo.Modules.Shared.Views
 		private void SetDefaults()
 		{
 			// If this is TTX mode, there are no sub objectives
-			if (ApplicationModel.Exercise == Exercise.TableTop)
+			if (ApplicationModel.Exercise == Source.Constants.Exercise.TableTop)
 			{
 				// Forced here because the controls for choosing type and parent are hidden below,
 				// so the user can't change it.

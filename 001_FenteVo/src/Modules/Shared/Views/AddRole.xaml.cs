@@ -21,7 +21,7 @@ namespace FenteVo.Modules.Shared.Views
         /// Kept so OnSelectionChanged can recompute which role buttons show each time the selected
         /// tab changes.
         /// </summary>
-        private Exercise exercise;
+        private Source.Constants.Exercise exercise;
         private ExerciseType exerciseType;
 
         #region Constructor
@@ -31,7 +31,7 @@ namespace FenteVo.Modules.Shared.Views
         /// InitializeComponent runs first so the radio buttons exist before the helper receives
         /// this view.
         /// </summary>
-        public AddRole(Exercise exercise, ExerciseType exerciseType, bool isViewMode, TtxModel exModel)
+        public AddRole(Source.Constants.Exercise exercise, ExerciseType exerciseType, bool isViewMode, TtxModel exModel)
         {
             this.InitializeComponent();
             this.exercise = exercise;
@@ -40,7 +40,7 @@ namespace FenteVo.Modules.Shared.Views
             this.DataContext = helper;
         }
 
-        public AddRole(Exercise exercise, ExerciseType exerciseType, bool isViewMode, DrillModel exModel)
+        public AddRole(Source.Constants.Exercise exercise, ExerciseType exerciseType, bool isViewMode, DrillModel exModel)
         {
             this.InitializeComponent();
             this.exercise = exercise;
@@ -49,7 +49,7 @@ namespace FenteVo.Modules.Shared.Views
             this.DataContext = helper;
         }
 
-        public AddRole(Exercise exercise, ExerciseType exerciseType, bool isViewMode, FfsModel exModel)
+        public AddRole(Source.Constants.Exercise exercise, ExerciseType exerciseType, bool isViewMode, FfsModel exModel)
         {
             this.InitializeComponent();
             this.exercise = exercise;
@@ -58,7 +58,7 @@ namespace FenteVo.Modules.Shared.Views
             this.DataContext = helper;
         }
 
-        public AddRole(Exercise exercise, ExerciseType exerciseType, bool isViewMode, SwModel exModel)
+        public AddRole(Source.Constants.Exercise exercise, ExerciseType exerciseType, bool isViewMode, SwModel exModel)
         {
             this.InitializeComponent();
             this.exercise = exercise;
@@ -71,7 +71,7 @@ namespace FenteVo.Modules.Shared.Views
         /// <summary>
         /// Sets the visibility of the role type radio buttons on the add tab.
         /// </summary>
-        public void ShowHideRoleType(Exercise exercise, ExerciseType exerciseType)
+        public void ShowHideRoleType(Source.Constants.Exercise exercise, ExerciseType exerciseType)
         {
 
             // Baseline for every exercise: local, state and federal are shown and all others
@@ -89,7 +89,7 @@ namespace FenteVo.Modules.Shared.Views
             utilityIncCmdSysPersonnel.Visibility = Visibility.Hidden;
 
             //Drills
-            if (exercise == Exercise.Drill)
+            if (exercise == Source.Constants.Exercise.Drill)
             {
                 // ScDrill offers the utility player role in place of the player role, and every
                 // other drill type gets the player role.
@@ -105,7 +105,7 @@ namespace FenteVo.Modules.Shared.Views
             }
 
             //Seminar
-            else if (exercise == Exercise.Seminar || exercise == Exercise.Workshop)
+            else if (exercise == Source.Constants.Exercise.Seminar || exercise == Source.Constants.Exercise.Workshop)
             {
                 // These types add utility personnel to the baseline and preselect it. Seminar or
                 // workshop types absent from all three lists keep the baseline set.
@@ -136,7 +136,7 @@ namespace FenteVo.Modules.Shared.Views
             }
 
             // FullScaleFunctional
-            else if (exercise == Exercise.FullScaleFunctional)
+            else if (exercise == Source.Constants.Exercise.FullScaleFunctional)
             {
                 // Every full-scale/functional type adds both utility roles, whatever the exercise
                 // type.
@@ -148,7 +148,7 @@ namespace FenteVo.Modules.Shared.Views
 
             }
 
-            else if (exercise == Exercise.TableTop)
+            else if (exercise == Source.Constants.Exercise.TableTop)
             {
                 // Every tabletop type adds utility personnel to the baseline roles.
                 localRole.Visibility = Visibility.Visible;
@@ -161,7 +161,7 @@ namespace FenteVo.Modules.Shared.Views
         /// <summary>
         /// Sets the visibility of the role type radio buttons on the modify tab.
         /// </summary>
-        public void ShowHideRoleType1(Exercise exercise, ExerciseType exerciseType)
+        public void ShowHideRoleType1(Source.Constants.Exercise exercise, ExerciseType exerciseType)
         {
 
             // Mirrors ShowHideRoleType for the modify tab's buttons, with the same baseline; keep
@@ -178,7 +178,7 @@ namespace FenteVo.Modules.Shared.Views
 
 
             //Drills
-            if (exercise == Exercise.Drill)
+            if (exercise == Source.Constants.Exercise.Drill)
             {
                 if (exerciseType == ExerciseType.ScDrill)
                 {
@@ -192,7 +192,7 @@ namespace FenteVo.Modules.Shared.Views
             }
 
             //Seminar
-            else if (exercise == Exercise.Seminar || exercise == Exercise.Workshop)
+            else if (exercise == Source.Constants.Exercise.Seminar || exercise == Source.Constants.Exercise.Workshop)
             {
                 if (exerciseType == ExerciseType.CmpWorkshop || exerciseType == ExerciseType.IcsWorkshop ||
                     exerciseType == ExerciseType.TldWorkshop || exerciseType == ExerciseType.RpiSeminar || exerciseType == ExerciseType.IcsSeminar
@@ -221,7 +221,7 @@ namespace FenteVo.Modules.Shared.Views
                 }
             }
             // FullScaleFunctional
-            else if (exercise == Exercise.FullScaleFunctional)
+            else if (exercise == Source.Constants.Exercise.FullScaleFunctional)
             {
                 localRole1.Visibility = Visibility.Visible;
                 stateRole1.Visibility = Visibility.Visible;
@@ -230,7 +230,7 @@ namespace FenteVo.Modules.Shared.Views
                 utilityIncCmdSysPersonnel1.Visibility = Visibility.Visible;
 
             }
-            else if (exercise == Exercise.TableTop)
+            else if (exercise == Source.Constants.Exercise.TableTop)
             {
                 // Listed types set local, state and federal visible, and other tabletop types keep
                 // them from the baseline, so every tabletop type shows them along with utility
@@ -258,9 +258,10 @@ namespace FenteVo.Modules.Shared.Views
 
         private void OnSelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            // SelectionChanged is a routed event, so selectors nested inside the tabs also reach
-            // this handler. The sender is still the TabControl, and the visible roles for the
-            // selected tab are recomputed.
+            // SelectionChanged is a routed event, so selectors nested inside the tabs (the role
+            // list) also reach this handler; only the TabControl's own changes recompute the
+            // visible roles, since for some seminar types that reloads the role list.
+            if (e.OriginalSource != sender) return;
             TabControl tabControl = sender as TabControl;
             TabItem item = tabControl != null ? tabControl.SelectedItem as TabItem : null;
             // The string must match the add tab's x:Name. Any other tab, or no selection, takes

@@ -9,6 +9,6 @@ namespace FenteVo.Modules.Shared.Views
         /// <summary>
         /// Takes both the Exercise and the ExerciseType, so the role type field can vary with both.
         /// </summary>
-        void ShowHideRoleType(Exercise exercise, ExerciseType exerciseType);
+        void ShowHideRoleType(Source.Constants.Exercise exercise, ExerciseType exerciseType);
     }
 }

@@ -9,6 +9,6 @@ namespace FenteVo.Modules.Shared.Views
         /// <summary>
         /// Takes an Exercise value only, with no ExerciseType.
         /// </summary>
-        void SetDefaults(Exercise exercise);
+        void SetDefaults(Source.Constants.Exercise exercise);
     }
 }

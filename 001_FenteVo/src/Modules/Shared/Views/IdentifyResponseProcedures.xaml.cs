@@ -26,7 +26,7 @@ namespace FenteVo.Modules.Shared.Views
 		/// All four texts are hidden first, so at most one shows. Any other exercise leaves all
 		/// hidden, and Drilltext2 stays hidden in every case.
 		/// </summary>
-		public void SetDefaults(Exercise exercise)
+		public void SetDefaults(Source.Constants.Exercise exercise)
 		{
 			Drilltext1.Visibility = Visibility.Collapsed;
 			Drilltext2.Visibility = Visibility.Collapsed;
@@ -34,11 +34,11 @@ namespace FenteVo.Modules.Shared.Views
 			Fsftext.Visibility = Visibility.Collapsed;
 			TtxText.Visibility = Visibility.Collapsed;
 
-			if (exercise == Exercise.FullScaleFunctional)
+			if (exercise == Source.Constants.Exercise.FullScaleFunctional)
 				Fsftext.Visibility = Visibility.Visible;
-			else if (exercise == Exercise.Drill)
+			else if (exercise == Source.Constants.Exercise.Drill)
 				Drilltext1.Visibility = Visibility.Visible;
-			else if (exercise == Exercise.TableTop)
+			else if (exercise == Source.Constants.Exercise.TableTop)
 				TtxText.Visibility = Visibility.Visible;
 		}
 

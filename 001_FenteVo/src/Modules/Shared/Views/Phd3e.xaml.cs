@@ -1,13 +1,6 @@
-using FenteVo.Infrastructure.Interfaces;
-using FenteVo.Modules.Shared.ViewModels;
 using System.Windows;
 using FenteVo.Modules.Shared.Helpers;
-using FenteVo.Infrastructure.Common;
-using FenteVo.Infrastructure;
-using FenteVo.Infrastructure.ExtensionMethods;
 using System.Windows.Controls;
-using FenteVo.Modules.Shared.Common;
-using FenteVo.DataRepositories.Interfaces;
 
 namespace FenteVo.Modules.Shared.Views
 {

@@ -14,6 +14,7 @@ using FenteVo.Source.Validators;
 using System.Linq;
 using FenteVo.Source.Constants;
 using FenteVo.Modules.FunctionalFullScale.Views;
+using Exercise = FenteVo.Source.Constants.Exercise;
 
 namespace FenteVo.Modules.Utility.Helpers
 {

@@ -8,7 +8,6 @@ using System.Windows.Input;
 using FenteVo.Modules.Home.Views;
 using FenteVo.Modules.Utility.Views;
 using FenteVo.Source.Events;
-using FenteVo.Source.Extensions;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 using FenteVo.Source.Utilities;
@@ -25,7 +24,7 @@ namespace ElroNix.Modules.Home.Helpers
     /// Model.LastSelectedItem, a "Section.Page" string such as "Overview.Overview1". It names a
     /// view type by reflection.
     /// </summary>
-    public class TrainingModuleHomeHelper : BaseViewHelper<ITrainingModuleHome, TrainingModuleModel>
+    public partial class TrainingModuleHomeHelper : BaseViewHelper<ITrainingModuleHome, TrainingModuleModel>
     {
         private ITrainingModuleHome view;
         private Assembly currentAssembly;

@@ -6,7 +6,7 @@ using System.Windows.Threading;
 
 namespace ElroNix.Modules.Home.Helpers
 {
-    public class TrainingModuleHomeHelper : BaseViewHelper<ITrainingModuleHome, TrainingModuleModel>
+    public partial class TrainingModuleHomeHelper : BaseViewHelper<ITrainingModuleHome, TrainingModuleModel>
     {
         #region Methods
 

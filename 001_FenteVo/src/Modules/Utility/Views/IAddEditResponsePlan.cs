@@ -1,0 +1,9 @@
+using System;
+using FenteVo.Source.UI;
+
+namespace FenteVo.Modules.Utility.Views
+{
+    internal interface IAddEditResponsePlan : IView, IDisposable
+    {
+    }
+}
