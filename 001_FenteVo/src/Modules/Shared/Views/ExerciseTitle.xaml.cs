@@ -27,13 +27,14 @@ namespace FenteVo.Modules.Shared.Views
 		}
 
 		/// <summary>
-		/// This overload leaves ExerciseTypeList unset on the model, unlike the one above.
+		/// For a page that starts one exercise type: the list holds that type alone, already
+		/// chosen, so Save can read the checked type.
 		/// </summary>
 		public ExerciseTitle(IExerciseTitleService service, ExerciseType type)
 		{
 			this.InitializeComponent();
 
-			this.helper = new ExerciseTitleHelper(this, service, new ExerciseTitleModel());
+			this.helper = new ExerciseTitleHelper(this, service, new ExerciseTitleModel { ExerciseTypeList = new List<PritavikExerciseType> { new PritavikExerciseType { Id = (int)type, Name = type.ToString(), IsChecked = true } } });
 
 			this.DataContext = this.helper;
 		}
