@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Input;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Models;
-using FenteVo.Source.Resource;
 using FenteVo.Source.UI;
 using FenteVo.Source.Validators;
 using FluentValidation.Results;

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using WpfControls = System.Windows.Controls;
-using Documents = System.Windows.Documents;
 using Input = System.Windows.Input;
 using System.ComponentModel;
 using FenteVo.Source.Constants;
@@ -12,14 +11,15 @@ using FenteVo.Modules.Drills.Models;
 using FenteVo.Source.Models;
 using FenteVo.Source.Events;
 using FenteVo.Source.Utilities;
-using FenteVo.Source.Reporting;
-using FenteVo.Source.Exceptions;
 using System.Windows.Input;
 using FenteVo.Modules.Drills.Validators;
 using FenteVo.Modules.Drills.Views;
 
 namespace FenteVo.Modules.Drills.Helpers
 {
+    // Inside the namespace, so that it is found before the namespace FenteVo.Modules.Drills.Documents.
+    using Documents = System.Windows.Documents;
+
     /// <summary>
     /// Builds the drill's complaint list as a table in a flow document and rebuilds it whenever any
     /// complaint changes.

@@ -13,15 +13,15 @@ namespace FenteVo.Modules.Drills.Helpers
 	/// <summary>
 	/// Supplies the objective choices for the identify-objectives step.
 	/// </summary>
-	public class IdentifyObjectivesHelper : BaseViewHelper<IIdentifyObjectives, DrillModel>
+	public partial class IdentifyObjectivesHelper : BaseViewHelper<IIdentifyObjectives, DrillModel>
 	{
 		private IEnumerable<PritavikObjective> GetAvailableOptions()
 		{
 			// Copies the objectives to a list so that sorting works on a snapshot of them.
-			var options = Model.AvailableObjectives.ToList();
+			var options = Model.Objectives.ToList();
 
 			// The ordering is deferred; it runs each time the result is enumerated.
-			return options.OrderBy(x => x.DisplayOrder);
+			return options.OrderBy(x => x.OrderId);
 		}
 	}
 }

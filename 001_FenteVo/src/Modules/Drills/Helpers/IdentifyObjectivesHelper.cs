@@ -13,7 +13,7 @@ using FenteVo.Source.Utilities;
 
 namespace FenteVo.Modules.Drills.Helpers
 {
-    public class IdentifyObjectivesHelper : BaseViewHelper<IIdentifyObjectives, DrillModel>
+    public partial class IdentifyObjectivesHelper : BaseViewHelper<IIdentifyObjectives, DrillModel>
     {
         /// <summary>
         /// The service

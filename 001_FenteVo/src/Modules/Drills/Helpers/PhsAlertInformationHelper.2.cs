@@ -13,7 +13,7 @@ namespace FenteVo.Modules.Drills.Helpers
     /// <summary>
     /// Supplies the detection-system choices for the PHS alert step.
     /// </summary>
-    public class PhsAlertInformationHelper : BaseViewHelper<IPhsAlertInformation, PhsDrillModel>
+    public partial class PhsAlertInformationHelper : BaseViewHelper<IPhsAlertInformation, PhsDrillModel>
     {
 
 

@@ -20,7 +20,7 @@ namespace FenteVo.Modules.Drills.Helpers
     /// appended to or copied back into Model.PhsDrillAlerts, which is kept numbered 1..n by time of
     /// day.
     /// </summary>
-    public class PhsAlertInformationHelper : BaseViewHelper<IPhsAlertInformation, PhsDrillModel>
+    public partial class PhsAlertInformationHelper : BaseViewHelper<IPhsAlertInformation, PhsDrillModel>
     {
         #region Private Fields
 

@@ -13,14 +13,14 @@ namespace FenteVo.Modules.Drills.Helpers
     /// <summary>
     /// Works out which detection systems are affected but no longer in use.
     /// </summary>
-    public class PhsDataStreamHelper : BaseViewHelper<IPhsDataStreams, PhsDrillModel>
+    public partial class PhsDataStreamHelper : BaseViewHelper<IPhsDataStreams, PhsDrillModel>
     {
         private IEnumerable<PritavikPhsEventDetectionSystem> GetUnneededOptions()
         {
             // Keeps the affected systems whose Id is absent from the in-use set; the match is by
             // Id, not by reference.
-            var systems = Model.AffectedEventDetectionSystems.Where(item =>
-                !Model.InUseEventDetectionSystems.Any(x => x.Id == item.Id)).ToList();
+            var systems = Model.EventDetectionSystems.Where(item =>
+                !Model.SelectedEventDetectionSystems.Any(x => x.Id == item.Id)).ToList();
             return systems;
         }
 

@@ -22,7 +22,7 @@ namespace FenteVo.Modules.Drills.Helpers
     /// ones in Model.SelectedEventDetectionSystems, limits which others can be checked, and
     /// rebuilds the toxidrome list from the selection.
     /// </summary>
-    public class PhsDataStreamHelper : BaseViewHelper<IPhsDataStreams, PhsDrillModel>
+    public partial class PhsDataStreamHelper : BaseViewHelper<IPhsDataStreams, PhsDrillModel>
     {
         public ICommand Step3aAddInfoClicked { get; set; }
 

@@ -5,13 +5,11 @@ namespace FenteVo.Modules.Drills.Helpers
 	using FenteVo.Modules.Drills.Services;
 	using FenteVo.Modules.Drills.Views;
 	using FenteVo.Modules.Shared.Views;
-	using FenteVo.Modules.Shared.ViewModels;
 	using FenteVo.Source.Events;
 	using FenteVo.Source.Models;
 	using FenteVo.Source.UI;
     using FenteVo.Source.Utilities;
     using FenteVo.Source.Validators;
-	using Infrastructure.Validation;
 	using System.Windows.Input;
     
     /// <summary>

@@ -3,13 +3,11 @@ using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Drills.Services;
 using FenteVo.Modules.Drills.Validators;
 using FenteVo.Modules.Drills.Views;
-using FenteVo.Modules.Exercises.ViewModels;
 using FenteVo.Modules.Shared.Helpers;
 using FenteVo.Modules.Shared.Views;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Events;
 using FenteVo.Source.Utilities;
-using FenteVo.Source.Views;
 
 namespace FenteVo.Modules.Drills.Helpers
 {

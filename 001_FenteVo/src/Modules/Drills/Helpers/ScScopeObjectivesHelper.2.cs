@@ -11,7 +11,7 @@ using System.Linq;
 
 namespace FenteVo.Modules.Drills.Helpers
 {
-	public class ScScopeObjectivesHelper : BaseViewHelper<IScScopeObjectives, ScDrillModel>
+	public partial class ScScopeObjectivesHelper : BaseViewHelper<IScScopeObjectives, ScDrillModel>
 	{
 		private IScDrillService service;
 		

@@ -12,16 +12,16 @@ namespace FenteVo.Modules.Drills.Helpers
     /// <summary>
     /// Manages the scope choices on the SC scope and objectives step.
     /// </summary>
-    public class ScScopeObjectivesHelper : BaseViewHelper<IScScopeObjectives, ScDrillModel>
+    public partial class ScScopeObjectivesHelper : BaseViewHelper<IScScopeObjectives, ScDrillModel>
     {
         private void RemoveScope(int id)
         {
-            var item = Model.AvailableScopes.FirstOrDefault(x => x.Id == id);
+            var item = Model.Scopes.FirstOrDefault(x => x.Id == id);
 
             // An unknown id is ignored, so calling this twice is harmless.
             if (item == null) return;
 
-            Model.AvailableScopes.Remove(item);
+            Model.Scopes.Remove(item);
         }
     }
 }

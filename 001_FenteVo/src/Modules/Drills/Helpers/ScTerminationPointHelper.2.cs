@@ -9,7 +9,7 @@ using FenteVo.Source.UI;
 
 namespace FenteVo.Modules.Drills.Helpers
 {
-	public class ScTerminationPointHelper : BaseViewHelper<IScTerminationPoint, ScDrillModel>
+	public partial class ScTerminationPointHelper : BaseViewHelper<IScTerminationPoint, ScDrillModel>
 	{
 		public ICommand SelectTerminationPoint { get; set; }
 		

@@ -10,14 +10,14 @@ namespace FenteVo.Modules.Drills.Helpers
     /// <summary>
     /// Looks up the termination point chosen for the SC drill.
     /// </summary>
-    public class ScTerminationPointHelper : BaseViewHelper<IScTerminationPoint, ScDrillModel>
+    public partial class ScTerminationPointHelper : BaseViewHelper<IScTerminationPoint, ScDrillModel>
     {
 
         private PritavikTerminationPoint GetTerminationPoint()
         {
             // Returns null when no point is chosen or the chosen id is not among the available
             // points.
-            var point = Model.AvailalbeTerminationPoints.FirstOrDefault(
+            var point = Model.TerminationPoints.FirstOrDefault(
                     x => x.Id == Model.ScDrillDetail.TerminationPointId);
             return point;
         }

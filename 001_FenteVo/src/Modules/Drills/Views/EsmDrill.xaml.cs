@@ -3,18 +3,14 @@ using FenteVo.Modules.Drills.Helpers;
 using FenteVo.Modules.Shared.Views;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Utilities;
-using LightSpeedModel;
 using FenteVo.Source.Models;
 using ListView = System.Windows.Controls.ListView;
-using FenteVo.Source.Properties;
 using System.Windows;
 using DocumentFormat.OpenXml.Packaging;
 using FenteVo.Modules.Shared;
-using FenteVo.Source.Services;
-using FenteVo.Source.Models.AppObjects;
 
 namespace FenteVo.Modules.Drills.Views {
-    public class EsmDrill : Exercise, IEsmDrill
+    public class EsmDrill : Shared.Views.Exercise, IEsmDrill
     {
         private EsmDrillHelper helper;
         /// <summary>

@@ -1,12 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
 using FenteVo.Modules.Drills.Models;
-using FenteVo.Source.Commands;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
-using FenteVo.Source.Utils;
-using Events = FenteVo.Shell.Events;
 
 namespace FenteVo.Modules.Drills.Views
 {

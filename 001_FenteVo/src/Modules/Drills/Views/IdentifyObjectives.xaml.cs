@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Drills.Services;
-using FenteVo.Shell;
 using FenteVo.Source;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Models;

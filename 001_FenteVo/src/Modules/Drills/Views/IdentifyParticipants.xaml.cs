@@ -3,12 +3,9 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Drills.Services;
-using FenteVo.Source.Commands;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
-using FenteVo.Source.Utils;
-using Events = FenteVo.Shell.Events;
 using FenteVo.Modules.Drills.Helpers;
 
 namespace FenteVo.Modules.Drills.Views

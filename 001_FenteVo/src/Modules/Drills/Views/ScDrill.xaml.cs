@@ -1,9 +1,7 @@
 using System.Windows.Controls;
 using FenteVo.Modules.Drills.Helpers;
 using FenteVo.Modules.Shared.Views;
-using FenteVo.Source.Exceptions;
 using FenteVo.Source.Models;
-using FenteVo.Source.Repositories;
 
 namespace FenteVo.Modules.Drills.Views
 {

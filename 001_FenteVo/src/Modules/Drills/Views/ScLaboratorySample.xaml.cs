@@ -4,9 +4,7 @@ using FenteVo.Modules.Drills.Helpers;
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Drills.Services;
 using FenteVo.Source.Constants;
-using FenteVo.Source.Exceptions;
 using FenteVo.Source.Models;
-using FenteVo.Source.Repositories;
 using FenteVo.Source.Validators;
 using System.Windows.Input;
 

@@ -3,9 +3,6 @@ using System.Windows.Controls;
 using FenteVo.Modules.Drills.Helpers;
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Source.Constants;
-using FenteVo.Source.Exceptions;
-using FenteVo.Source.Repositories;
-using FenteVo.Source.Utils;
 
 
 namespace FenteVo.Modules.Drills.Views

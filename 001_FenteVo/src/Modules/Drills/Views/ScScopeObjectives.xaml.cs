@@ -6,8 +6,6 @@ using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Drills.Services;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Validators;
-using FenteVo.Source.Exceptions;
-using FenteVo.Source.Repositories;
 
 
 namespace FenteVo.Modules.Drills.Views

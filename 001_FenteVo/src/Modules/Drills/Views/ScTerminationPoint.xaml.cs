@@ -3,10 +3,8 @@ using FenteVo.Modules.Drills.Helpers;
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Drills.Services;
 using FenteVo.Source.Constants;
-using FenteVo.Source.Exceptions;
 using FenteVo.Source.Models;
 using FenteVo.Source.Validators;
-using FenteVo.Source.Repositories;
 
 
 

@@ -1,0 +1,8 @@
+using FenteVo.Modules.Shared.Views;
+
+namespace FenteVo.Modules.Drills.Views
+{
+    public interface ICcsDrill : IExercise
+    {
+    }
+}
