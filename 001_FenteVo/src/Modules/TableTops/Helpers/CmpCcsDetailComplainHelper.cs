@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
 using FenteVo.Modules.TableTops.Views;
-using FenteVo.Source.Helpers;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 using Microsoft.Win32;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.ComponentModel;
 using FenteVo.Source.UI;
 using FenteVo.Modules.TableTops.Models;
-using FenteVo.Source.LookUp;
 using FenteVo.Modules.TableTops.Views;
 using FenteVo.Modules.TableTops.Services;
 using Mindscape.LightSpeed;

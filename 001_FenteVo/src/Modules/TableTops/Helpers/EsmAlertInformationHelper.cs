@@ -5,7 +5,6 @@ using FenteVo.Modules.Shared.Views;
 using FenteVo.Modules.TableTops.Models;
 using FenteVo.Modules.TableTops.Services;
 using FenteVo.Modules.TableTops.Views;
-using FenteVo.Source.Login;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 using FenteVo.Source.Validators;

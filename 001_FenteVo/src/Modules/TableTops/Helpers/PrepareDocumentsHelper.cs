@@ -2,7 +2,6 @@ using System.Windows.Input;
 using FenteVo.Modules.TableTops.Documents;
 using FenteVo.Modules.TableTops.Models;
 using FenteVo.Modules.TableTops.Services;
-using FenteVo.Modules.TableTops.ViewModels;
 using FenteVo.Modules.TableTops.Views;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Events;

@@ -2,7 +2,6 @@ using System.Windows.Input;
 using FenteVo.Modules.TableTops.Documents.Shared;
 using FenteVo.Modules.TableTops.Documents.Phs;
 using FenteVo.Modules.TableTops.Models;
-using FenteVo.Modules.TableTops.ViewModels;
 using FenteVo.Modules.TableTops.Views;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Models;

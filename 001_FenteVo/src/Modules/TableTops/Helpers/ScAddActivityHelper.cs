@@ -6,7 +6,6 @@ using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 using FenteVo.Modules.TableTops.Views;
 using FenteVo.Source.Utilities;
-using FenteVo.Modules.TableTops.ViewModels;
 using FenteVo.Source.Validators;
 using FenteVo.Modules.Shared.Views;
 using System.Windows;

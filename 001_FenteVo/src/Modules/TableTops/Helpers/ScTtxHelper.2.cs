@@ -9,7 +9,6 @@ using FenteVo.Modules.TableTops.Services;
 using FenteVo.Modules.TableTops.Validators;
 using FenteVo.Modules.TableTops.Views;
 using FenteVo.Source.Constants;
-using FenteVo.Source.Daos;
 using FenteVo.Source.Events;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;

@@ -1,14 +1,11 @@
 using FenteVo.Modules.Shared.Helpers;
 using FenteVo.Modules.Shared.Views;
-using FenteVo.Modules.TableTops.Commands;
 using FenteVo.Modules.TableTops.Models;
 using FenteVo.Modules.TableTops.Services;
 using FenteVo.Modules.TableTops.Validators;
 using FenteVo.Modules.TableTops.Views;
-using FenteVo.Source.Collections;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Events;
-using FenteVo.Source.Exceptions;
 using FenteVo.Source.Utilities;
 using Mindscape.LightSpeed;
 using System;
