@@ -365,15 +365,14 @@ namespace FenteVo.Tests
             {
                 CmpTtxModel model = new CmpTtxService(unitOfWork).CreateModel();
                 model.ComponentAlertTimes = new ObservableCollection<ComponentAlertInfo>();
-                var messages = new CmpTtxModelValidator().Validate(model).Errors.Select(e => e.ErrorMessage).ToList();
-                Assert.Contains("Please select a component alert.", messages);
-                Assert.Contains("Please provide a site map.", messages);
+                Assert.Contains("Please select a component alert.", StepErrors(new CmpTtxModelValidator(), model, 31));
+                Assert.Contains("Please provide a site map.", StepErrors(new CmpTtxModelValidator(), model, 40));
 
                 SelectAlert(model, 10, "Wqm");
                 model.SiteMap = "site-map.pdf";
-                messages = new CmpTtxModelValidator().Validate(model).Errors.Select(e => e.ErrorMessage).ToList();
-                Assert.DoesNotContain("Please select a component alert.", messages);
-                Assert.DoesNotContain("Please provide a site map.", messages);
+                Assert.DoesNotContain("Please select a component alert.", StepErrors(new CmpTtxModelValidator(), model, 31));
+                Assert.DoesNotContain("Please provide a site map.", StepErrors(new CmpTtxModelValidator(), model, 40));
+                var messages = StepErrors(new CmpTtxModelValidator(), model, 34);
                 Assert.Contains("Please add alert details before continuing.", messages);
             }
         }

@@ -515,47 +515,67 @@ namespace FenteVo.Modules.TableTops.Validators
         }
 
         /// <summary>
+        /// The rules of the step the wizard leaves (CmpTtxHelper's step ids); response plans (20)
+        /// and participants (50) come from the base.
         /// FluentValidation runs the rules in the order they are registered here, and the reported
         /// errors follow that order. A Custom delegate that returns null adds nothing.
         /// </summary>
-        public CmpTtxModelValidator()
+        public override void CreateValidationRulesForStep(object step)
         {
-            Custom(m => CheckResponsePlans(m));
-            Custom(m => CheckComponent(m));
-            RuleFor(m => m).Must(m => m.Ttx.PritavikTtxCms[0].ComponentTypeId == 7).WithMessage("Please select Incident Command Post.");
-            Custom(m => CheckAlertTimes(m));
-            Custom(m => CheckWqmDetails(m));
-            Custom(m => CheckWaterQualityParameters(m));
-            Custom(m => CheckCcsDetails(m));
-            Custom(m => CheckPhsDetails(m));
-            Custom(m => CheckPhsDetailComplains(m));
-            Custom(m => CheckEsmDetails(m));
-
-            RuleFor(m => m).Must(m => m.SceDetail.TtxEvidenceId == 5)
+            base.CreateValidationRulesForStep(step);
+            switch ((int)step)
+            {
+                case 31:
+                    Custom(m => CheckComponent(m));
+                    break;
+                case 32:
+                    RuleFor(m => m).Must(m => m.Ttx.PritavikTtxCms[0].ComponentTypeId == 7).WithMessage("Please select Incident Command Post.");
+                    break;
+                case 33:
+                    Custom(m => CheckAlertTimes(m));
+                    break;
+                case 34:
+                    Custom(m => CheckWqmDetails(m));
+                    Custom(m => CheckWaterQualityParameters(m));
+                    break;
+                case 35:
+                    Custom(m => CheckCcsDetails(m));
+                    break;
+                case 36:
+                    Custom(m => CheckPhsDetails(m));
+                    Custom(m => CheckPhsDetailComplains(m));
+                    break;
+                case 37:
+                    Custom(m => CheckEsmDetails(m));
+                    break;
+                case 38:
+                    RuleFor(m => m).Must(m => m.SceDetail.TtxEvidenceId == 5)
                 .WithMessage("Please select an alert for the site characterization evidence.");
 
-            RuleFor(m => m.SceDetail.ScEvidenceOther).Must(o => string.IsNullOrEmpty(o)).When(m => m.SceDetail.TtxEvidenceId != 5).WithMessage("Site Characterization Evidence Other cannot be empty.");
+                    RuleFor(m => m.SceDetail.ScEvidenceOther).Must(o => string.IsNullOrEmpty(o)).When(m => m.SceDetail.TtxEvidenceId != 5).WithMessage("Site Characterization Evidence Other cannot be empty.");
 
-            // For evidence ids 1, 3 and 4, the type of the evidence is required.
-            RuleFor(m => m.SceDetail.ScEvidenceType).NotNull().When(m => m.SceDetail.TtxEvidenceId == 1).WithMessage("WQM Location cannot be empty.");
-            RuleFor(m => m.SceDetail.ScEvidenceType).NotNull().When(m => m.SceDetail.TtxEvidenceId == 3).WithMessage("PHS Location cannot be empty.");
-            RuleFor(m => m.SceDetail.ScEvidenceType).NotNull().When(m => m.SceDetail.TtxEvidenceId == 4).WithMessage("ESM Location cannot be empty.");
+                    // For evidence ids 1, 3 and 4, the type of the evidence is required.
+                    RuleFor(m => m.SceDetail.ScEvidenceType).NotNull().When(m => m.SceDetail.TtxEvidenceId == 1).WithMessage("WQM Location cannot be empty.");
+                    RuleFor(m => m.SceDetail.ScEvidenceType).NotNull().When(m => m.SceDetail.TtxEvidenceId == 3).WithMessage("PHS Location cannot be empty.");
+                    RuleFor(m => m.SceDetail.ScEvidenceType).NotNull().When(m => m.SceDetail.TtxEvidenceId == 4).WithMessage("ESM Location cannot be empty.");
 
-            // NotEmpty rejects both null and an empty string.
-            RuleFor(m => m.SceDetail.ScEvidenceType).NotEmpty().When(m => m.SceDetail.TtxEvidenceId == 1).WithMessage("WQM Location cannot be empty.");
-            RuleFor(m => m.SceDetail.ScEvidenceType).NotEmpty().When(m => m.SceDetail.TtxEvidenceId == 3).WithMessage("PHS Location cannot be empty.");
-            RuleFor(m => m.SceDetail.ScEvidenceType).NotEmpty().When(m => m.SceDetail.TtxEvidenceId == 4).WithMessage("ESM Location cannot be empty.");
-
-            Custom(m => CheckOtherDetails(m));
-            // NotEmpty rejects null, an empty string and an empty collection.
-            RuleFor(m => m.SiteMap).NotEmpty().WithMessage("Please provide a site map.");
-            Custom(m => CheckCmSiteChartacterization(m));
-            Custom(m => CheckConsequenceManagement(m));
-            Custom(m => CheckTeamParticipants(m));
-            Custom(m => CheckObservers(m));
-            Custom(m => CheckUcsPersonnel(m));
-            Custom(m => CheckUicsPersonnel(m));
-            Custom(m => CheckReponsePartnerAgencies(m));
+                    // NotEmpty rejects both null and an empty string.
+                    RuleFor(m => m.SceDetail.ScEvidenceType).NotEmpty().When(m => m.SceDetail.TtxEvidenceId == 1).WithMessage("WQM Location cannot be empty.");
+                    RuleFor(m => m.SceDetail.ScEvidenceType).NotEmpty().When(m => m.SceDetail.TtxEvidenceId == 3).WithMessage("PHS Location cannot be empty.");
+                    RuleFor(m => m.SceDetail.ScEvidenceType).NotEmpty().When(m => m.SceDetail.TtxEvidenceId == 4).WithMessage("ESM Location cannot be empty.");
+                    break;
+                case 39:
+                    Custom(m => CheckOtherDetails(m));
+                    break;
+                case 40:
+                    // NotEmpty rejects null, an empty string and an empty collection.
+                    RuleFor(m => m.SiteMap).NotEmpty().WithMessage("Please provide a site map.");
+                    Custom(m => CheckCmSiteChartacterization(m));
+                    break;
+                case 41:
+                    Custom(m => CheckConsequenceManagement(m));
+                    break;
+            }
         }
     }
 }
