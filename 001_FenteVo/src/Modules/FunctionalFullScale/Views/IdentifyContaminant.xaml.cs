@@ -48,7 +48,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Views
         {
             // Opens the link with the system's default handler. Marking it handled stops the
             // Hyperlink from attempting its own navigation.
-            Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri));
+            Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri) { UseShellExecute = true });
             e.Handled = true;
         }
 

@@ -10,7 +10,6 @@ namespace FenteVo.Modules.SeminarWorkshops.Helpers
     using FenteVo.Modules.SeminarWorkshops.Views;
     using FenteVo.Modules.Shared.Models;
     using FenteVo.Modules.Shared.Services;
-    using FenteVo.Modules.Shared.ViewModels;
     using FenteVo.Modules.Shared.Views;
     using FenteVo.Source.Constants;
     using FenteVo.Source.Events;

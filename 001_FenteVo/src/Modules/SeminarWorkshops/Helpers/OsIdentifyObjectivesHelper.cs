@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Input;
 
-using FenteVo.Core.Data;
 using FenteVo.Modules.SeminarWorkshops.Models;
 using FenteVo.Modules.SeminarWorkshops.Services;
 using FenteVo.Modules.SeminarWorkshops.Views;

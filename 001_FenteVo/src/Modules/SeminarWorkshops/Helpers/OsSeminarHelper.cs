@@ -1,15 +1,12 @@
-using FenteVo.Core.Data;
 using FenteVo.Modules.SeminarWorkshops.Models;
 using FenteVo.Modules.SeminarWorkshops.Services;
 using FenteVo.Modules.SeminarWorkshops.Views;
 using FenteVo.Modules.Shared.Helpers;
 using FenteVo.Modules.Shared.Models;
-using FenteVo.Source.Enablers;
 using FenteVo.Source.Events;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 using FenteVo.Source.Utilities;
-using FenteVo.Source.Views;
 using FenteVo.Modules.SeminarWorkshops.Validators;
 using FenteVo.Modules.Shared.Views;
 

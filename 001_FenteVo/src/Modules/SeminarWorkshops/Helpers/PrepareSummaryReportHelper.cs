@@ -6,8 +6,6 @@ using FenteVo.Modules.SeminarWorkshops.Views;
 using FenteVo.Source.UI;
 using FenteVo.Source.Utilities;
 using FenteVo.Source.Models;
-using FenteVo.Source.Enums;
-using FenteVo.Source.Fonts;
 
 namespace FenteVo.Modules.SeminarWorkshops.Helpers
 {

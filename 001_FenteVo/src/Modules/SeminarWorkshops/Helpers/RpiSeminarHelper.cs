@@ -1,4 +1,3 @@
-using FenteVo.Core.Data;
 using FenteVo.Modules.SeminarWorkshops.Services;
 using FenteVo.Modules.SeminarWorkshops.Views;
 using FenteVo.Modules.Shared.Helpers;

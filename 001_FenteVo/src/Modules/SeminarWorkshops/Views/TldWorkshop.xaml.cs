@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 
-using FenteVo.Modules.Drill.Interfaces;
-using FenteVo.Modules.FullScale.Helpers;
 using FenteVo.Modules.SeminarWorkshops.Helpers;
 using FenteVo.Modules.Shared.Views;
 

@@ -1,0 +1,8 @@
+using FenteVo.Modules.Shared.Views;
+
+namespace FenteVo.Modules.SeminarWorkshops.Views
+{
+    public interface IPritavikTrainingProgramSeminar : IExercise
+    {
+    }
+}

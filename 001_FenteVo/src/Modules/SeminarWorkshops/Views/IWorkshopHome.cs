@@ -1,0 +1,9 @@
+using System;
+using FenteVo.Source.UI;
+
+namespace FenteVo.Modules.SeminarWorkshops.Views
+{
+    public interface IWorkshopHome : IView, IDisposable
+    {
+    }
+}
