@@ -468,6 +468,41 @@ namespace FenteVo.Source.Models
 			get { return Get(ref _utilityId, "UtilityId"); }
 			set { Set(ref _utilityId, value, "UtilityId"); }
 		}
+
+		[DebuggerNonUserCode]
+		public string IncidentWindowHours
+		{
+			get { return Get(ref _incidentWindowHours, "IncidentWindowHours"); }
+			set { Set(ref _incidentWindowHours, value, "IncidentWindowHours"); }
+		}
+
+		[DebuggerNonUserCode]
+		public DateTime? ControllerEvaluatorOrientationDate
+		{
+			get { return Get(ref _controllerEvaluatorOrientationDate, "ControllerEvaluatorOrientationDate"); }
+			set { Set(ref _controllerEvaluatorOrientationDate, value, "ControllerEvaluatorOrientationDate"); }
+		}
+
+		[DebuggerNonUserCode]
+		public bool IsAnyProblemsDuringOrientation
+		{
+			get { return Get(ref _isAnyProblemsDuringOrientation, "IsAnyProblemsDuringOrientation"); }
+			set { Set(ref _isAnyProblemsDuringOrientation, value, "IsAnyProblemsDuringOrientation"); }
+		}
+
+		[DebuggerNonUserCode]
+		public string OrientationProblems
+		{
+			get { return Get(ref _orientationProblems, "OrientationProblems"); }
+			set { Set(ref _orientationProblems, value, "OrientationProblems"); }
+		}
+
+		[DebuggerNonUserCode]
+		public DateTime? HotWashDateConducted
+		{
+			get { return Get(ref _hotWashDateConducted, "HotWashDateConducted"); }
+			set { Set(ref _hotWashDateConducted, value, "HotWashDateConducted"); }
+		}
     
 		/// <summary>
 		/// The minimum length of 0 allows an empty string. Null is allowed too, since no presence
@@ -536,6 +571,18 @@ namespace FenteVo.Source.Models
 		
 		[ColumnAttribute("UTILITY_ID")]
 		private int _utilityId;
+
+		// Read and written by the scenario, orientation and hot wash steps.
+		[ColumnAttribute("INCIDENT_WINDOW_HOURS"), ValidateLength(0, 100)]
+		private string _incidentWindowHours;
+		[ColumnAttribute("CONTROLLER_EVALUATOR_ORIENTATION_DATE")]
+		private System.DateTime? _controllerEvaluatorOrientationDate;
+		[ColumnAttribute("IS_ANY_PROBLEMS_DURING_ORIENTATION")]
+		private bool _isAnyProblemsDuringOrientation;
+		[ColumnAttribute("ORIENTATION_PROBLEMS")]
+		private string _orientationProblems;
+		[ColumnAttribute("HOT_WASH_DATE_CONDUCTED")]
+		private System.DateTime? _hotWashDateConducted;
 		#endregion
 
 		#region Fields

@@ -14,7 +14,6 @@ using FenteVo.Modules.FunctionalFullScale.Views;
 using FenteVo.Modules.Shared.Helpers;
 using FenteVo.Modules.Shared.Views;
 using FenteVo.Source.UI;
-using FenteVo.Source.Validations;
 using ValidationError = FenteVo.Source.UI.ModelError;
 using ValidationErrorType = FenteVo.Source.UI.ModelErrorType;
 using FenteVo.Source.Models;

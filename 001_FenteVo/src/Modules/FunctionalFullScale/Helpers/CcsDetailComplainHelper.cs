@@ -7,7 +7,6 @@ using FenteVo.Source.UI;
 using FenteVo.Source.Validators;
 using FenteVo.Source.Models;
 using FenteVo.Modules.FunctionalFullScale.Views;
-using FenteVo.Modules.Shared.Interfaces;
 using FenteVo.Modules.Shared.Views;
 
 namespace FenteVo.Modules.FunctionalFullScale.Helpers

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Controls;
 using FenteVo.Source.Events;
 using FenteVo.Source.Models;
-using FenteVo.Source.Services;
 using FenteVo.Source.UI;
 using FenteVo.Source.Validators;
 using FenteVo.Modules.Shared.Views;

@@ -1,7 +1,6 @@
 using FenteVo.Source.Events;
 using FenteVo.Modules.FunctionalFullScale.Models;
 using FenteVo.Source.Models;
-using FenteVo.Source.Services;
 using FenteVo.Source.UI;
 using FenteVo.Source.Validators;
 using FenteVo.Modules.Shared.Views;

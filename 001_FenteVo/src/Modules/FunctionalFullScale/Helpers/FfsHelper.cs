@@ -1,5 +1,3 @@
-using FenteVo.Modules.BioHazard.Services;
-using FenteVo.Modules.Decontamination.Services;
 using FenteVo.Modules.FunctionalFullScale.Documents.Shared;
 using FenteVo.Modules.FunctionalFullScale.Models;
 using FenteVo.Modules.FunctionalFullScale.Services;

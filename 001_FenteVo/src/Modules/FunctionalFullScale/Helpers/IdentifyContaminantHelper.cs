@@ -1,5 +1,4 @@
 using System;
-using FenteVo.Modules.BioHazard.Enumerations;
 using FenteVo.Modules.FunctionalFullScale.Models;
 using FenteVo.Modules.FunctionalFullScale.Services;
 using FenteVo.Modules.FunctionalFullScale.Views;

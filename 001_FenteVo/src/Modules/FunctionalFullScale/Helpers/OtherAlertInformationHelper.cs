@@ -5,7 +5,6 @@ namespace FenteVo.Modules.FunctionalFullScale.Helpers
     using FenteVo.Modules.FunctionalFullScale.Models;
     using FenteVo.Modules.FunctionalFullScale.Services;
     using FenteVo.Modules.FunctionalFullScale.Views;
-    using FenteVo.Modules.Local.Views;
     using FenteVo.Modules.Shared.Views;
     using FenteVo.Source.Models;
     using FenteVo.Source.UI;

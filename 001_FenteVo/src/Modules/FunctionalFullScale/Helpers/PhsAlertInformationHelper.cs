@@ -5,9 +5,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Helpers
     using FenteVo.Modules.FunctionalFullScale.Models;
     using FenteVo.Modules.FunctionalFullScale.Services;
     using FenteVo.Modules.FunctionalFullScale.Views;
-    using FenteVo.Modules.Local.Views;
     using FenteVo.Modules.Shared.Views;
-    using FenteVo.Source.Enumerations;
     using FenteVo.Source.Models;
     using FenteVo.Source.UI;
     using FenteVo.Source.Utilities;
@@ -197,8 +195,8 @@ namespace FenteVo.Modules.FunctionalFullScale.Helpers
             {
                 // The parameter must be a PritavikAlarmType. A null selection changes nothing.
                 var model = (PritavikAlarmType)parameter;
-                if (model.Id == (int)AlertDataStreamType.PreOverrideAlertOccurred ||
-                    model.Id == (int)AlertDataStreamType.TravelingSentinelSucceededAlert)
+                if (model.Id == (int)Source.Constants.AlarmType.FullScalePhsOther ||
+                    model.Id == (int)Source.Constants.AlarmType.FunctionalPhsOther)
                 {
                     // Only these two data-stream types show the Other field.
                     this.View.ShowHideOtherField(Visibility.Visible);

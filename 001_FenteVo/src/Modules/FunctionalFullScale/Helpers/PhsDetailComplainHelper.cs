@@ -7,7 +7,6 @@ namespace FenteVo.Modules.FunctionalFullScale.Helpers
     using System.Windows.Media;
 
     using FenteVo.Modules.FunctionalFullScale.Views;
-    using FenteVo.Modules.Local.Views;
     using FenteVo.Source.Models;
     using FenteVo.Source.UI;
 
@@ -27,6 +26,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Helpers
             this.Save = new ActionCommand(this.HandleSave);
             this.Close = new ActionCommand(this.HandleClose);
             this.Copy = new ActionCommand(this.HandleCopy);
+            this.Add = new ActionCommand(this.HandleAddComplaint);
             // Cases present when the helper is built are subscribed here, so any edit to a
             // symptom, location or time redraws the table. Dispose removes the same handlers.
             foreach (var phsDetailComplain in this.Model.PritavikFfsPhsDetailComplains)

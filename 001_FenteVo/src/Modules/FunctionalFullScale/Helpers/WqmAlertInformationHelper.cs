@@ -8,16 +8,11 @@ using System.Windows;
 using FenteVo.Source.Models;
 using FenteVo.Source.Validators;
 using FenteVo.Source.UI;
-using FenteVo.Source.Services;
-using FenteVo.Source.Certifiers;
-using FenteVo.Source.Helpers;
 using FenteVo.Modules.FunctionalFullScale.Models;
 using FenteVo.Modules.FunctionalFullScale.Services;
 using FenteVo.Modules.FunctionalFullScale.Views;
-using FenteVo.Source.Repositories;
 using MessageBox = System.Windows.MessageBox;
 using FenteVo.Modules;
-using Xceed.Wpf.Toolkit.PropertyGrid.Editors;
 
 namespace FenteVo.Modules.FunctionalFullScale.Helpers
 {

@@ -18,7 +18,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Views
         {
             InitializeComponent();
             helper = new EsmAlertInformationHelper(this, model, service);
-            // Paths like IsYesChecked and IsAlarmTriggered bind to helper members, while Ffs.*
+            // Paths like SelectedAlarmType and HasVideo bind to helper members, while Model.*
             // paths reach the model through the helper.
             DataContext = helper;
         }

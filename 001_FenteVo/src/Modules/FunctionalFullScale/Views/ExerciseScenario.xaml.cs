@@ -15,7 +15,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Views
         {
             InitializeComponent();
             // Unlike the other steps, the model itself is the DataContext, so paths such as
-            // Ffs.IncidentGeneralLocation resolve on FfsModel.
+            // Ffs.Location resolve on FfsModel.
             DataContext = model;
         }
 

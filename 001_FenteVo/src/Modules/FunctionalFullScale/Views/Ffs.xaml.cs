@@ -2,17 +2,15 @@ using System;
 using System.Windows.Controls;
 using FenteVo.Modules.FunctionalFullScale.Services;
 using FenteVo.Modules.FunctionalFullScale.Helpers;
-using FenteVo.Source.Interfaces;
 using System.Windows;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 using FenteVo.Modules.Shared.Views;
-using FenteVo.Source.ModuleLogic;
 using FenteVo.Source.Constants;
 
 namespace FenteVo.Modules.FunctionalFullScale.Views
 {
-    public class Ffs : Exercise, IFfs
+    public class Ffs : Shared.Views.Exercise, IFfs
     {
         FfsHelper helper;
 

@@ -16,7 +16,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Views
         {
             InitializeComponent();
             helper = new HotWashHelper(this, model);
-            // Bindings such as Ffs.HotWashDateConducted resolve through the helper.
+            // Bindings such as Model.Ffs.HotWashDateConducted resolve through the helper.
             DataContext = helper;
         }
 

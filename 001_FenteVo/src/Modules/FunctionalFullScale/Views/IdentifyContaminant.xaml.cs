@@ -40,7 +40,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Views
         {
             OtherComponentTypePanel.Visibility = Visibility.Collapsed;
             // The TextBox binding is two-way, so clearing Text also writes null to
-            // Ffs.ComponentType and no hidden "other" text is kept.
+            // Ffs.ComponentTypeOther and no hidden "other" text is kept.
             OtherComponentType.Text = null;
         }
 

@@ -17,7 +17,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Views
         {
             InitializeComponent();
             helper = new OtherAlertInformationHelper(this, model, service);
-            // Binding Ffs.OtherAlert.DateTimeReported goes through the helper.
+            // Bindings such as Model.OtherDetail.AlertTime go through the helper.
             DataContext = helper;
         }
 

@@ -1,0 +1,9 @@
+using System;
+using FenteVo.Source.UI;
+
+namespace FenteVo.Modules.FunctionalFullScale.Views
+{
+    public interface IWqmAlertInformation : IView, IDisposable
+    {
+    }
+}
