@@ -40,7 +40,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Views
         {
             OtherComponentTypePanel.Visibility = Visibility.Collapsed;
             // The TextBox binding is two-way, so clearing Text also writes null to
-            // Ffs.ComponentType and no hidden "other" text is kept.
+            // Ffs.ComponentTypeOther and no hidden "other" text is kept.
             OtherComponentType.Text = null;
         }
 
@@ -48,7 +48,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Views
         {
             // Opens the link with the system's default handler. Marking it handled stops the
             // Hyperlink from attempting its own navigation.
-            Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri));
+            Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri) { UseShellExecute = true });
             e.Handled = true;
         }
 
