@@ -27,7 +27,6 @@ namespace FenteVo.Modules.TableTops.Helpers
             Add = new ActionCommand(HandleAddComplaint);
             foreach (PritavikTtxPhsDetailComplain item in Model.PritavikTtxPhsDetailComplains)
             {
-                Model.PritavikTtxPhsDetailComplains.Add(item);
                 // Each existing complaint redraws the table when any of its properties change.
                 item.PropertyChanged += HandlePropertyChanged;
             }

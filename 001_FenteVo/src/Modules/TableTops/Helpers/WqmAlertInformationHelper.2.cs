@@ -7,6 +7,7 @@ using FenteVo.Modules.Shared.Views;
 using FenteVo.Modules.TableTops.Models;
 using FenteVo.Modules.TableTops.Services;
 using FenteVo.Modules.TableTops.Views;
+using FenteVo.Source.Constants;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 using FenteVo.Source.Validators;
@@ -199,7 +200,7 @@ namespace FenteVo.Modules.TableTops.Helpers
                     PritavikAlarmParameter parameter = Model.WqmAlarmParameters.FirstOrDefault(n => n.Id == j.AlarmParameterId);
                     string currentParameter = parameter.Name;
 
-                    if (parameter.Id == (int)PritavikAlarmParameters.Others)
+                    if (parameter.Id == (int)AlarmParameter.Other)
                         currentParameter = currentParameter + " - " + j.AlarmParameterOther;
 
                     // The first name is added as is and later ones are prefixed with ", ", for
@@ -242,7 +243,7 @@ namespace FenteVo.Modules.TableTops.Helpers
                 foreach (var item in CheckList)
                 {
                     if (item.IsChecked)
-                        this.ShowOther = item.Id == ((int)PritavikAlarmParameters.Others) ? true : false;
+                        this.ShowOther = item.Id == ((int)AlarmParameter.Other) ? true : false;
                     else
                         this.ShowOther = false;
                 }
@@ -289,7 +290,7 @@ namespace FenteVo.Modules.TableTops.Helpers
                     item.IsChecked = true;
                     string parameterValue = item.Name;
 
-                    if (item.Id == ((int)PritavikAlarmParameters.Others))
+                    if (item.Id == ((int)AlarmParameter.Other))
                     {
                         OtherInfor = selectedItem.AlarmParameterOther;
                         parameterValue = parameterValue + " - " + selectedItem.AlarmParameterOther;
@@ -348,7 +349,7 @@ namespace FenteVo.Modules.TableTops.Helpers
                     {
                         string currentParameter = item.Name;
 
-                        if (item.Id == (int)PritavikAlarmParameters.Others)
+                        if (item.Id == (int)AlarmParameter.Other)
                             currentParameter = currentParameter + " - " + OtherInfor;
 
                         SelectedDetail.Parameters += SelectedDetail.Parameters == string.Empty ? currentParameter : ", " + currentParameter;
@@ -356,7 +357,7 @@ namespace FenteVo.Modules.TableTops.Helpers
 
                     // Holds OtherInfor only when CheckList contains an Others item; otherwise it
                     // is empty.
-                    Model.OtherAlarmParameter = CheckList.FirstOrDefault(o => o.Id == (int)PritavikAlarmParameters.Others) == null ? string.Empty : OtherInfor;
+                    Model.OtherAlarmParameter = CheckList.FirstOrDefault(o => o.Id == (int)AlarmParameter.Other) == null ? string.Empty : OtherInfor;
                 }
 
                 TtxWqmDetailValidator validator = new TtxWqmDetailValidator();
@@ -408,7 +409,7 @@ namespace FenteVo.Modules.TableTops.Helpers
                     {
                         TtxWqmDetail = SelectedDetail,
                         AlarmParameterId = item.Id,
-                        AlarmParameterOther = item.Id == (int)PritavikAlarmParameters.Others ? OtherInfor : string.Empty
+                        AlarmParameterOther = item.Id == (int)AlarmParameter.Other ? OtherInfor : string.Empty
                     };
 
                     SelectedDetail.PritavikTtxWqmAlarmParameters.Add(wqmParamDetails);
