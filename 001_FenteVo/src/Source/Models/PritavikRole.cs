@@ -88,6 +88,24 @@ namespace FenteVo.Source.Models
             }
         }
         
+        private readonly EntityHolder<PritavikRoleType> _roleType = new EntityHolder<PritavikRoleType>();
+        
+        /// <summary>
+        /// The role's type (local, state or federal response partner agency, ...), through RoleTypeId.
+        /// </summary>
+        [DebuggerNonUserCode()]
+        public PritavikRoleType RoleType
+        {
+            get
+            {
+                return this.Get<PritavikRoleType>(this._roleType);
+            }
+            set
+            {
+                this.Set<PritavikRoleType>(this._roleType, value);
+            }
+        }
+        
         /// <summary>
         /// There are no comments for RoleName in the schema.
         /// </summary>

@@ -27,13 +27,13 @@ namespace FenteVo.Modules.Shared.Views
 		}
 
 		/// <summary>
-		/// This overload leaves ExerciseTypeList unset on the model, unlike the one above.
+		/// The one given type is offered, already chosen.
 		/// </summary>
 		public ExerciseTitle(IExerciseTitleService service, ExerciseType type)
 		{
 			this.InitializeComponent();
 
-			this.helper = new ExerciseTitleHelper(this, service, new ExerciseTitleModel());
+			this.helper = new ExerciseTitleHelper(this, service, new ExerciseTitleModel { ExerciseTypeList = new List<PritavikExerciseType> { new PritavikExerciseType { Id = (int)type, Name = type.ToString(), IsChecked = true } } });
 
 			this.DataContext = this.helper;
 		}
