@@ -8,7 +8,8 @@ namespace FenteVo.Source.AttachedControl
     /// <summary>
     /// Attached properties for a check box (or radio button) that stands for one value (TypeCode) of a
     /// choice. Category is the model's list of checked values, or the one chosen value: the box shows
-    /// checked when the list holds its value (or the value is the chosen one), and a click adds or
+    /// checked when the list holds its value (or the value is the chosen one, compared as text, so a
+    /// TypeCode written in XAML matches a number), and a click adds or
     /// removes the value in the list. IsChecked mirrors the box both ways. After a click, Handler runs
     /// with the list, or with the value when Category is not a list.
     /// </summary>
@@ -57,7 +58,7 @@ namespace FenteVo.Source.AttachedControl
             if (box == null || category == null)
                 return;
             var list = category as IList;
-            box.IsChecked = list != null ? list.Contains(GetTypeCode(d)) : Equals(category, GetTypeCode(d));
+            box.IsChecked = list != null ? list.Contains(GetTypeCode(d)) : Equals(category.ToString(), System.Convert.ToString(GetTypeCode(d)));
         }
 
         private static void MirrorIsChecked(DependencyObject d, DependencyPropertyChangedEventArgs e)

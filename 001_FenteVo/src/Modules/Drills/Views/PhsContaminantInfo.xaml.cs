@@ -33,7 +33,7 @@ namespace FenteVo.Modules.Drills.Views
         {
             // A Hyperlink hosted in a UserControl does not navigate by itself. Process.Start hands
             // the address to the shell, which opens the default browser.
-            Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri));
+            Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri) { UseShellExecute = true });
             // Marks the navigation as done so it stops routing further.
             e.Handled = true;
         }

@@ -34,7 +34,7 @@ namespace FenteVo.Modules.Drills.Views
         private void Hyperlink_RequestNavigate(object sender, RequestNavigateEventArgs e)
         {
 
-            System.Diagnostics.Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri));
+            System.Diagnostics.Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri) { UseShellExecute = true });
             e.Handled = true;
 
         }

@@ -33,7 +33,7 @@ namespace FenteVo.Modules.Drills.Views
             object sender, RequestNavigateEventArgs e)
         {
             // Opens the link target with the shell, so a web address opens in the default browser.
-            Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri));
+            Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri) { UseShellExecute = true });
             // Marks the navigation as done, so the hyperlink does not try to navigate inside the
             // application as well.
             e.Handled = true;
