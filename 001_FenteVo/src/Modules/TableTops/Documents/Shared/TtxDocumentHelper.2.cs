@@ -133,7 +133,7 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
             if (ccs.AlertCauseId.HasValue)
             {
                 result = converter.Convert<string>(model.AlertCauses, ccs.AlertCauseId, "Name");
-                result = result + (ccs.AlarmTypeId == 6 ? " - " + ccs.AlertCauseOther : "");
+                result = result + (ccs.AlertCauseId == 6 ? " - " + ccs.AlertCauseOther : "");
             }
             else
             {
