@@ -80,7 +80,6 @@ namespace FenteVo.Source.Constants
         public const string Evaluators = "Evaluators";
         public const string Scenarios = "Scenarios";
         public const string Alerts = "Alerts";
-        public const string EventDetectionSystems = "Event Detection Systems";
         public const string ComponentAlerts = "Component Alerts";
         public const string WqmAlerts = "WQM Alerts";
         public const string CcsAlerts = "CCS Alerts";

@@ -40,7 +40,7 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
             UpdateField(TtxDocumentFields.OtherAlerts, Table(
                 new[] { "Alert", "Alert Type", "Location", "Alert Time" },
                 model.OtherDetails.Select(d => new[] { d.AlertNumber.ToString(), d.AlertTypeOther, d.AlertLocation, TimeText(d.AlertTime) })));
-            UpdateField(TtxDocumentFields.SiteCharacterization, model.TtxCmSc == null ? null : GetCmScLocationStationSampPoint(model.TtxCmSc));
+            UpdateField(TtxDocumentFields.SiteCharacterization, GetCmScLocationStationSampPoint(model.TtxCmSc));
             UpdateField(TtxDocumentFields.Contaminants, cmpHelper.GetSelectedContaminants());
             UpdateField(TtxDocumentFields.Laboratories, cmpHelper.GetSelectedLaborartories());
         }

@@ -67,7 +67,7 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
         /// </summary>
         protected static IEnumerable<string[]> Table(string[] header, IEnumerable<string[]> rows)
         {
-            var list = rows == null ? new List<string[]>() : rows.ToList();
+            var list = rows.ToList();
             return list.Count == 0 ? list : new[] { header }.Concat(list).ToList();
         }
 
