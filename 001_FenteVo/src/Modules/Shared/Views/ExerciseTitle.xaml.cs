@@ -27,7 +27,8 @@ namespace FenteVo.Modules.Shared.Views
 		}
 
 		/// <summary>
-		/// The one given type is offered, already chosen.
+		/// For a page that starts one exercise type: the list holds that type alone, already
+		/// chosen, so Save can read the checked type.
 		/// </summary>
 		public ExerciseTitle(IExerciseTitleService service, ExerciseType type)
 		{
