@@ -137,23 +137,6 @@ namespace FenteVo.Source.Models
                 this.Set(ref this._roleTypeId, value, "RoleTypeId");
             }
         }
-        
-        private readonly EntityHolder<PritavikRoleType> _roleType = new EntityHolder<PritavikRoleType>();
-        
-        /// <summary>
-        /// The role's type, through RoleTypeId (the participant helpers show its Name).
-        /// </summary>
-        [DebuggerNonUserCode()]
-        public PritavikRoleType RoleType
-        {
-            get
-            {
-                return this.Get(this._roleType);
-            }
-            set
-            {
-                this.Set(this._roleType, value);
-            }
-        }
+
     }
 }
