@@ -71,7 +71,7 @@ namespace FenteVo.Modules.TableTops.Views
         /// </param>
         private void Hyperlink_RequestNavigate(object sender, RequestNavigateEventArgs e)
         {
-            Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri));
+            Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri) { UseShellExecute = true });
             // Marking the event handled stops it bubbling on to any enclosing navigation host, so
             // the address goes only to the shell.
             e.Handled = true;

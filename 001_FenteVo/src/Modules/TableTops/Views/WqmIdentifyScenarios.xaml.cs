@@ -35,7 +35,7 @@ namespace FenteVo.Modules.TableTops.Views
         {
             // Opens the link target in the system default handler instead of navigating inside the
             // control.
-            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(e.Uri.AbsoluteUri));
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(e.Uri.AbsoluteUri) { UseShellExecute = true });
             // Marks navigation handled so the hyperlink does not also try to navigate itself.
             e.Handled = true;
         }
