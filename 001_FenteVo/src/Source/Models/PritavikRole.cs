@@ -88,6 +88,24 @@ namespace FenteVo.Source.Models
             }
         }
         
+        private readonly EntityHolder<PritavikRoleType> _roleType = new EntityHolder<PritavikRoleType>();
+        
+        /// <summary>
+        /// The role's type (local, state or federal response partner agency, ...), through RoleTypeId.
+        /// </summary>
+        [DebuggerNonUserCode()]
+        public PritavikRoleType RoleType
+        {
+            get
+            {
+                return this.Get<PritavikRoleType>(this._roleType);
+            }
+            set
+            {
+                this.Set<PritavikRoleType>(this._roleType, value);
+            }
+        }
+        
         /// <summary>
         /// There are no comments for RoleName in the schema.
         /// </summary>
@@ -117,24 +135,6 @@ namespace FenteVo.Source.Models
             set
             {
                 this.Set(ref this._roleTypeId, value, "RoleTypeId");
-            }
-        }
-        
-        private readonly EntityHolder<PritavikRoleType> _roleType = new EntityHolder<PritavikRoleType>();
-        
-        /// <summary>
-        /// The role's type, through RoleTypeId (the participant helpers show its Name).
-        /// </summary>
-        [DebuggerNonUserCode()]
-        public PritavikRoleType RoleType
-        {
-            get
-            {
-                return this.Get(this._roleType);
-            }
-            set
-            {
-                this.Set(this._roleType, value);
             }
         }
     }
