@@ -137,6 +137,5 @@ namespace FenteVo.Source.Models
                 this.Set(ref this._roleTypeId, value, "RoleTypeId");
             }
         }
-
     }
 }
