@@ -159,9 +159,10 @@ namespace FenteVo.Modules.Drills.Helpers
             }
 
             // Joins the date part of AlertDate with the time part of AlertTime by formatting both
-            // and parsing them back in the invariant culture. Precision is whole minutes: a time
-            // of 14:37:52 becomes "2:37 PM" and its seconds are lost.
-            Model.ComponentAlertTime.AlertTime = DateTime.Parse(string.Format("{0:MM/dd/yyyy}", AlertDate) + " " + string.Format("{0:h:mm tt}", AlertTime), CultureInfo.InvariantCulture); 
+            // and parsing them back, all in the invariant culture (the machine's own culture may
+            // write another date separator or no AM/PM). Precision is whole minutes: a time of
+            // 14:37:52 becomes "2:37 PM" and its seconds are lost.
+            Model.ComponentAlertTime.AlertTime = DateTime.Parse(string.Format(CultureInfo.InvariantCulture, "{0:MM/dd/yyyy}", AlertDate) + " " + string.Format(CultureInfo.InvariantCulture, "{0:h:mm tt}", AlertTime), CultureInfo.InvariantCulture); 
 
             // Clears errors left by an earlier save so they cannot block this one.
             Model.ClearErrors();
