@@ -112,6 +112,21 @@ namespace FenteVo.Tests
         }
 
         [Fact]
+        public void UtilityProfileNeedsAFiveDigitZipAndPhoneDigitsOnly()
+        {
+            // The fields the profile screen fills, with the phone as Save leaves it (dashes stripped).
+            var utility = new PritavikUtility { UtilityName = "Lakeside Water", UtilityPointOfContact = "J. Doe", Address1 = "1 Lake Rd", City = "Lakeside", StateId = 5, ZipCode = "12345", Phone = "5551234567" };
+            var model = new UtilityProfilesModel();
+            model.Validate<PritavikUtility, UtilityValidator>(utility);
+            Assert.False(model.HasErrors);
+
+            utility.ZipCode = null;
+            utility.Phone = "555-123-4567";
+            model.Validate<PritavikUtility, UtilityValidator>(utility);
+            Assert.Equal(new[] { "ZipCode", "Phone" }, model.Errors.Select(e => e.PropertyName));
+        }
+
+        [Fact]
         public void CustomPlanNeedsTitleAndDescriptionAndATitleUnusedForItsType()
         {
             InsertUtility("Lakeside Water");

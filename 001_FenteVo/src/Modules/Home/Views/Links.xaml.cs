@@ -22,6 +22,15 @@ namespace FenteVo.Modules.Home.Views
             ShowDialog();
         }
 
+        /// <summary>
+        /// A button with a Command does not close its dialog through IsCancel, so Home closes it
+        /// here; the window keeps its DataContext, so the Home command still runs after this.
+        /// </summary>
+        private void Home_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
+
         public void ClosePopup()
         {
             Close();

@@ -643,9 +643,11 @@ namespace FenteVo.Modules.Shared.Helpers
             UtilityProfilesModel model = new UtilityProfilesModel();
             model.SelectedUtility = ApplicationModel.Utility;
 
+            // Set before the view is built: its Back to Exercise button reads the flag once, when
+            // the view's DataContext is set.
+            ApplicationModel.FromExercise = true;
             Event goResponsePlan = new Event("ReplaceMainContent");
             goResponsePlan.Attributes["Content"] = new ResponsePlan(model);
-            ApplicationModel.FromExercise = true;
             EventDispatcher.DispatchEvent(goResponsePlan);
         }
         #endregion
