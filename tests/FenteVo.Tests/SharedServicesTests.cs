@@ -53,20 +53,20 @@ namespace FenteVo.Tests
             using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
             {
                 var service = new ExerciseService(unitOfWork);
-                service.Insert(new PritavikRoleExerciseResponsibility { RoleId = (int)Role.ScadaOperator, ExerciseTypeId = (int)ExerciseType.EsmDrill, Responsibility = "Watch the alarms" });
-                service.Insert(new PritavikRoleExerciseResponsibility { RoleId = (int)Role.ScadaOperator, ExerciseTypeId = (int)ExerciseType.EsmDrill, Responsibility = "Call the supervisor" });
-                service.Insert(new PritavikRoleExerciseResponsibility { RoleId = (int)Role.ScadaOperator, ExerciseTypeId = (int)ExerciseType.CcsDrill, Responsibility = "Log complaints" });
+                service.Insert(new PritavikRoleExerciseResponsibility { RoleId = (int)Role.ScadaOperator, ExerciseTypeId = (int)ExerciseType.EsmTtx, Responsibility = "Watch the alarms" });
+                service.Insert(new PritavikRoleExerciseResponsibility { RoleId = (int)Role.ScadaOperator, ExerciseTypeId = (int)ExerciseType.EsmTtx, Responsibility = "Call the supervisor" });
+                service.Insert(new PritavikRoleExerciseResponsibility { RoleId = (int)Role.ScadaOperator, ExerciseTypeId = (int)ExerciseType.CcsTtx, Responsibility = "Log complaints" });
                 service.SubmitChanges();
             }
 
             using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
             {
                 var service = new ExerciseService(unitOfWork);
-                var scada = Assert.Single(service.GetRoles(RoleType.Player, ExerciseType.EsmDrill));
+                var scada = Assert.Single(service.GetRoles(RoleType.Player, ExerciseType.EsmTtx));
                 Assert.Equal("SCADA Operator", scada.RoleName);
-                Assert.Empty(service.GetRoles(RoleType.Team, ExerciseType.EsmDrill));
-                Assert.Empty(service.GetRoles(RoleType.Player, ExerciseType.PhsDrill));
-                Assert.Equal("Watch the alarms\nCall the supervisor", service.GetRoleResponsibilities(ExerciseType.EsmDrill, Role.ScadaOperator));
+                Assert.Empty(service.GetRoles(RoleType.Team, ExerciseType.EsmTtx));
+                Assert.Empty(service.GetRoles(RoleType.Player, ExerciseType.PhsTtx));
+                Assert.Equal("Watch the alarms\nCall the supervisor", service.GetRoleResponsibilities(ExerciseType.EsmTtx, Role.ScadaOperator));
                 Assert.Same(scada, service.GetRole(new ParticipantRoleViewModel { RoleId = (int)Role.ScadaOperator }));
 
                 Assert.False(service.FindUsedRole(scada));

@@ -164,12 +164,12 @@ namespace FenteVo.Modules.Drills.Helpers
 
         /// <summary>
         /// The buffer is replaced first, so clearing NumberOfComplaints clears the new buffer and
-        /// not an alert already in the list. NextAlertNumber comes last so its number is written
-        /// into the new buffer.
+        /// not an alert already in the list. The buffer takes the next number itself, because
+        /// NextAlertNumber writes it only when the number changes (not after a Cancel).
         /// </summary>
         private void ReSetScreen()
         {
-            Model.CcsDrill = new PritavikCcsDrill();
+            Model.CcsDrill = new PritavikCcsDrill() { AlarmNumber = (short)(Model.CcsDrills.Count + 1) };
             Model.CcsDrill.AlarmNotificationTime = new DateTime(1900, 1, 1, DateTime.Today.Hour, DateTime.Today.Minute, DateTime.Today.Second);
             NumberOfComplaints = string.Empty;
             IsSaveAvailable = false;

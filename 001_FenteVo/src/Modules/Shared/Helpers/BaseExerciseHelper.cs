@@ -526,7 +526,8 @@ namespace FenteVo.Modules.Shared.Helpers
             if (this.isNewModel)
             {
                 // Releases the step views and the old unit of work and removes the event handlers
-                // before a fresh unit of work and service are made.
+                // before a fresh unit of work and service are made; the handlers are added again
+                // for the new steps.
                 Dispose();
 
                 CreateUnitOfWork();
@@ -534,6 +535,7 @@ namespace FenteVo.Modules.Shared.Helpers
 
                 this.Model = this.Service.CreateModel();
                 this.Workflow = CreateWorkflow();
+                CreateEventHandlers();
                 // The workflow must have at least one step, because firstStep is dereferenced
                 // below.
                 ExerciseStep firstStep = this.Workflow.Steps.FirstOrDefault();
