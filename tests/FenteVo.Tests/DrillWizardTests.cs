@@ -1,5 +1,6 @@
-using System.Collections.ObjectModel;
+using System;
 using System.Linq;
+using System.Reflection;
 using FenteVo.Modules.Drills.Helpers;
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Drills.Services;
@@ -50,6 +51,63 @@ namespace FenteVo.Tests
         private class DataStreamsView : IPhsDataStreams
         {
             public void Dispose() { }
+        }
+
+        /// <summary>A stand-in for any view or document helper interface: every call does nothing.</summary>
+        public class Stand : DispatchProxy
+        {
+            protected override object Invoke(MethodInfo method, object[] args)
+            {
+                return method.ReturnType.IsValueType && method.ReturnType != typeof(void) ? Activator.CreateInstance(method.ReturnType) : null;
+            }
+
+            public static object For(Type type)
+            {
+                return typeof(DispatchProxy).GetMethod("Create", 2, Type.EmptyTypes).MakeGenericMethod(type, typeof(Stand)).Invoke(null, null);
+            }
+        }
+
+        /// <summary>
+        /// Creating or opening a drill (jobs 40–46) builds every step of its wizard at once: each
+        /// step helper that takes the drill's model builds, for a new drill and for the same drill
+        /// saved and loaded again.
+        /// </summary>
+        [Theory]
+        [InlineData(ExerciseType.EsmDrill, typeof(EsmDrillService))]
+        [InlineData(ExerciseType.CcsDrill, typeof(CcsDrillService))]
+        [InlineData(ExerciseType.PhsDrill, typeof(PhsDrillService))]
+        [InlineData(ExerciseType.ScDrill, typeof(ScDrillService))]
+        [InlineData(ExerciseType.WqmDrill, typeof(WqmDrillService))]
+        public void EveryStepHelperBuildsForANewAndASavedDrill(ExerciseType type, Type serviceType)
+        {
+            ApplicationModel.ExerciseType = type;
+            ApplicationModel.Exercise = Exercise.Drill;
+            var helpers = typeof(DrillModel).Assembly.GetTypes().Where(t => (t.Namespace == typeof(DrillHelper<,,,>).Namespace || t.Name == "IdentifyResponseProceduresHelper")
+                && !t.IsAbstract && t.BaseType != null && t.BaseType.IsGenericType && t.BaseType.Name.StartsWith("BaseViewHelper")).ToList();
+            foreach (var saved in new[] { false, true })
+            {
+                ApplicationModel.ExerciseTitle = "Drill " + saved;
+                using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
+                {
+                    object service = Activator.CreateInstance(serviceType, unitOfWork);
+                    object model = serviceType.GetMethod("CreateModel").Invoke(service, null);
+                    if (saved)
+                    {
+                        var id = serviceType.GetMethod("InsertModel", new[] { model.GetType() }).Invoke(service, new[] { model });
+                        model = serviceType.GetMethod("LoadModel").Invoke(service, new[] { id });
+                    }
+                    int built = 0;
+                    foreach (var ctor in helpers.Where(h => h.BaseType.GetGenericArguments()[1].IsInstanceOfType(model)).SelectMany(h => h.GetConstructors()))
+                    {
+                        var parameters = ctor.GetParameters();
+                        if (!parameters.Any(p => p.ParameterType.IsInstanceOfType(model)))
+                            continue;
+                        ctor.Invoke(parameters.Select(p => p.ParameterType.IsInstanceOfType(model) ? model : p.ParameterType.IsInstanceOfType(service) ? service : Stand.For(p.ParameterType)).ToArray());
+                        built++;
+                    }
+                    Assert.True(built >= 10);
+                }
+            }
         }
 
         /// <summary>
