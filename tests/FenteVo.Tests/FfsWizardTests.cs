@@ -14,13 +14,14 @@ using Xunit;
 namespace FenteVo.Tests
 {
     /// <summary>
-    /// The FFS scenario steps "Component Alert Selection" and "Component Alert Times", through
-    /// their helpers (neither touches its view) on a new Functional exercise's model.
+    /// The FFS wizard on a new exercise's model: the participants step's roles, and the scenario
+    /// steps "Component Alert Selection" and "Component Alert Times" through their helpers (neither
+    /// touches its view).
     /// </summary>
     [Collection(TestDatabase.Collection)]
-    public class FfsAlertHelperTests
+    public class FfsWizardTests
     {
-        public FfsAlertHelperTests()
+        public FfsWizardTests()
         {
             TestDatabase.Create();
             using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
@@ -33,6 +34,25 @@ namespace FenteVo.Tests
             }
             ApplicationModel.ExerciseType = ExerciseType.Functional;
             ApplicationModel.ExerciseTitle = "Reservoir intrusion";
+        }
+
+        /// <summary>
+        /// The participants step needs a team participant, and the documents step enables a role
+        /// checklist for each participant in one of the FFS roles: these roles must be offered.
+        /// </summary>
+        [Theory]
+        [InlineData(ExerciseType.Functional)]
+        [InlineData(ExerciseType.FullScale)]
+        public void ParticipantsStepOffersTheTeamEvaluatorAndTheRolesWithChecklists(ExerciseType type)
+        {
+            ApplicationModel.ExerciseType = type;
+            using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
+            {
+                var model = new FfsService(unitOfWork).CreateModel();
+                Assert.Contains(model.TeamRoles, r => r.Id == (int)Role.Evaluator);
+                Assert.Empty(new[] { 92, 93, 94, 95, 96, 97, 99, 124 }.Except(model.UtilityCompSpecPersonnelRoles.Select(r => r.Id)));
+                Assert.Empty(Enumerable.Range(112, 12).Except(model.UtilityIncCmdSysPersonnelRoles.Select(r => r.Id)));
+            }
         }
 
         [Fact]
