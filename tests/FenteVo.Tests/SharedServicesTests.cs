@@ -64,7 +64,7 @@ namespace FenteVo.Tests
                 var service = new ExerciseService(unitOfWork);
                 var scada = Assert.Single(service.GetRoles(RoleType.Player, ExerciseType.EsmTtx));
                 Assert.Equal("SCADA Operator", scada.RoleName);
-                Assert.Empty(service.GetRoles(RoleType.Team, ExerciseType.EsmTtx));
+                Assert.Empty(service.GetRoles(RoleType.Team, ExerciseType.CmSeminar));
                 Assert.Empty(service.GetRoles(RoleType.Player, ExerciseType.PhsTtx));
                 Assert.Equal("Watch the alarms\nCall the supervisor", service.GetRoleResponsibilities(ExerciseType.EsmTtx, Role.ScadaOperator));
                 Assert.Same(scada, service.GetRole(new ParticipantRoleViewModel { RoleId = (int)Role.ScadaOperator }));

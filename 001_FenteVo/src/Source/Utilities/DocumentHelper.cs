@@ -48,7 +48,7 @@ namespace FenteVo.Source.Utilities
         {
             try
             {
-                Process.Start(new ProcessStartInfo("winword.exe", docPath) { UseShellExecute = true });
+                Process.Start(new ProcessStartInfo("winword.exe", "\"" + docPath + "\"") { UseShellExecute = true });
             }
             catch (Exception)
             {
@@ -60,7 +60,7 @@ namespace FenteVo.Source.Utilities
         {
             try
             {
-                Process.Start(new ProcessStartInfo("excel.exe", docPath) { UseShellExecute = true });
+                Process.Start(new ProcessStartInfo("excel.exe", "\"" + docPath + "\"") { UseShellExecute = true });
             }
             catch (Exception)
             {
@@ -72,7 +72,7 @@ namespace FenteVo.Source.Utilities
         {
             try
             {
-                Process.Start(new ProcessStartInfo("powerpnt.exe", docPath) { UseShellExecute = true });
+                Process.Start(new ProcessStartInfo("powerpnt.exe", "\"" + docPath + "\"") { UseShellExecute = true });
             }
             catch (Exception)
             {
@@ -94,7 +94,7 @@ namespace FenteVo.Source.Utilities
             {
                 try
                 {
-                    Process.Start(new ProcessStartInfo("acrobat.exe", docPath) { UseShellExecute = true });
+                    Process.Start(new ProcessStartInfo("acrobat.exe", "\"" + docPath + "\"") { UseShellExecute = true });
                 }
                 catch (Exception e2)
                 {
