@@ -76,6 +76,8 @@ namespace FenteVo.Modules.Drills.Helpers
         /// </summary>
         public void DisplayExerciseTitle(ExerciseType type)
         {
+            // The exercise screens read the category, as the Home screen sets it.
+            ApplicationModel.Exercise = Source.Constants.Exercise.Drill;
             IPopup popup = new ExerciseTitle(service, type);
             popup.DisplayPopup();
         }

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Controls;
 using FenteVo.Modules.Home.Helpers;
 using FenteVo.Modules.Home.Models;
+using FenteVo.Source.Events;
 
 namespace FenteVo.Modules.Home.Views
 {
@@ -51,6 +52,36 @@ namespace FenteVo.Modules.Home.Views
         {
             FfsList.IsEnabled = isEnabled;
             FfsScaleList.IsEnabled = isEnabled;
+        }
+
+        /// <summary>
+        /// The per-type home pages, whose tiles start an exercise of one type.
+        /// </summary>
+        private void DrillHome_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            ShowPage(new Drills.Views.DrillHome());
+        }
+
+        private void TtxHome_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            ShowPage(new TableTops.Views.TtxHome());
+        }
+
+        private void SeminarHome_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            ShowPage(new SeminarWorkshops.Views.SeminarHome());
+        }
+
+        private void WorkshopHome_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            ShowPage(new SeminarWorkshops.Views.WorkshopHome());
+        }
+
+        private static void ShowPage(Control page)
+        {
+            Event e = new Event("ReplaceMainContent");
+            e.Attributes["Content"] = page;
+            EventDispatcher.DispatchEvent(e);
         }
 
         /// <summary>

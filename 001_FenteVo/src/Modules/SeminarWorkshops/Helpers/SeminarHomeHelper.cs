@@ -73,6 +73,8 @@ namespace FenteVo.Modules.SeminarWorkshops.Helpers {
         /// Each click builds a new popup bound to the chosen type and the shared service.
         /// </summary>
         public void DisplayExerciseTitle(ExerciseType type) {
+            // The exercise screens read the category, as the Home screen sets it.
+            ApplicationModel.Exercise = Source.Constants.Exercise.Seminar;
             IPopup popup = new ExerciseTitle(service, type);
             popup.DisplayPopup();
         }

@@ -52,6 +52,8 @@ namespace FenteVo.Modules.SeminarWorkshops.Helpers {
         public void HandleOs(object parameter) { DisplayExerciseTitle(ExerciseType.OsWorkshop); }
 
         public void DisplayExerciseTitle(ExerciseType type) {
+            // The exercise screens read the category, as the Home screen sets it.
+            ApplicationModel.Exercise = Source.Constants.Exercise.Workshop;
             IPopup popup = new ExerciseTitle(service, type);
             popup.DisplayPopup();
         }

@@ -86,6 +86,8 @@ namespace FenteVo.Modules.TableTops.Helpers
 
         public void DisplayExerciseTitle(ExerciseType type)
         {
+            // The exercise screens read the category, as the Home screen sets it.
+            ApplicationModel.Exercise = Source.Constants.Exercise.TableTop;
             // Nothing changes on screen here; the exercise screen appears only when an
             // ExerciseNameAdded event arrives.
             IPopup exerciseTitlePopup = new ExerciseTitle(service, type);
