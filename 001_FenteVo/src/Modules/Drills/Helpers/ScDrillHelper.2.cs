@@ -22,23 +22,22 @@ namespace FenteVo.Modules.Drills.Helpers
 
         public ScDrillHelper(IScDrill view) : base(view, ExerciseType.ScDrill)
         {
-            CreateEventHandlers();
         }
 
 
         public ScDrillHelper(IScDrill view, int drillId, int step)
             : base(view, drillId, ExerciseType.ScDrill, step)
         {
-            CreateEventHandlers();
-
             HighlightCurrentStep();
         }
 
         /// <summary>
-        /// Each handler added here is removed in Dispose. Keep the two lists in step.
+        /// Each handler added here is removed in Dispose. Keep the two lists in step. The base
+        /// calls this when it builds the steps and again when View → Save mode rebuilds them.
         /// </summary>
-        private void CreateEventHandlers()
+        protected override void CreateEventHandlers()
         {
+            base.CreateEventHandlers();
             EventDispatcher.AddEventHandler("ScDrillScopeSelected", HandleEvent);
             EventDispatcher.AddEventHandler("ScDrillAddLabObjective", HandleEvent);
             EventDispatcher.AddEventHandler("ScBackToLabObjectives", HandleEvent);

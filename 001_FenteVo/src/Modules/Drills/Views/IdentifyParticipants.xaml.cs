@@ -138,6 +138,7 @@ namespace FenteVo.Modules.Drills.Views
 
         public void Dispose()
         {
+            helper.Dispose();
             this.DataContext = null;
         }
     }

@@ -26,6 +26,7 @@ namespace FenteVo.Modules.Drills.Views
         /// </summary>
         public void Dispose()
         {
+            helper.Dispose();
             DataContext = null;
         }
     }

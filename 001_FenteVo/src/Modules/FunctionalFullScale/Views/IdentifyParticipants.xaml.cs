@@ -72,6 +72,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Views
 
         public void Dispose()
         {
+            helper.Dispose();
             DataContext = null;
         }
 

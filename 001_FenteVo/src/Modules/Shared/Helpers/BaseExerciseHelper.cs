@@ -182,7 +182,7 @@ namespace FenteVo.Modules.Shared.Helpers
         #endregion
 
         #region CreateEventHandlers
-        private void CreateEventHandlers()
+        protected virtual void CreateEventHandlers()
         {
             EventDispatcher.AddEventHandler("AddCustomObjective", HandleEvent);
             EventDispatcher.AddEventHandler("BackToIdentifyObjectives", HandleEvent);

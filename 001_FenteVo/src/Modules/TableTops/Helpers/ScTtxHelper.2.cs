@@ -34,9 +34,6 @@ namespace FenteVo.Modules.TableTops.Helpers
         public ScTtxHelper(IScTtx view)
             : base(view, ExerciseType.ScTtx)
         {
-            // These handlers are removed again in Dispose; otherwise the dispatcher would keep
-            // calling this helper.
-            CreateEventHandlers();
         }
 
         /// <summary>
@@ -48,17 +45,18 @@ namespace FenteVo.Modules.TableTops.Helpers
         public ScTtxHelper(IScTtx view, int ttxId, int step)
             : base(view, ttxId, ExerciseType.ScTtx, step)
         {
-            CreateEventHandlers();
             // Only when reopening at a given step: the step flags are set as if the user had
             // navigated back to it.
             HighlightCurrentStep();
         }
 
         /// <summary>
-        /// Create event handlers.
+        /// Create event handlers; removed again in Dispose. The base calls this when it builds
+        /// the steps and again when View → Save mode rebuilds them.
         /// </summary>
-        private void CreateEventHandlers()
+        protected override void CreateEventHandlers()
         {
+            base.CreateEventHandlers();
             EventDispatcher.AddEventHandler("TtxScScopeSelected", HandleEvent);
             EventDispatcher.AddEventHandler("BackToScActivities", HandleEvent);
             EventDispatcher.AddEventHandler("AddCustomActivity", HandleEvent);

@@ -86,6 +86,7 @@ namespace FenteVo.Modules.TableTops.Views
 
         public void Dispose()
         {
+            helper.Dispose();
             DataContext = null;
         }
 

@@ -25,6 +25,7 @@ namespace FenteVo.Modules.TableTops.Views
 
         public void Dispose()
         {
+            helper.Dispose();
             DataContext = null;
         }
     }
