@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Input;
 using FenteVo.Modules.Drills.Services;
 using FenteVo.Modules.Drills.Views;
+using FenteVo.Source.Events;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 using FenteVo.Modules.Drills.Models;
@@ -51,6 +52,7 @@ namespace FenteVo.Modules.Drills.Helpers
 
         public ICommand SelectIntroductionMethod { get; set; }
         public ICommand SelectTerminationPoint { get; set; }
+        public ICommand AddTerminationPoint { get; set; }
         public ICommand SelectAestheticQualities { get; set; }
 
 
@@ -58,6 +60,10 @@ namespace FenteVo.Modules.Drills.Helpers
             : base(view, model)
         {
             this.service = service;
+            // The Add button opens the AddTerminationPoint view; its TerminationAdded brings the new
+            // point here, then BackToDrillScenarios shows this step again. Removed in Dispose.
+            AddTerminationPoint = new ActionCommand(p => EventDispatcher.DispatchEvent(new Event("AddTerminationPoint")));
+            EventDispatcher.AddEventHandler("TerminationAdded", HandleTerminationAdded);
 
             SelectIntroductionMethod = new ActionCommand(HandleSelectIntroductionMethod);
             SelectTerminationPoint = new ActionCommand(HandleSelectTerminationPoint);
@@ -122,6 +128,21 @@ namespace FenteVo.Modules.Drills.Helpers
             {
                 IsTerminationPointOther = false;
             }
+        }
+
+        /// <summary>
+        /// Points of this exercise type the list lacks are added from the service, so the selection stays.
+        /// </summary>
+        private void HandleTerminationAdded(Event e)
+        {
+            foreach (var point in service.GetTerminationPoints(ApplicationModel.ExerciseType).Where(x => !Model.TerminationPoints.Any(y => y.Id == x.Id)))
+                Model.TerminationPoints.Add(point);
+        }
+
+        public override void Dispose()
+        {
+            EventDispatcher.RemoveEventHandler("TerminationAdded", HandleTerminationAdded);
+            base.Dispose();
         }
 
         /// <summary>

@@ -1,9 +1,11 @@
 using System.Windows;
+using System.Linq;
 using FenteVo.Modules.Drills.Helpers;
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Drills.Services;
 using FenteVo.Modules.Drills.Views;
 using FenteVo.Modules.Shared.Helpers;
+using FenteVo.Source.Events;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 using FenteVo.Source.Utilities;
@@ -21,7 +23,9 @@ namespace FenteVo.Modules.Drills.Helpers
     {
         bool isIntroductionMethodOther;
         bool isTerminationPointOther;
+        IEsmDrillService service;
         public ICommand SelectTerminationPoint { get; set; }
+        public ICommand AddTerminationPoint { get; set; }
 
         public bool IsTerminationPointOther
         {
@@ -38,6 +42,11 @@ namespace FenteVo.Modules.Drills.Helpers
 
         public EsmDrillInformationHelper(IEsmDrillInformation view, EsmDrillModel model, IEsmDrillService service) : base(view, model)
         {
+            this.service = service;
+            // The Add button opens the AddTerminationPoint view; its TerminationAdded brings the new
+            // point here, then BackToDrillScenarios shows this step again. Removed in Dispose.
+            AddTerminationPoint = new ActionCommand(p => EventDispatcher.DispatchEvent(new Event("AddTerminationPoint")));
+            EventDispatcher.AddEventHandler("TerminationAdded", HandleTerminationAdded);
             SelectTerminationPoint = new ActionCommand(HandleSelectTerminationPoint);
             // A null TerminationPointId gives false, so a drill without a termination point starts
             // with the field hidden.
@@ -67,6 +76,21 @@ namespace FenteVo.Modules.Drills.Helpers
             {
                 IsTerminationPointOther = false;
             }
+        }
+
+        /// <summary>
+        /// Points of this exercise type the list lacks are added from the service, so the selection stays.
+        /// </summary>
+        private void HandleTerminationAdded(Event e)
+        {
+            foreach (var point in service.GetTerminationPoints(ApplicationModel.ExerciseType).Where(x => !Model.TerminationPoints.Any(y => y.Id == x.Id)))
+                Model.TerminationPoints.Add(point);
+        }
+
+        public override void Dispose()
+        {
+            EventDispatcher.RemoveEventHandler("TerminationAdded", HandleTerminationAdded);
+            base.Dispose();
         }
 
     }

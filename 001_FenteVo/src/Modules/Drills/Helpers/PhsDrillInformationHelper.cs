@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Input;
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Drills.Services;
@@ -17,10 +18,12 @@ namespace FenteVo.Modules.Drills.Helpers
     {
         private bool isIntroductionMethodOther;
         private bool isTerminationPointOther;
+        private IPhsDrillService service;
 
         public ICommand SelectIntroductionMethod { get; set; }
 
         public ICommand SelectTerminationPoint { get; set; }
+        public ICommand AddTerminationPoint { get; set; }
 
         public bool IsIntroductionMethodOther
         {
@@ -50,6 +53,11 @@ namespace FenteVo.Modules.Drills.Helpers
             PhsDrillModel model, IPhsDrillService service)
             : base(view, model)
         {
+            this.service = service;
+            // The Add button opens the AddTerminationPoint view; its TerminationAdded brings the new
+            // point here, then BackToDrillScenarios shows this step again. Removed in Dispose.
+            AddTerminationPoint = new ActionCommand(p => EventDispatcher.DispatchEvent(new Event("AddTerminationPoint")));
+            EventDispatcher.AddEventHandler("TerminationAdded", HandleTerminationAdded);
             SelectIntroductionMethod = new ActionCommand(HandleSelectIntroductionMethod);
             SelectTerminationPoint = new ActionCommand (HandleSelectTerminationPoint);
             
@@ -104,6 +112,20 @@ namespace FenteVo.Modules.Drills.Helpers
             }
         }
        
+        /// <summary>
+        /// Points of this exercise type the list lacks are added from the service, so the selection stays.
+        /// </summary>
+        private void HandleTerminationAdded(Event e)
+        {
+            foreach (var point in service.GetTerminationPoints(ApplicationModel.ExerciseType).Where(x => !Model.TerminationPoints.Any(y => y.Id == x.Id)))
+                Model.TerminationPoints.Add(point);
+        }
+
+        public override void Dispose()
+        {
+            EventDispatcher.RemoveEventHandler("TerminationAdded", HandleTerminationAdded);
+            base.Dispose();
+        }
 
     }
 }

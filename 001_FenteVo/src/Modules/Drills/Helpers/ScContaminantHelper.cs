@@ -1,10 +1,12 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Drills.Services;
 using FenteVo.Modules.Drills.Views;
+using FenteVo.Source.Events;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 
@@ -21,6 +23,8 @@ namespace FenteVo.Modules.Drills.Helpers
         private bool showResponseOther;
 
         public ICommand SelectHazardCondition { get; set; }
+
+        public ICommand AddHazardCondition { get; set; }
 
         public ICommand SelectResponsePartners { get; set; }
 
@@ -40,6 +44,10 @@ namespace FenteVo.Modules.Drills.Helpers
             : base(view, model)
         {
             this.service = service;
+            // The Add button opens the AddHazardCondition view; its HazardConditionAdded brings the
+            // new condition here, then BackToDrillScenarios shows this step again. Removed in Dispose.
+            AddHazardCondition = new ActionCommand(p => EventDispatcher.DispatchEvent(new Event("AddHazardCondition")));
+            EventDispatcher.AddEventHandler("HazardConditionAdded", HandleHazardConditionAdded);
             this.SelectResponsePartners = new ActionCommand(this.HandleSelectResponsePartners);
             this.SelectHazardCondition = new ActionCommand(this.HandleSelectHazardCondition);
             // A boxed 0 restores the panels for the hazard condition already stored on the detail.
@@ -126,6 +134,21 @@ namespace FenteVo.Modules.Drills.Helpers
                 Model.SelectedResponsePartners = new ObservableCollection<PritavikResponsePartner>();
                 this.ShowResponseOther = false;
             }
+        }
+
+        /// <summary>
+        /// Conditions the list lacks are added from the service, so the selection stays.
+        /// </summary>
+        private void HandleHazardConditionAdded(Event e)
+        {
+            foreach (var condition in service.GetHazardConditions().Where(x => !Model.HazardConditions.Any(y => y.Id == x.Id)))
+                Model.HazardConditions.Add(condition);
+        }
+
+        public override void Dispose()
+        {
+            EventDispatcher.RemoveEventHandler("HazardConditionAdded", HandleHazardConditionAdded);
+            base.Dispose();
         }
     }
 }

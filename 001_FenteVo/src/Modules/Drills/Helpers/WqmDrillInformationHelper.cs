@@ -1,9 +1,11 @@
 using System;
+using System.Linq;
 using System.Windows.Input;
 
 using FenteVo.Modules.Drills.Models;
 using FenteVo.Modules.Drills.Services;
 using FenteVo.Modules.Drills.Views;
+using FenteVo.Source.Events;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 
@@ -19,6 +21,7 @@ namespace FenteVo.Modules.Drills.Helpers
 
         private bool isIntroductionMethodOther;
         private bool isTerminationPointOther;
+        private IWqmDrillService service;
 
         #endregion
 
@@ -31,6 +34,11 @@ namespace FenteVo.Modules.Drills.Helpers
         public WqmDrillInformationHelper(IWqmDrillInformation view, WqmDrillModel model, IWqmDrillService service)
             : base(view, model)
         {
+            this.service = service;
+            // The Add button opens the AddTerminationPoint view; its TerminationAdded brings the new
+            // point here, then BackToDrillScenarios shows this step again. Removed in Dispose.
+            AddTerminationPoint = new ActionCommand(p => EventDispatcher.DispatchEvent(new Event("AddTerminationPoint")));
+            EventDispatcher.AddEventHandler("TerminationAdded", HandleTerminationAdded);
             // Initialize Commands
             SelectIntroductionMethod = new ActionCommand(HandleSelectIntroductionMethod);
             // Setting the flags from the stored ids lets a reopened drill show its "other" inputs
@@ -53,6 +61,7 @@ namespace FenteVo.Modules.Drills.Helpers
 
         public ICommand SelectIntroductionMethod { get; set; }
         public ICommand SelectTerminationPoint { get; set; }
+        public ICommand AddTerminationPoint { get; set; }
 
         #endregion
 
@@ -100,6 +109,21 @@ namespace FenteVo.Modules.Drills.Helpers
                 IsTerminationPointOther = true;
             else
                 IsTerminationPointOther = false;
+        }
+
+        /// <summary>
+        /// Points of this exercise type the list lacks are added from the service, so the selection stays.
+        /// </summary>
+        private void HandleTerminationAdded(Event e)
+        {
+            foreach (var point in service.GetTerminationPoints(ApplicationModel.ExerciseType).Where(x => !Model.TerminationPoints.Any(y => y.Id == x.Id)))
+                Model.TerminationPoints.Add(point);
+        }
+
+        public override void Dispose()
+        {
+            EventDispatcher.RemoveEventHandler("TerminationAdded", HandleTerminationAdded);
+            base.Dispose();
         }
 
         #endregion

@@ -11,6 +11,7 @@ namespace FenteVo.Modules.Drills.Views {
         }
 
         public void Dispose() {
+            (DataContext as System.IDisposable)?.Dispose();
             DataContext = null;
         }
     }

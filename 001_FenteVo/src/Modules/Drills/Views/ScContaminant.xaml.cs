@@ -41,6 +41,7 @@ namespace FenteVo.Modules.Drills.Views
 
         public void Dispose()
         {
+            helper.Dispose();
             this.DataContext = null;
         }
 

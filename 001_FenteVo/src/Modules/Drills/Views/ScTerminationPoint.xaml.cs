@@ -29,6 +29,7 @@ namespace FenteVo.Modules.Drills.Views
 
         public void Dispose()
         {
+            helper.Dispose();
             this.DataContext = null;
         }
 

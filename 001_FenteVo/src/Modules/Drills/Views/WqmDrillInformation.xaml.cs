@@ -31,6 +31,7 @@ namespace FenteVo.Modules.Drills.Views
         public void Dispose()
         {
             // Detaches the bindings from the helper.
+            (DataContext as System.IDisposable)?.Dispose();
             this.DataContext = null;
         }
     }

@@ -243,7 +243,7 @@ namespace FenteVo.Modules.Shared.Helpers
             }
             else if (e.Name == "AddTerminationPoint")
             {
-                this.terminationPoint = new AddTerminationPoint(4);
+                this.terminationPoint = new AddTerminationPoint((int)ApplicationModel.ExerciseType);
                 this.Model.ButtonsVisibility = Visibility.Collapsed;
                 this.View.ReplaceMainContent(this.terminationPoint);
 

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using FenteVo.Source.Constants;
+using FenteVo.Source.Events;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
 using FenteVo.Modules.TableTops.Models;
@@ -22,6 +24,7 @@ namespace FenteVo.Modules.TableTops.Helpers
 
         // Commands
         public ICommand SelectHazardCondition { get; set; }
+        public ICommand AddHazardCondition { get; set; }
         public ICommand SelectResponsePartners { get; set; }
         public ICommand SelectComponent { get; set; }
 
@@ -48,6 +51,10 @@ namespace FenteVo.Modules.TableTops.Helpers
             : base(view, model)
         {
             this.service = service;
+            // The Add button opens the AddHazardCondition view; its HazardConditionAdded brings the
+            // new condition here, then BackToDrillScenarios shows this step again. Removed in Dispose.
+            AddHazardCondition = new ActionCommand(p => EventDispatcher.DispatchEvent(new Event("AddHazardCondition")));
+            EventDispatcher.AddEventHandler("HazardConditionAdded", HandleHazardConditionAdded);
 
             SelectResponsePartners = new ActionCommand(HandleSelectResponsePartners);
             SelectHazardCondition = new ActionCommand(HandleSelectHazardCondition);
@@ -166,6 +173,21 @@ namespace FenteVo.Modules.TableTops.Helpers
                 Model.SelectedResponsePartners = new ObservableCollection<PritavikResponsePartner>();
                 ShowResponseOther = false;
             }
+        }
+
+        /// <summary>
+        /// Conditions the list lacks are added from the service, so the selection stays.
+        /// </summary>
+        private void HandleHazardConditionAdded(Event e)
+        {
+            foreach (var condition in service.GetHazardConditions().Where(x => !Model.HazardConditions.Any(y => y.Id == x.Id)))
+                Model.HazardConditions.Add(condition);
+        }
+
+        public override void Dispose()
+        {
+            EventDispatcher.RemoveEventHandler("HazardConditionAdded", HandleHazardConditionAdded);
+            base.Dispose();
         }
 
     }
