@@ -169,5 +169,34 @@ namespace FenteVo.Tests
                 Assert.Contains(eds, helper.Model.SelectedEventDetectionSystems);
             }
         }
+
+        /// <summary>
+        /// A termination point added during a drill's information step (job 36) joins the step's
+        /// list once TerminationAdded arrives, and only points of the drill's own type do.
+        /// </summary>
+        [Fact]
+        public void AddedTerminationPointJoinsTheStepList()
+        {
+            ApplicationModel.ExerciseType = ExerciseType.WqmDrill;
+            using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
+            {
+                var service = new WqmDrillService(unitOfWork);
+                var model = service.CreateModel();
+                var helper = new WqmDrillInformationHelper((IWqmDrillInformation)Stand.For(typeof(IWqmDrillInformation)), model, service);
+                using (var other = UnitOfWorkFactory.CreateUnitOfWork())
+                {
+                    var repository = new Repository(other);
+                    repository.Insert(new PritavikTerminationPoint { Name = "Lab confirms", ExerciseTypeId = (int)ExerciseType.WqmDrill });
+                    repository.Insert(new PritavikTerminationPoint { Name = "Sampling ends", ExerciseTypeId = (int)ExerciseType.ScDrill });
+                    repository.SubmitChanges();
+                }
+                var count = model.TerminationPoints.Count;
+                EventDispatcher.DispatchEvent(new Event("TerminationAdded"));
+                helper.Dispose();
+
+                Assert.Equal(count + 1, model.TerminationPoints.Count);
+                Assert.Equal("Lab confirms", model.TerminationPoints.Last().Name);
+            }
+        }
     }
 }
