@@ -185,15 +185,7 @@ namespace FenteVo.Modules.Drills.Services
                 from drillParticipant in Find<PritavikDrill, int>(drillId).PritavikDrillParticipants
                 where drillParticipant.Role.RoleTypeId == (int)type
                 join utilityParticipant in utilityParticipants on drillParticipant.UtilityParticipantId equals utilityParticipant.Id
-                let p = utilityParticipant.Participant
-                select new ParticipantRoleViewModel
-                {
-                    ParticipantId = p.Id, RoleId = drillParticipant.RoleId, RoleName = drillParticipant.Role.RoleName,
-                    RoleTypeName = roleTypes.First(x => x.Id == drillParticipant.Role.RoleTypeId).Name, UtilityId = utilityParticipant.UtilityId,
-                    FirstName = p.FirstName, LastName = p.LastName, Title = p.Title, AgencyName = p.AgencyName, Address1 = p.Address1, Address2 = p.Address2,
-                    City = p.City, State = p.State, Zip = p.Zip, UtilityDivision = p.UtilityDivision, OfficePhone = p.OfficePhone, CellPhone = p.CellPhone,
-                    Email = p.Email, Fax = p.Fax, IsAlternate = p.IsAlternate
-                });
+                select NewParticipantRoleViewModel(utilityParticipant, drillParticipant.Role, roleTypes.First(x => x.Id == drillParticipant.Role.RoleTypeId).Name));
         }
 
         /// <summary>

@@ -1169,15 +1169,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Services
                 from ffsParticipant in Find<PritavikFfs, int>(ffsId).PritavikFfsParticipants
                 where ffsParticipant.Role.RoleTypeId == (int)type
                 join utilityParticipant in utilityParticipants on ffsParticipant.UtilityParticipantId equals utilityParticipant.Id
-                let p = utilityParticipant.Participant
-                select new ParticipantRoleViewModel
-                {
-                    ParticipantId = p.Id, RoleId = ffsParticipant.RoleId, RoleName = ffsParticipant.Role.RoleName,
-                    RoleTypeName = roleTypes.First(x => x.Id == ffsParticipant.Role.RoleTypeId).Name, UtilityId = utilityParticipant.UtilityId,
-                    FirstName = p.FirstName, LastName = p.LastName, Title = p.Title, AgencyName = p.AgencyName, Address1 = p.Address1, Address2 = p.Address2,
-                    City = p.City, State = p.State, Zip = p.Zip, UtilityDivision = p.UtilityDivision, OfficePhone = p.OfficePhone, CellPhone = p.CellPhone,
-                    Email = p.Email, Fax = p.Fax, IsAlternate = p.IsAlternate
-                });
+                select NewParticipantRoleViewModel(utilityParticipant, ffsParticipant.Role, roleTypes.First(x => x.Id == ffsParticipant.Role.RoleTypeId).Name));
         }
 
         /// <summary>

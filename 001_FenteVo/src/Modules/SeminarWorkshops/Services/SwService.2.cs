@@ -352,15 +352,7 @@ namespace FenteVo.Modules.SeminarWorkshops.Services
                 let role = GetRoleById(swParticipant.RoleId)
                 where role.RoleTypeId == roleTypeId
                 join utilityParticipant in utilityParticipants on swParticipant.UtilityParticipantId equals utilityParticipant.Id
-                let p = utilityParticipant.Participant
-                select new ParticipantRoleViewModel
-                {
-                    ParticipantId = p.Id, RoleId = role.Id, RoleName = role.RoleName,
-                    RoleTypeName = roleTypes.First(x => x.Id == role.RoleTypeId).Name, UtilityId = utilityParticipant.UtilityId,
-                    FirstName = p.FirstName, LastName = p.LastName, Title = p.Title, AgencyName = p.AgencyName, Address1 = p.Address1, Address2 = p.Address2,
-                    City = p.City, State = p.State, Zip = p.Zip, UtilityDivision = p.UtilityDivision, OfficePhone = p.OfficePhone, CellPhone = p.CellPhone,
-                    Email = p.Email, Fax = p.Fax, IsAlternate = p.IsAlternate
-                });
+                select NewParticipantRoleViewModel(utilityParticipant, role, roleTypes.First(x => x.Id == role.RoleTypeId).Name));
         }
 
         public bool ExistsExerciseWithTitle(string title)

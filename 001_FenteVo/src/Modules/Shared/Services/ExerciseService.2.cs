@@ -53,6 +53,21 @@ namespace FenteVo.Modules.Shared.Services
             SubmitChanges();
         }
 
+        /// <summary>
+        /// The view model of a person (a utility participant) holding a role in an exercise.
+        /// </summary>
+        protected static ParticipantRoleViewModel NewParticipantRoleViewModel(PritavikUtilityParticipant utilityParticipant, PritavikRole role, string roleTypeName)
+        {
+            var p = utilityParticipant.Participant;
+            return new ParticipantRoleViewModel
+            {
+                ParticipantId = p.Id, RoleId = role.Id, RoleName = role.RoleName, RoleTypeName = roleTypeName, UtilityId = utilityParticipant.UtilityId,
+                FirstName = p.FirstName, LastName = p.LastName, Title = p.Title, AgencyName = p.AgencyName, Address1 = p.Address1, Address2 = p.Address2,
+                City = p.City, State = p.State, Zip = p.Zip, UtilityDivision = p.UtilityDivision, OfficePhone = p.OfficePhone, CellPhone = p.CellPhone,
+                Email = p.Email, Fax = p.Fax, IsAlternate = p.IsAlternate
+            };
+        }
+
         public void UpdateParticipant(ParticipantRoleViewModel viewModel)
         {
             // Loads every participant and filters in memory. If no id matches, participant is null

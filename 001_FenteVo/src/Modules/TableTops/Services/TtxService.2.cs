@@ -774,19 +774,12 @@ namespace FenteVo.Modules.TableTops.Services
         {
             ModelUnitOfWork unitOfWork = (ModelUnitOfWork)UnitOfWork;
             var participants = new ObservableCollection<ParticipantRoleViewModel>();
+            var roleTypes = GetRoleTypes();
             foreach (PritavikTtxParticipant tp in unitOfWork.PritavikTtxParticipants.Where(x => x.TtxId == ttxId && x.Role.RoleTypeId == (int)type))
             {
                 PritavikUtilityParticipant up = utilityParticipants.FirstOrDefault(x => x.Id == tp.UtilityParticipantId);
                 if (up == null) continue;
-                PritavikParticipant p = up.Participant;
-                participants.Add(new ParticipantRoleViewModel
-                {
-                    ParticipantId = p.Id, UtilityId = up.UtilityId, FirstName = p.FirstName, LastName = p.LastName, Title = p.Title,
-                    AgencyName = p.AgencyName, Address1 = p.Address1, Address2 = p.Address2, City = p.City, State = p.State, Zip = p.Zip,
-                    UtilityDivision = p.UtilityDivision, OfficePhone = p.OfficePhone, CellPhone = p.CellPhone, Email = p.Email, Fax = p.Fax,
-                    IsAlternate = p.IsAlternate, RoleId = tp.RoleId, RoleName = tp.Role.RoleName,
-                    RoleTypeName = GetRoleTypes().Where(x => x.Id == tp.Role.RoleTypeId).Select(x => x.Name).FirstOrDefault(),
-                });
+                participants.Add(NewParticipantRoleViewModel(up, tp.Role, roleTypes.Where(x => x.Id == tp.Role.RoleTypeId).Select(x => x.Name).FirstOrDefault()));
             }
             return participants;
         }
