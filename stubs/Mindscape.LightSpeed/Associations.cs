@@ -53,7 +53,7 @@ namespace Mindscape.LightSpeed
             try
             {
                 foreach (T child in children)
-                    if (!Contains(child) && child.state != EntityState.Deleted)
+                    if (child.state != EntityState.Deleted)
                         Add(child);
             }
             finally
@@ -84,8 +84,6 @@ namespace Mindscape.LightSpeed
 
         void IEntityCollection.AddLoaded(Entity child)
         {
-            if (Contains((T)child))
-                return;
             loading = true;
             try { Add((T)child); }
             finally { loading = false; }

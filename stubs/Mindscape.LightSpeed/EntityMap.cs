@@ -165,6 +165,7 @@ namespace Mindscape.LightSpeed
             FkField = owner.Type.GetField(field.Name + "Id", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             if (FkField == null)
                 throw new InvalidOperationException(owner.Type.Name + "." + field.Name + " has no id field " + field.Name + "Id.");
+            FkColumn = new FieldMap(FkField).Column;
         }
 
         public EntityMap Owner { get; private set; }
@@ -172,6 +173,8 @@ namespace Mindscape.LightSpeed
         public FieldInfo Field { get; private set; }
 
         public FieldInfo FkField { get; private set; }
+
+        public string FkColumn { get; private set; }
 
         public Type TargetType { get; private set; }
 

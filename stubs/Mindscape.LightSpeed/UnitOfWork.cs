@@ -116,17 +116,12 @@ namespace Mindscape.LightSpeed
 
         internal List<Entity> LoadChildren(CollectionMap map, int parentId)
         {
-            return Load(map.ChildType, ColumnOf(map.Reverse.FkField), parentId);
+            return Load(map.ChildType, map.Reverse.FkColumn, parentId);
         }
 
         private static string Quote(string name)
         {
             return "\"" + name + "\"";
-        }
-
-        private static string ColumnOf(System.Reflection.FieldInfo field)
-        {
-            return new FieldMap(field).Column;
         }
 
         /// <summary>The rows of the type's table (where column = value when a column is given), through the identity map.</summary>
