@@ -71,7 +71,7 @@ namespace FenteVo.Tests
                 other.IsChecked = true;
                 other.Name = "Tank level";
 
-                // SC evidence is an alert of the exercise but never one to time or characterize.
+                // SC evidence is an alert of the exercise (timed from the full list) but never one to characterize.
                 Assert.Equal(new[] { 20, 50, 60 }, model.PritavikFfsComponentAlerts.Select(a => a.ComponentAlertId).OrderBy(id => id));
                 Assert.Equal(new[] { "Ccs", "Tank level" }, model.PritavikFfsComponentAlertsSelect.Select(a => a.ComponentAlertOther).OrderBy(n => n));
 
