@@ -247,10 +247,15 @@ namespace FenteVo.Modules.Drills.Helpers
 
 
                     // The last remaining row is kept so OtherList is never empty. When there is
-                    // only one row, unticking clears the data but leaves the row on screen.
+                    // only one row, unticking clears the data and the name but leaves the row on
+                    // screen, so ticking it again records a new alert before its name is typed.
                     if (OtherList.Count > 1)
                     {
                         OtherList.Remove(lookup);
+                    }
+                    else if (lookup.Name != string.Empty)
+                    {
+                        lookup.Name = string.Empty;
                     }
                 }
             }
