@@ -503,6 +503,13 @@ namespace FenteVo.Source.Models
 			get { return Get(ref _hotWashDateConducted, "HotWashDateConducted"); }
 			set { Set(ref _hotWashDateConducted, value, "HotWashDateConducted"); }
 		}
+
+		[DebuggerNonUserCode]
+		public string ThreatAssessmentTypeValue
+		{
+			get { return Get(ref _threatAssessmentTypeValue, "ThreatAssessmentTypeValue"); }
+			set { Set(ref _threatAssessmentTypeValue, value, "ThreatAssessmentTypeValue"); }
+		}
     
 		/// <summary>
 		/// The minimum length of 0 allows an empty string. Null is allowed too, since no presence
@@ -583,6 +590,9 @@ namespace FenteVo.Source.Models
 		private string _orientationProblems;
 		[ColumnAttribute("HOT_WASH_DATE_CONDUCTED")]
 		private System.DateTime? _hotWashDateConducted;
+		// Question 1 of the contaminant step: Yes, No or Not Applicable.
+		[ColumnAttribute("THREAT_ASSESSMENT_TYPE_VALUE")]
+		private string _threatAssessmentTypeValue;
 		#endregion
 
 		#region Fields
