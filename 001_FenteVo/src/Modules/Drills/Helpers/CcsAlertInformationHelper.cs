@@ -306,6 +306,7 @@ namespace FenteVo.Modules.Drills.Helpers
 
         private void HandleSave(object parameter)
         {
+            Model.ClearErrors();
             var addCcsDrill = Model.CcsDrill;
             // An AlarmNumber of zero or less means no alert was selected for editing.
             if (addCcsDrill != null && addCcsDrill.AlarmNumber > 0)
@@ -331,7 +332,7 @@ namespace FenteVo.Modules.Drills.Helpers
 
                 var validator = new CcsDrillValidator();
                 ValidationResult result = validator.Validate(addCcsDrill);
-                if (!result.IsValid)
+                if (!result.IsValid || Model.Errors.Count > 0)
                 {
                     foreach (ValidationFailure failure in result.Errors)
                     {

@@ -572,7 +572,7 @@ namespace FenteVo.Modules.Drills.Helpers
                 // All validator failures are added to Model.Errors and shown together in one
                 // popup.
                 ValidationResult results = validator.Validate(Model.EsmAlert);
-                if (!results.IsValid)
+                if (!results.IsValid || Model.Errors.Count > 0)
                 {
                     //assign them to model.errors
                     foreach (ValidationFailure failure in results.Errors)
