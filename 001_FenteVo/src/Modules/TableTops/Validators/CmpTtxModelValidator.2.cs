@@ -549,10 +549,10 @@ namespace FenteVo.Modules.TableTops.Validators
                     Custom(m => CheckEsmDetails(m));
                     break;
                 case 38:
-                    RuleFor(m => m).Must(m => m.SceDetail.TtxEvidenceId == 5)
+                    RuleFor(m => m).Must(m => m.SceDetail.TtxEvidenceId != null)
                 .WithMessage("Please select an alert for the site characterization evidence.");
 
-                    RuleFor(m => m.SceDetail.ScEvidenceOther).Must(o => string.IsNullOrEmpty(o)).When(m => m.SceDetail.TtxEvidenceId != 5).WithMessage("Site Characterization Evidence Other cannot be empty.");
+                    RuleFor(m => m.SceDetail.ScEvidenceOther).Must(o => !string.IsNullOrEmpty(o)).When(m => m.SceDetail.TtxEvidenceId == 5).WithMessage("Site Characterization Evidence Other cannot be empty.");
 
                     // For evidence ids 1, 3 and 4, the type of the evidence is required.
                     RuleFor(m => m.SceDetail.ScEvidenceType).NotNull().When(m => m.SceDetail.TtxEvidenceId == 1).WithMessage("WQM Location cannot be empty.");
