@@ -301,9 +301,10 @@ public class PhsAlertInformationHelper : BaseViewHelper<IPhsAlertInformation, Ph
                     {
                         r.AlertLocation = PhsDetail.AlertLocation;
                         r.AlertTime    = PhsDetail.AlertTime;
-                        r.AlertLocation = PhsDetail.AlertLocation;
                         r.PhsTtxEventDetectionSystemId = PhsDetail.PhsTtxEventDetectionSystemId;
                         r.NumberOfCases = PhsDetail.NumberOfCases;
+                        r.PritavikTtxPhsDetailComplains.Clear();
+                        foreach (var c in PhsDetail.PritavikTtxPhsDetailComplains.ToList()) r.PritavikTtxPhsDetailComplains.Add(c);
                     }
                 }
                 UpdateAlertNumbers();
