@@ -660,6 +660,9 @@ namespace FenteVo.Modules.Shared.Helpers
             // Hidden rather than Collapsed, so the navigation buttons keep their layout space.
             this.Model.IsNextStepVisible = this.Workflow.IsNextStepAvailable ? Visibility.Visible : Visibility.Hidden;
             this.Model.IsPreviousStepVisible = this.Workflow.IsPreviousStepAvailable ? Visibility.Visible : Visibility.Hidden;
+            // Runs after each step change, so the save, delete and response buttons of the step now
+            // shown follow the mode (disabled in view mode).
+            View.ResetSave(this.IsViewMode);
         }
         #endregion
 
