@@ -59,7 +59,7 @@ namespace FenteVo.Tests
         /// Assessment") chosen, the SOP plan, Ann in the team, Ben a player in the role the
         /// tested checklist is for, Cy an observer, and one alert; saved, then reloaded.
         /// </summary>
-        private DrillModel SavedDrill(ExerciseType type, bool withAlert = true)
+        internal DrillModel SavedDrill(ExerciseType type, bool withAlert = true)
         {
             ApplicationModel.ExerciseType = type;
             ApplicationModel.ExerciseTitle = type + " exercise";
@@ -70,7 +70,9 @@ namespace FenteVo.Tests
                     case ExerciseType.EsmDrill:
                         var esmService = new EsmDrillService(unitOfWork);
                         var esm = Fill(esmService.CreateModel(), (int)Objective.EsmAlertInvestigation, (int)Role.ScadaOperator);
-                        esm.EsmDrills.Add(new PritavikEsmDrill { AlarmNumber = 1, AlarmTypeId = 4, AlarmTypeOther = "Drone", FacilityTypeId = 7, FacilityLocation = "North tank", AlarmTime = At, IntroductionMethodId = 5 });
+                        // The start time as the date and time step's picker leaves it: today at the time typed.
+                        esm.Drill.DrillStartTime = DateTime.Today + At.TimeOfDay;
+                        esm.EsmDrills.Add(new PritavikEsmDrill { AlarmNumber = 1, AlarmTypeId = 4, AlarmTypeOther = "Drone", FacilityTypeId = 7, FacilityTypeOther = "Pump house", FacilityLocation = "North tank", AlarmTime = At, IntroductionMethodId = 5 });
                         return new EsmDrillService(loading).LoadModel(esmService.InsertModel(esm));
                     case ExerciseType.CcsDrill:
                         var ccsService = new CcsDrillService(unitOfWork);
@@ -123,7 +125,7 @@ namespace FenteVo.Tests
         /// Writes the document as its caller does (new X(model).CreatePackage(path), or new X()
         /// and CreatePackage(path, model)) and gives its text.
         /// </summary>
-        private string Write(Type generator, DrillModel model)
+        internal string Write(Type generator, DrillModel model)
         {
             var path = Path.Combine(folder, generator.Name + ".docx");
             var withModel = generator.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { model.GetType() }, null);
@@ -185,7 +187,7 @@ namespace FenteVo.Tests
             Assert.Contains("Event Detection System: [Event Detection System Not Entered]", text);
 
             text = Write(typeof(PhsActionReport), SavedDrill(ExerciseType.PhsDrill));
-            Assert.Contains("Alert Time: " + At.ToString("g"), text);
+            Assert.Contains("Alert Time: " + At.ToShortTimeString(), text);
             Assert.Contains("Alert Location: Clinic", text);
             Assert.Contains("Alert Received By: [Alert Received By Not Entered]", text);
         }

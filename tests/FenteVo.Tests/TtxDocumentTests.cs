@@ -64,7 +64,7 @@ namespace FenteVo.Tests
         /// the team as evaluator, Cy an observer, and the type's scenario steps; saved, then
         /// reloaded.
         /// </summary>
-        private TtxModel SavedTtx(ExerciseType type)
+        internal TtxModel SavedTtx(ExerciseType type)
         {
             ApplicationModel.ExerciseType = type;
             ApplicationModel.ExerciseTitle = type + " exercise";
@@ -129,6 +129,11 @@ namespace FenteVo.Tests
                             cmp.PritavikTtxCmComponentAlertsSelect.Add(selected);
                         }
                         cmp.WqmDetails.Add(new PritavikTtxCmWqmDetail { AlertNumber = 1, AlertTime = At, AlertLocation = "Reservoir", AlertStation = "S1" });
+                        // Identify Contaminant, and two laboratories of the Laboratory Sample step.
+                        var contaminant = cmp.Ttx.PritavikTtxCms[0];
+                        (contaminant.Contaminant, contaminant.Concentration, contaminant.Location, contaminant.InjectionTime) = ("Ricin", "5 mg/L", "Hydrant 12", DateTime.Today + At.TimeOfDay);
+                        foreach (var name in new[] { "Bayside Lab", "Delta Lab" })
+                            cmp.SelectedLaboratories.Add(new PritavikTtxLaboratory { LaboratoryId = 6, LaboratoryOther = name, Location = "Bay City" });
                         return new CmpTtxService(loading).LoadModel(cmpService.InsertModel(cmp));
                 }
             }
@@ -147,7 +152,7 @@ namespace FenteVo.Tests
         /// Writes the document as its caller does (new X(model).CreatePackage(path)) and gives its
         /// text.
         /// </summary>
-        private string Write(Type generator, TtxModel model)
+        internal string Write(Type generator, TtxModel model)
         {
             var path = Path.Combine(folder, generator.Name + ".docx");
             ((TtxDocument)Activator.CreateInstance(generator, model)).CreatePackage(path);

@@ -81,7 +81,7 @@ namespace FenteVo.Source.Utilities {
 						document.AddTable(rows);
 					}
 					else {
-						document.AddLabelValue(key, value is DateTime ? ((DateTime)value).ToString("g") : Convert.ToString(value));
+						document.AddLabelValue(key, value is DateTime ? DateTimeText((DateTime)value) : Convert.ToString(value));
 					}
 				}
 			}

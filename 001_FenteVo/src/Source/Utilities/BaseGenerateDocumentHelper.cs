@@ -56,6 +56,26 @@ namespace FenteVo.Source.Utilities
 
             return evaluator.ToString();
         }
+
+        /// <summary>
+        /// A lookup choice's name; the "Other" choice is followed by the text typed beside it, when
+        /// there is one, as GetSelectedLaborartories writes it: "Other - Bayside Lab".
+        /// </summary>
+        protected static string WithOther(string name, string other)
+        {
+            return name == "Other" && !string.IsNullOrEmpty(other) ? name + " - " + other : name;
+        }
+
+        /// <summary>
+        /// A date and time as "g"; a time of day, which the entities keep on 1 Jan 1900, as the
+        /// short time alone; null as empty.
+        /// </summary>
+        protected static string DateTimeText(DateTime? value)
+        {
+            if (value == null)
+                return string.Empty;
+            return value.Value.Date == new DateTime(1900, 1, 1) ? value.Value.ToShortTimeString() : value.Value.ToString("g");
+        }
         #endregion
 
     }

@@ -91,24 +91,30 @@ namespace FenteVo.Modules.Drills.Documents.Shared
             return new EntityLookupConverter().Convert<string>(entities, id, "Name");
         }
 
+        //The Name of the entity with this id in a lookup list, with the text typed beside it for the "Other" entry
+        protected static string GetName(IEnumerable<Entity<int>> entities, int? id, string other)
+        {
+            return WithOther(GetName(entities, id), other);
+        }
+
         //The ESM alarms and the termination point
         protected void UpdateEsmScenarioFields(EsmDrillModel model)
         {
             UpdateField("Alarms", GetRows(model.EsmDrills, new[] { "Alarm Type", "Facility Type", "Location", "Time", "Recipient", "Introduction Method" },
-                a => new[] { GetEsmAlertType(a, model), GetName(model.FacilityTypes, a.FacilityTypeId), a.FacilityLocation, string.Format("{0:g}", a.AlarmTime), a.AlarmRecipient, GetName(model.IntroductionMethods, a.IntroductionMethodId) }));
-            UpdateField("Termination Point", GetName(model.TerminationPoints, model.EsmDrillDetail.TerminationPointId));
+                a => new[] { GetEsmAlertType(a, model), GetName(model.FacilityTypes, a.FacilityTypeId, a.FacilityTypeOther), a.FacilityLocation, DateTimeText(a.AlarmTime), a.AlarmRecipient, GetName(model.IntroductionMethods, a.IntroductionMethodId, a.IntroductionMethodOther) }));
+            UpdateField("Termination Point", GetName(model.TerminationPoints, model.EsmDrillDetail.TerminationPointId, model.EsmDrillDetail.TerminationPointOther));
         }
 
         //The CCS alarms, their complaints, the aesthetic qualities and the termination point
         protected void UpdateCcsScenarioFields(CcsDrillModel model)
         {
             UpdateField("Alarms", GetRows(model.CcsDrills, new[] { "Alarm Type", "Location", "Notification Time", "Number of Complaints" },
-                a => new[] { GetName(model.AlarmTypes, a.AlarmTypeId), a.AlarmLocation, string.Format("{0:g}", a.AlarmNotificationTime), a.NumberOfComplaints }));
+                a => new[] { GetName(model.AlarmTypes, a.AlarmTypeId, a.AlarmTypeOther), a.AlarmLocation, DateTimeText(a.AlarmNotificationTime), a.NumberOfComplaints }));
             UpdateField("Complaints", GetRows(model.CcsDrills.SelectMany(a => a.PritavikCcsDrillComplains), new[] { "Problem, Location, Time" }, c => new[] { GetCcsCompliantInfo(c) }));
             UpdateField("Aesthetic Qualities", GetRows(model.SelectedAestheticQualities, new[] { "Aesthetic Quality" }, q => new[] { q.Name }));
             UpdateField("Other Aesthetic Quality", model.OtherAestheticQuality);
-            UpdateField("Introduction Method", GetName(model.IntroductionMethods, model.CcsDrillDetail.IntroductionMethodId));
-            UpdateField("Termination Point", GetName(model.TerminationPoints, model.CcsDrillDetail.TerminationPointId));
+            UpdateField("Introduction Method", GetName(model.IntroductionMethods, model.CcsDrillDetail.IntroductionMethodId, model.CcsDrillDetail.IntroductionMethodOther));
+            UpdateField("Termination Point", GetName(model.TerminationPoints, model.CcsDrillDetail.TerminationPointId, model.CcsDrillDetail.TerminationPointOther));
         }
 
         //The PHS alerts, toxidromes, contaminant and termination point
@@ -116,27 +122,27 @@ namespace FenteVo.Modules.Drills.Documents.Shared
         {
             var lookupConverter = new EntityLookupConverter();
             UpdateField("Alerts", GetRows(model.PhsDrillAlerts, new[] { "Event Detection System", "Location", "Time", "Number of Cases" },
-                a => new[] { lookupConverter.Convert<string>(model.EventDetectionSystems, a.EventDetectionSystemId, "EventDetectionSystem"), a.AlertLocation, string.Format("{0:g}", a.AlertTime), string.Format("{0}", a.NumberOfCases) }));
+                a => new[] { lookupConverter.Convert<string>(model.EventDetectionSystems, a.EventDetectionSystemId, "EventDetectionSystem"), a.AlertLocation, DateTimeText(a.AlertTime), string.Format("{0}", a.NumberOfCases) }));
             UpdateField("Toxidromes", model.SelectedToxidromeAbbreviations);
             if (model.PhsDrillDetail == null) return;
             UpdateField("Contaminant", model.PhsDrillDetail.Contaminant);
             UpdateField("Concentration", model.PhsDrillDetail.Concentration);
             UpdateField("Injection Location", model.PhsDrillDetail.ComponentLocation);
             UpdateField("Injection Time", model.PhsDrillDetail.ComponentInjectionTime);
-            UpdateField("Termination Point", GetName(model.TerminationPoints, model.PhsDrillDetail.TerminationPointId));
+            UpdateField("Termination Point", GetName(model.TerminationPoints, model.PhsDrillDetail.TerminationPointId, model.PhsDrillDetail.TerminationPointOther));
         }
 
         //The WQM alarms, the facility type, contaminant and termination point
         protected void UpdateWqmScenarioFields(WqmDrillModel model)
         {
             UpdateField("Alarms", GetRows(model.WqmDrills, new[] { "WQM Station", "Location", "Detection Time", "Parameters" },
-                a => new[] { a.WqmStation, a.Location, string.Format("{0:g}", a.AlarmDetectionTime), a.Parameters }));
+                a => new[] { a.WqmStation, a.Location, DateTimeText(a.AlarmDetectionTime), a.Parameters }));
             UpdateField("Facility Type", GetWqmFacilityType(model).ReplaceNullOrEmpty(null));
             UpdateField("Contaminant", model.WqmDrillDetail.Contaminant);
             UpdateField("Concentration", model.WqmDrillDetail.Concentration);
             UpdateField("Injection Location", model.WqmDrillDetail.ComponentLocation);
             UpdateField("Injection Time", model.WqmDrillDetail.InjectionTime);
-            UpdateField("Termination Point", GetName(model.TerminationPoints, model.WqmDrillDetail.TerminationPointId));
+            UpdateField("Termination Point", GetName(model.TerminationPoints, model.WqmDrillDetail.TerminationPointId, model.WqmDrillDetail.TerminationPointOther));
         }
 
         //The SC alert: scope, alarm type, location, contaminant, hazard condition and termination point
@@ -147,8 +153,8 @@ namespace FenteVo.Modules.Drills.Documents.Shared
             UpdateField("Alarm Type", GetName(model.AlarmTypes, detail.AlarmTypeId));
             UpdateField("Alert Location", GetScLocationInfo(model).ReplaceNullOrEmpty(null));
             UpdateField("Contaminant", detail.Contaminant);
-            UpdateField("Hazard Condition", GetName(model.HazardConditions, detail.HazardConditionId));
-            UpdateField("Termination Point", GetName(model.TerminationPoints, detail.TerminationPointId));
+            UpdateField("Hazard Condition", GetName(model.HazardConditions, detail.HazardConditionId, detail.HazardConditionOther));
+            UpdateField("Termination Point", GetName(model.TerminationPoints, detail.TerminationPointId, detail.TerminationPointOther));
         }
 
         //The site characterization sub objectives: field safety screening, rapid field tests and sample collection
@@ -163,9 +169,9 @@ namespace FenteVo.Modules.Drills.Documents.Shared
         protected void UpdateScLabFields(ScDrillModel model)
         {
             UpdateField("Laboratories", GetRows(model.SelectedLaboratories, new[] { "Laboratory", "Location" },
-                l => new[] { GetName(model.Laboratories, l.LaboratoryId), l.Location }));
+                l => new[] { GetName(model.Laboratories, l.LaboratoryId, l.LaboratoryOther), l.Location }));
             UpdateField("Lab Objectives", model.LabObjectives != null && model.LabObjectives.Any(o => o.IsChecked) ? GetLabObjectives(model) : null);
-            UpdateField("Lab Termination Point", GetName(model.LabTerminationPoints, model.ScDrillDetail.ScLabTerminationPointId));
+            UpdateField("Lab Termination Point", GetName(model.LabTerminationPoints, model.ScDrillDetail.ScLabTerminationPointId, model.ScDrillDetail.ScLabTerminationPointOther));
             UpdateField("Laboratory Supervisor", GetLabSupervisorTitle(model));
         }
 
@@ -477,7 +483,7 @@ namespace FenteVo.Modules.Drills.Documents.Shared
                 {
                     locationStr.Append(model.ScDrillDetail.FacilityLocation);
                     locationStr.Append(", ");
-                    locationStr.Append(model.ScDrillDetail.FacilityType != null ? model.ScDrillDetail.FacilityType.Name : string.Empty);
+                    locationStr.Append(model.ScDrillDetail.FacilityType != null ? WithOther(model.ScDrillDetail.FacilityType.Name, model.ScDrillDetail.FacilityTypeOther) : string.Empty);
                 }
             }
             else

@@ -38,10 +38,10 @@ namespace FenteVo.Modules.Drills.Documents.Shared
 
             // The facility type id must match a loaded facility type, or reading Name throws.
             UpdateField(EsmReview.FacilityType,
-                Model.FacilityTypes.FirstOrDefault(a => a.Id == alert.FacilityTypeId).Name);
+                WithOther(Model.FacilityTypes.FirstOrDefault(a => a.Id == alert.FacilityTypeId).Name, alert.FacilityTypeOther));
 
             UpdateField(EsmReview.IntroductionMethod,
-                Model.IntroductionMethods.FirstOrDefault(x => x.Id == alert.IntroductionMethodId).Name);
+                WithOther(Model.IntroductionMethods.FirstOrDefault(x => x.Id == alert.IntroductionMethodId).Name, alert.IntroductionMethodOther));
 
         }
     }

@@ -11,20 +11,18 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
     public abstract class CmpTtxDocument : TtxDocument
     {
         private readonly CmpTtxModel model;
-        private readonly CmpTtxDocumentHelper cmpHelper;
 
         protected CmpTtxDocument(CmpTtxModel model, TtxDocumentKind kind)
             : base(model, kind, "CMP")
         {
             this.model = model;
-            cmpHelper = new CmpTtxDocumentHelper(model);
         }
 
         protected override void PopulateScenarioFields()
         {
             UpdateField(TtxDocumentFields.ComponentAlerts, Table(
-                new[] { "Component Alert", "Number of Alerts" },
-                model.PritavikTtxCmComponentAlerts.Select(a => new[] { GetComponentAlertName(a), a.NumberOfAlerts.ToString() })));
+                new[] { "Component Alert" },
+                model.PritavikTtxCmComponentAlerts.Select(a => new[] { GetComponentAlertName(a) })));
             UpdateField(TtxDocumentFields.WqmAlerts, Table(
                 new[] { "Alert", "Parameters", "Station", "Location", "Alert Time" },
                 model.WqmDetails.Select(d => new[] { d.AlertNumber.ToString(), GetCmWqmParameters(d), d.AlertStation, d.AlertLocation, TimeText(d.AlertTime) })));
@@ -41,8 +39,11 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
                 new[] { "Alert", "Alert Type", "Location", "Alert Time" },
                 model.OtherDetails.Select(d => new[] { d.AlertNumber.ToString(), d.AlertTypeOther, d.AlertLocation, TimeText(d.AlertTime) })));
             UpdateField(TtxDocumentFields.SiteCharacterization, GetCmScLocationStationSampPoint(model.TtxCmSc));
-            UpdateField(TtxDocumentFields.Contaminants, cmpHelper.GetSelectedContaminants());
-            UpdateField(TtxDocumentFields.Laboratories, cmpHelper.GetSelectedLaborartories());
+            UpdateField(TtxDocumentFields.Scenarios, Table(
+                new[] { "Contaminant", "Concentration", "Location", "Injection Time" },
+                model.Ttx.PritavikTtxCms.Select(c => new[] { c.Contaminant, c.Concentration, c.Location, TimeText(c.InjectionTime) })));
+            UpdateField(TtxDocumentFields.Contaminants, GetSelectedContaminants());
+            UpdateField(TtxDocumentFields.Laboratories, GetSelectedLaborartories());
         }
 
         /// <summary>

@@ -270,7 +270,7 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
                     {
                         output.Append(", ");
                     }
-                    output.Append(converter.Convert<string>(model.Contaminants, contaminant.Id, "Name"));
+                    output.Append(WithOther(converter.Convert<string>(model.Contaminants, contaminant.Id, "Name"), model.OtherContaminant));
                 }
                 return output.ToString();
             }
@@ -348,7 +348,7 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
             // Each part is added only when non-blank, each with a leading ", ". The result
             // therefore starts with a space after Substring(1): " S1, Pump".
             output.Append(sc.WqmStation != null && sc.WqmStation.Trim().Length > 0 ? ", " + sc.WqmStation : "");
-            output.Append(sc.FacilityTypeId.HasValue ? ", " + converter.Convert<string>(model.PritavikFacilityTypes, sc.FacilityTypeId, "Name") : "");
+            output.Append(sc.FacilityTypeId.HasValue ? ", " + WithOther(converter.Convert<string>(model.PritavikFacilityTypes, sc.FacilityTypeId, "Name"), sc.FacilityTypeOther) : "");
             output.Append(samplingPoint != null && samplingPoint.Trim().Length > 0 ? ", " + samplingPoint : "");
             output.Append(sc.Location != null && sc.Location.Trim().Length > 0 ? ", " + sc.Location : "");
             if (output.Length > 0)
@@ -415,7 +415,7 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
             if (sc.HazardConditionId.HasValue)
             {
                 StringBuilder output = new StringBuilder();
-                output.Append(converter.Convert<string>(scModel.HazardConditions, sc.HazardConditionId, "Name"));
+                output.Append(WithOther(converter.Convert<string>(scModel.HazardConditions, sc.HazardConditionId, "Name"), sc.HazardConditionOther));
                 return output.ToString();
             }
             return string.Empty;
