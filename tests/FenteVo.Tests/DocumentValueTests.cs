@@ -44,7 +44,7 @@ namespace FenteVo.Tests
                 var text = ttxs.Write(typeof(CmpSitMan), ttxs.SavedTtx(ExerciseType.CmpTtx));
 
                 Assert.Contains("Ricin\n5 mg/L\nHydrant 12\n" + Time, text);
-                Assert.Contains("Other - Bayside Lab - Bay City, Other - Delta Lab - Bay City", text);
+                Assert.Contains("Other - Bayside Lab, Other - Delta Lab", text);
             }
         }
     }

@@ -11,11 +11,13 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
     public abstract class CmpTtxDocument : TtxDocument
     {
         private readonly CmpTtxModel model;
+        private readonly CmpTtxDocumentHelper cmpHelper;
 
         protected CmpTtxDocument(CmpTtxModel model, TtxDocumentKind kind)
             : base(model, kind, "CMP")
         {
             this.model = model;
+            cmpHelper = new CmpTtxDocumentHelper(model);
         }
 
         protected override void PopulateScenarioFields()
@@ -42,8 +44,8 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
             UpdateField(TtxDocumentFields.Scenarios, Table(
                 new[] { "Contaminant", "Concentration", "Location", "Injection Time" },
                 model.Ttx.PritavikTtxCms.Select(c => new[] { c.Contaminant, c.Concentration, c.Location, TimeText(c.InjectionTime) })));
-            UpdateField(TtxDocumentFields.Contaminants, GetSelectedContaminants());
-            UpdateField(TtxDocumentFields.Laboratories, GetSelectedLaborartories());
+            UpdateField(TtxDocumentFields.Contaminants, cmpHelper.GetSelectedContaminants());
+            UpdateField(TtxDocumentFields.Laboratories, cmpHelper.GetSelectedLaborartories());
         }
 
         /// <summary>

@@ -425,7 +425,7 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
 				foreach (PritavikTtxLaboratory item in model.SelectedLaboratories)
 				{
 					laboratories.Append(", ");
-					laboratories.Append(converter.Convert<string>(model.Laboratories, item.LaboratoryId, "Name"));
+					laboratories.Append(WithOther(converter.Convert<string>(model.Laboratories, item.LaboratoryId, "Name"), item.LaboratoryOther));
 				}
 
 				//Remove the first comma
