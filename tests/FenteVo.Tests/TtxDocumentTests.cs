@@ -85,7 +85,7 @@ namespace FenteVo.Tests
                     case ExerciseType.PhsTtx:
                         var phsService = new PhsTtxService(unitOfWork);
                         var phs = Fill(phsService.CreateModel());
-                        var alert = new PritavikTtxPhs { AlertCauseId = 24, Contaminant = "Arsenic", IsReal = true, IsValid = true };
+                        var alert = new PritavikTtxPhs { AlertCauseId = 31, AlertCauseOther = "Tampering at reservoir", Contaminant = "Arsenic", IsReal = true, IsValid = true };
                         alert.PritavikTtxPhsDetails.Add(new PritavikTtxPhsDetail { AlertNumber = 1, AlertLocation = "Clinic", AlertTime = At, NumberOfCases = 2, PhsTtxEventDetectionSystemId = systemId });
                         phs.PhsTtxs.Add(alert);
                         return new PhsTtxService(loading).LoadModel(phsService.InsertModel(phs));
@@ -163,7 +163,7 @@ namespace FenteVo.Tests
         [Theory]
         [InlineData(ExerciseType.EsmTtx, new[] { typeof(EsmScenario), typeof(EsmTtxEvalForm), typeof(EsmSitMan) }, new[] { "North tank", "Other - Pump house" })]
         [InlineData(ExerciseType.CcsTtx, new[] { typeof(CcsScenario), typeof(CcsTtxEvalForm), typeof(CcsSitMan) }, new[] { "Elm St", "Other - Main break" })]
-        [InlineData(ExerciseType.PhsTtx, new[] { typeof(PhsScenario), typeof(PhsTtxEvalForm), typeof(PhsSitMan) }, new[] { "Arsenic", "Contamination", "Clinic", "School nurses (SN)" })]
+        [InlineData(ExerciseType.PhsTtx, new[] { typeof(PhsScenario), typeof(PhsTtxEvalForm), typeof(PhsSitMan) }, new[] { "Arsenic", "Other Valid - Tampering at reservoir", "Clinic", "School nurses (SN)" })]
         [InlineData(ExerciseType.WqmTtx, new[] { typeof(WqmScenario), typeof(WqmTtxEvalForm), typeof(WqmSitMan) }, new[] { "Chlorine", "Contamination", "Reservoir", "Station 4" })]
         [InlineData(ExerciseType.ScTtx, new[] { typeof(ScReviewDocument), typeof(ScTtxEvalForm), typeof(ScSitMan) }, new[] { "Utility Site Characterization and Laboratory Sample Analysis", "Reservoir 2", "Odd taste", "Suspicious Activity", "Walk the site" })]
         [InlineData(ExerciseType.CmpTtx, new[] { typeof(CmpReviewDocument), typeof(CmpTtxEvalForm), typeof(CmpSitMan) }, new[] { "WQM", "Other - Lab spill", "Reservoir" })]

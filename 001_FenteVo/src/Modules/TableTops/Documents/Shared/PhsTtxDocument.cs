@@ -24,7 +24,8 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
                 new[] { "Contaminant", "Concentration", "Alert Cause", "Real/Simulated", "Valid/Invalid" },
                 model.PhsTtxs.Select(p => new[]
                 {
-                    p.Contaminant, p.Concentration, model.AlertCauses.Where(a => a.Id == p.AlertCauseId).Select(a => a.Name).FirstOrDefault(),
+                    p.Contaminant, p.Concentration, model.AlertCauses.Where(a => a.Id == p.AlertCauseId).Select(a => a.Name).FirstOrDefault()
+                        + (p.AlertCauseId == 25 || p.AlertCauseId == 31 ? " - " + p.AlertCauseOther : ""),
                     p.IsReal == true ? "Real" : "Simulated", p.IsValid == true ? "Valid" : "Invalid"
                 })));
             UpdateField(TtxDocumentFields.Alerts, Table(
