@@ -108,22 +108,21 @@ namespace FenteVo {
 		}
 
 		/// <summary>
-		/// Disposes of all items held by the window and attaches the
-		/// closing handler.
+		/// Closes the window; the closing handler disposes of all items
+		/// held by the window.
 		/// </summary>
 		public void ShutdownApplication() {
 
-			// Dispose here closes the shared logger, so nothing can be logged after this.
-			Dispose();
-			Closing += Window_Closing;
+			// Close goes through the exit prompt; the closing handler's Dispose closes the shared logger.
+			Close();
 
 		}
 
 		#endregion
 
 		/// <summary>
-		/// Called both on close and from ShutdownApplication; helper is null when the constructor
-		/// failed, and then this throws.
+		/// Called from the closing handler, which ShutdownApplication reaches through Close; helper
+		/// is null when the constructor failed, and then this throws.
 		/// </summary>
 		public void Dispose() {
 			
