@@ -1,8 +1,11 @@
 using System;
 using FenteVo.Modules.Drills.Esm;
 using FenteVo.Modules.Drills.Documents.Shared;
+using FenteVo.Modules.Drills.Services;
 using FenteVo.Modules.TableTops.Documents.Shared;
 using FenteVo.Source.Constants;
+using FenteVo.Source.Models;
+using FenteVo.Source.Utilities;
 using Xunit;
 
 namespace FenteVo.Tests
@@ -34,6 +37,17 @@ namespace FenteVo.Tests
         {
             using (var drills = new DrillDocumentTests())
                 Assert.Contains("Facility Type: Other - Pump house", drills.Write(typeof(EsmReviewDocument), drills.SavedDrill(ExerciseType.EsmDrill)));
+        }
+
+        [Fact]
+        public void AnIntrusionAlertWhoseVideoQuestionIsUnansweredPrintsItsTypeAlone()
+        {
+            using (new DrillDocumentTests())
+            using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
+            {
+                var model = new EsmDrillService(unitOfWork).CreateModel();
+                Assert.Equal("Intrusion", new DrillDocumentHelper().GetEsmAlertType(new PritavikEsmDrill { AlarmTypeId = 3 }, model));
+            }
         }
 
         [Fact]

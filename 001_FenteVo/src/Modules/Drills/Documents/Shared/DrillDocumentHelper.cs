@@ -428,7 +428,7 @@ namespace FenteVo.Modules.Drills.Documents.Shared
                 //Intrusion Type with Video Option
                 else if (esmAlert.AlarmTypeId == 3 && esmAlert.AlarmTypeId != null)
                 {
-                    if (esmAlert.IsAlarmTypeNoVideo.Value)
+                    if (esmAlert.IsAlarmTypeNoVideo == true)
                     {
                         // Without video, the intrusion subtype name follows, e.g. "<type> -
                         // Without Video <subtype>".
@@ -436,7 +436,7 @@ namespace FenteVo.Modules.Drills.Documents.Shared
                         // Subtype 13 also appends the free-text AlarmTypeNoVideoOther.
                         type += (esmAlert.AlarmTypeNoVideoId == 13 && esmAlert.AlarmTypeNoVideoId != null) ? " - " + esmAlert.AlarmTypeNoVideoOther : "";
                     }
-                    else
+                    else if (esmAlert.IsAlarmTypeNoVideo == false)
                     {
                         type += " - With Video";
                     }
