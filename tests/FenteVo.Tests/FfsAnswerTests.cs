@@ -44,6 +44,39 @@ namespace FenteVo.Tests
             }
         }
 
+        /// <summary>
+        /// Renaming the Other alert of a reopened exercise renames its record in both lists, and
+        /// unticking it then removes it from both.
+        /// </summary>
+        [Fact]
+        public void AReopenedOtherAlertIsRenamedAndRemovedInBothLists()
+        {
+            int id;
+            using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
+            {
+                var service = new FfsService(unitOfWork);
+                var model = service.CreateModel();
+                var other = new ComponentAlertHelper(null, model, service).OtherList.Single();
+                other.IsChecked = true;
+                other.Name = "Tank";
+                id = service.InsertModel(model);
+            }
+
+            using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
+            {
+                var service = new FfsService(unitOfWork);
+                var model = service.LoadModel(id);
+                var other = new ComponentAlertHelper(null, model, service).OtherList.Single();
+                other.Name = "Tank level";
+
+                Assert.Equal(new[] { "Tank level" }, model.PritavikFfsComponentAlerts.Select(a => a.ComponentAlertOther));
+                Assert.Equal(new[] { "Tank level" }, model.PritavikFfsComponentAlertsSelect.Select(a => a.ComponentAlertOther));
+                other.IsChecked = false;
+                Assert.Empty(model.PritavikFfsComponentAlerts);
+                Assert.Empty(model.PritavikFfsComponentAlertsSelect);
+            }
+        }
+
         [Fact]
         public void ThreatAssessmentAnswerIsKeptOnSaveAndReopening()
         {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections.ObjectModel;
+using System.Runtime.CompilerServices;
 using FenteVo.Source.UI;
 using FenteVo.Source.Models;
 using FluentValidation;
@@ -22,6 +23,7 @@ namespace FenteVo.Modules.Drills.Helpers
 
         private ObservableCollection<LookUpModel> otherList = new ObservableCollection<LookUpModel>();
         private ObservableCollection<LookUpModel> checkList = new ObservableCollection<LookUpModel>();
+        private readonly ConditionalWeakTable<LookUpModel, PritavikFfsComponentAlert> otherAlerts = new ConditionalWeakTable<LookUpModel, PritavikFfsComponentAlert>();
 
         public System.Windows.Input.ICommand AddOtherComponent { get; set; }
 
@@ -130,6 +132,7 @@ namespace FenteVo.Modules.Drills.Helpers
                             IsChecked = true
                         };
                         lookup.PropertyChanged += m_PropertyChanged;
+                        otherAlerts.Add(lookup, item);
 
                         list.Add(lookup);
                 }
@@ -175,15 +178,17 @@ namespace FenteVo.Modules.Drills.Helpers
 
                 if (lookup.IsChecked)
                 {
-                    // Ticking a row with an empty name stores a record with empty text. When a
-                    // name arrives later, it is copied into the first record whose text is still
-                    // empty.
-                    PritavikFfsComponentAlert alt = Model.PritavikFfsComponentAlerts.FirstOrDefault(x => x.ComponentAlertOther == string.Empty);
+                    // Ticking a row stores a record with the row's current text. When the name
+                    // changes later, it is copied into the record stored for that row.
+                    PritavikFfsComponentAlert alt;
 
-                    if (lookup.Name != string.Empty)
+                    if (otherAlerts.TryGetValue(lookup, out alt))
                     {
                         if (alt != null)
-                        {  
+                        {
+                            // A reopened exercise's select list holds copies, so its copy is renamed too.
+                            var sel = Model.PritavikFfsComponentAlertsSelect.FirstOrDefault(x => x.ComponentAlertId == 60 && x.ComponentAlertOther == alt.ComponentAlertOther);
+                            if (sel != null) sel.ComponentAlertOther = lookup.Name;
                             alt.ComponentAlertOther = lookup.Name;
                         }
                     }
@@ -199,10 +204,16 @@ namespace FenteVo.Modules.Drills.Helpers
                          };
                         Model.PritavikFfsComponentAlerts.Add(pritavikFfsComponentAlert);
                         Model.PritavikFfsComponentAlertsSelect.Add(pritavikFfsComponentAlert);
+                        otherAlerts.Add(lookup, pritavikFfsComponentAlert);
                     }
                 }
-                else
+                else if (e.PropertyName == "IsChecked")
                 {
+                    PritavikFfsComponentAlert alt;
+                    if (!otherAlerts.TryGetValue(lookup, out alt))
+                        alt = Model.PritavikFfsComponentAlerts.FirstOrDefault(x => x.ComponentAlertOther == lookup.Name);
+                    otherAlerts.Remove(lookup);
+
                     if (Model.ComponentAlertTimes != null)
                     {
                         if (Model.ComponentAlertTimes.FirstOrDefault(x => x.AlertTypeId == 60) != null)
@@ -216,9 +227,8 @@ namespace FenteVo.Modules.Drills.Helpers
                         }
                     }
 
-                    // Other records all share Id 60, so the record is found by its text rather
-                    // than its Id.
-                    var alt = Model.PritavikFfsComponentAlerts.FirstOrDefault(x => x.ComponentAlertOther == lookup.Name);
+                    // Other records all share Id 60, so the row's own record comes from the row
+                    // map; its text is only a fallback.
                     if (alt != null)
                     {
                         // Detail rows are detached first, so none still references the record once
