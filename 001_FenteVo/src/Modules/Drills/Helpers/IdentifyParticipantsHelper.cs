@@ -531,6 +531,7 @@ namespace FenteVo.Modules.Drills.Helpers
                         RoleName = role.RoleName,
                         RoleTypeName = service.GetRoleTypes().FirstOrDefault(x => x.Id == role.RoleTypeId).Name
                     };
+                    var added = false;
                     form.helper.RoleId = role.Id;
                     form.helper.CurrentParticipants = CopyViewModelList();
                     form.helper.HasParticipant = Model.UtilityParticipants.Count == 0 ? false : true;
@@ -563,6 +564,7 @@ namespace FenteVo.Modules.Drills.Helpers
                                 }
                                 form.helper.Model.Participant.ParticipantId = p.Id;
                                 Model.PlayerParticipants.Add(form.helper.Model.Participant);
+                                added = true;
                             }
                             else
                             {
@@ -575,21 +577,24 @@ namespace FenteVo.Modules.Drills.Helpers
                                 else
                                 {
                                     Model.PlayerParticipants.Add(form.helper.Model.Participant);
+                                    added = true;
                                 }
                             }
                             Model.UtilityParticipants = service.GetUtilityParticipants(Model.Drill.UtilityId);
                         }
                     }
-                    // Runs after every dialog outcome, including cancel and a rejected duplicate.
-                    // As a result, the model's role flags are updated for role.Id whether or not a
-                    // row was added.
-                    if (ApplicationModel.ExerciseType == ExerciseType.ScDrill)
+                    // Runs only when a row was added above, so the model's role flags are updated
+                    // for role.Id only when a row for that role exists.
+                    if (added)
                     {
-                        Model.SetScRolesEnabledDisabledNew(role.Id);
-                    }
-                    else
-                    {
-                        Model.SetRolesEnabledDisabledNew(role.Id);
+                        if (ApplicationModel.ExerciseType == ExerciseType.ScDrill)
+                        {
+                            Model.SetScRolesEnabledDisabledNew(role.Id);
+                        }
+                        else
+                        {
+                            Model.SetRolesEnabledDisabledNew(role.Id);
+                        }
                     }
                 }
             }   
