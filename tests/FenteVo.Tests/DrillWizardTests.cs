@@ -171,6 +171,31 @@ namespace FenteVo.Tests
         }
 
         /// <summary>
+        /// Another event detection system picked while a PHS alert is edited goes to that alert.
+        /// </summary>
+        [Fact]
+        public void APhsAlertBeingEditedTakesTheDetectionSystemPicked()
+        {
+            ApplicationModel.ExerciseType = ExerciseType.PhsDrill;
+            using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
+            {
+                var service = new PhsDrillService(unitOfWork);
+                var model = service.CreateModel();
+                var calls = new PritavikPhsEventDetectionSystem { Id = 1, EventDetectionSystem = "Hospital calls" };
+                var sales = new PritavikPhsEventDetectionSystem { Id = 2, EventDetectionSystem = "Drug sales" };
+                model.SelectedEventDetectionSystems.Add(calls);
+                model.SelectedEventDetectionSystems.Add(sales);
+                var alert = new PritavikPhsDrillAlert { AlertNumber = 1, EventDetectionSystemId = calls.Id };
+                model.PhsDrillAlerts.Add(alert);
+                var helper = new PhsAlertInformationHelper((IPhsAlertInformation)Stand.For(typeof(IPhsAlertInformation)), model, service);
+
+                helper.AddEditDetailsClicked.Execute(alert);
+                helper.SelectedEDS = sales;
+                Assert.Equal(sales.Id, model.PhsAlert.EventDetectionSystemId);
+            }
+        }
+
+        /// <summary>
         /// A termination point added during a drill's information step (job 36) joins the step's
         /// list once TerminationAdded arrives, and only points of the drill's own type do.
         /// </summary>

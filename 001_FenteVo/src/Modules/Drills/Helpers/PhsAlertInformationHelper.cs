@@ -210,7 +210,7 @@ namespace FenteVo.Modules.Drills.Helpers
                 int value;
 
                 bool parse = int.TryParse(this.NumberOfCases, out value);
-                if (parse)
+                if (parse && value >= 0 && value <= short.MaxValue)
                 {
                     this.Model.PhsAlert.NumberOfCases = (short)value;
                     // Case rows are added or trimmed only when their count differs from the new
@@ -267,6 +267,10 @@ namespace FenteVo.Modules.Drills.Helpers
                                                                   new System.DateTime(1900, 1 , 1,
                                                                   System.DateTime.Today.Hour, System.DateTime.Today.Minute, System.DateTime.Today.Second)
                                                           };
+            }
+            else if (this.SelectedEDS != null && this.Model.PhsAlert != null)
+            {
+                this.Model.PhsAlert.EventDetectionSystemId = this.SelectedEDS.Id;
             }
 
         }
