@@ -30,6 +30,8 @@ namespace FenteVo.Modules.Drills.Helpers
 
         private IPhsDrillService service;
 
+        private bool isReverting;
+
         private ObservableCollection<PritavikPhsEventDetectionSystem> phsEventDetectionSystems;
         public ObservableCollection<PritavikPhsEventDetectionSystem> PhsEventDetectionSystems
         {
@@ -160,11 +162,22 @@ namespace FenteVo.Modules.Drills.Helpers
 
                 ReSetEds();
 
+                if (isReverting)
+                    return;
+
                 // An empty selection is never rejected. Only a non-empty one is checked against
                 // the valid combinations.
                 if (Model.SelectedEventDetectionSystems.Count > 0 && !EventDetectionSystemHelper.IsValidEventDetectionSystemCombination(Model.SelectedEventDetectionSystems))
                 {
-                    item.IsChecked = !item.IsChecked;
+                    isReverting = true;
+                    try
+                    {
+                        item.IsChecked = !item.IsChecked;
+                    }
+                    finally
+                    {
+                        isReverting = false;
+                    }
                     MessageBox.Show("The selected combination of event detection systems is not valid. Please click on the Additional Information button to see a list of the valid combinations.");
                     return;
                 }
