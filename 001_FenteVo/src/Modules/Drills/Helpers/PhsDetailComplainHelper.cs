@@ -28,9 +28,9 @@ namespace FenteVo.Modules.Drills.Helpers
             Close = new ActionCommand(HandleClose);
             Copy = new ActionCommand(HandleCopy);
             Add = new ActionCommand(HandleAddComplaint);
-          
+            Model.PritavikPhsDrillComplains.ListChanged += new ListChangedEventHandler(PhsDetailComplainsChanged);
 
-            // Only complaints present when the popup opens get this handler.
+            // Complaints present when the popup opens get this handler here; later ones get it when the list changes.
             foreach (PritavikPhsDrillComplain item in Model.PritavikPhsDrillComplains)
             {
                 item.PropertyChanged += new PropertyChangedEventHandler(HandlePropertyChanged);
@@ -84,6 +84,8 @@ namespace FenteVo.Modules.Drills.Helpers
             int caseNumber = 0;
             foreach (PritavikPhsDrillComplain item in Model.PritavikPhsDrillComplains.Where(a=> a.PhsDrillAlert==Model))
             {
+                item.PropertyChanged -= new PropertyChangedEventHandler(HandlePropertyChanged);
+                item.PropertyChanged += new PropertyChangedEventHandler(HandlePropertyChanged);
                 item.CaseNumber = (short)(caseNumber + 1);
                 caseNumber++;
             }
