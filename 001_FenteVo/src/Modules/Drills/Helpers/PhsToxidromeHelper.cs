@@ -60,7 +60,10 @@ namespace FenteVo.Modules.Drills.Helpers
 
 						ContaminantClass = sb.ToString();
 						
-						model.PhsDrillDetail.ToxidromeId = toxidrome.Id;
+						if (model.PhsDrillDetail != null)
+						{
+							model.PhsDrillDetail.ToxidromeId = toxidrome.Id;
+						}
 					}
 				}
 				else if (model.PhsDrillDetail != null)
