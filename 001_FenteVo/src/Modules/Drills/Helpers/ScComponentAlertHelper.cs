@@ -147,6 +147,7 @@ namespace FenteVo.Modules.Drills.Helpers
                     if (Model.ScDrillDetail.AlarmTypeId.HasValue)
                     {
                         this.HandleSelectAlarmType(Model.ScDrillDetail.AlarmTypeId);
+                        this.HandleSelectFacilityType(0);
                     }
                     else
                     {
@@ -217,18 +218,19 @@ namespace FenteVo.Modules.Drills.Helpers
             if (propertyName == "IsChecked")
             {
                 Model.ScParameters.Clear();
+                bool showOther = this.CheckList.Any(x => x.IsChecked && x.Id == 25);
                 foreach (var item in this.CheckList)
                 {
 
                     if (item.IsChecked)
                     {
                         Model.ScParameters.Add(new PritavikDrillScParameter { AlarmTypeId = item.Id, ScDrillDetailId = Model.ScDrillDetail.Id, AlarmTypeOther = string.Empty });
-                        this.IsShowSubTypeOther = (item.Id == 25) ? true : false;
+                        this.IsShowSubTypeOther = showOther;
                         this.AlarmSubTypeOther = string.Empty;
                     }
                     else
                     {
-                        this.IsShowSubTypeOther = false;
+                        this.IsShowSubTypeOther = showOther;
                     }
                 }
             }

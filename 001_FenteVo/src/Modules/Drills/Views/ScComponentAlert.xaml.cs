@@ -16,10 +16,11 @@ namespace FenteVo.Modules.Drills.Views
         public ScComponentAlert(ScDrillModel model, IScDrillService service)
         {
             InitializeComponent();
+            // The "other" facility type box starts hidden whatever the XAML says; the helper shows
+            // it for a stored Other facility type.
+            ShowHideFacilityTypeOther(false);
             helper = new ScComponentAlertHelper(this, model, service);
             DataContext = helper;
-            // The "other" facility type box starts hidden whatever the XAML says.
-            ShowHideFacilityTypeOther(false);
         }
 
         /// <summary>
