@@ -276,19 +276,16 @@ namespace FenteVo.Modules.Drills.Helpers
 
             if (propertyName == "IsChecked")
             {
+                bool other = false;
                 foreach (LookUpModel item in this.CheckList)
                 {
-                    if (item.IsChecked == true)
+                    if (item.IsChecked == true && item.Id == 8)
                     {
-                        this.ShowOther = item.Id == 8 ? true : false;
+                        other = true;
                        
                     }
-                    else
-                    {
-                        this.ShowOther = false;
-                    
-                    }
                 }
+                this.ShowOther = other;
             
             }
          
