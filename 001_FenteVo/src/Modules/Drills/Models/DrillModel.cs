@@ -322,7 +322,7 @@ namespace FenteVo.Modules.Drills.Models
             {
                 isScScopeEnabled = value;
                 IsScOrRpScopeEnabled = (isScScopeEnabled || isRpScopeEnabled);
-                isScOrRpNotScopeEnabled = !(isScOrRpScopeEnabled);
+                IsScOrRpNotScopeEnabled = !(isScOrRpScopeEnabled);
                 NotifyPropertyChanged("IsScScopeEnabled");
             }
         }
@@ -334,7 +334,7 @@ namespace FenteVo.Modules.Drills.Models
             { 
                 isRpScopeEnabled = value;
                 IsScOrRpScopeEnabled = (isScScopeEnabled || isRpScopeEnabled);
-                isScOrRpNotScopeEnabled = !(isScOrRpScopeEnabled);
+                IsScOrRpNotScopeEnabled = !(isScOrRpScopeEnabled);
                 NotifyPropertyChanged("IsRpScopeEnabled");
             }
         }
@@ -369,16 +369,16 @@ namespace FenteVo.Modules.Drills.Models
         /// </summary>
         public void SetRolesEnabledDisabled(ObservableCollection<ParticipantRoleViewModel> players)
         {
-            scadaOperatorEnabled = false;
-            distributionSupervisorEnabled = false;
-            utilityPersonnelEnabled = false;
-            wqSupervisorEnabled = false;
-            contactCenterSupervisorEnabled = false;
-            csRepresentativeEnabled = false;
-            wqFieldTechEnabled = false;
-            poisonControlCenterEnabled = false;
-            publicHealthPartnerEnabled = false;
-            wuermEnabled = false;
+            ScadaOperatorEnabled = false;
+            DistributionSupervisorEnabled = false;
+            UtilityPersonnelEnabled = false;
+            WqSupervisorEnabled = false;
+            ContactCenterSupervisorEnabled = false;
+            CsRepresentativeEnabled = false;
+            WqFieldTechEnabled = false;
+            PoisonControlCenterEnabled = false;
+            PublicHealthPartnerEnabled = false;
+            WuermEnabled = false;
 
             // Each player turns on at most one flag. Duplicate role ids are harmless, and ids
             // outside this chain are ignored.
@@ -430,10 +430,10 @@ namespace FenteVo.Modules.Drills.Models
         /// </summary>
         public void SetScRolesEnabledDisabled(ObservableCollection<ParticipantRoleViewModel> players)
         {
-            isICEnabled = false;
-            isOSCEnabled = false;
-            isSCTEnabled = false;
-            isLabSupervisorEnabled = false;
+            IsIcEnabled = false;
+            IsOscEnabled = false;
+            IsSctEnabled = false;
+            IsLabSupervisorEnabled = false;
 
             foreach (var player in players)
             {
@@ -515,9 +515,9 @@ namespace FenteVo.Modules.Drills.Models
         /// </summary>
         public void SetScScopesEnabledDisabled(int scopeId)
         {
-            isLabScopeEnabled = false;
-            isScScopeEnabled = false;
-            isRpScopeEnabled = false;
+            IsLabScopeEnabled = false;
+            IsScScopeEnabled = false;
+            IsRpScopeEnabled = false;
 
             // Scope ids map as follows: 1 is SC, 2 is RP, 3 is Lab, 4 is SC plus Lab, 5 is RP plus
             // Lab. Any other id leaves all three off.
