@@ -18,7 +18,7 @@ namespace FenteVo.Modules.Drills.Sc
     /// <summary>
     /// Action report filled from the first laboratory result of the drill.
     /// </summary>
-    public class LabAnalysisActionReport : DrillDocumentHelper
+    public partial class LabAnalysisActionReport : DrillDocumentHelper
     {
         private void PopulateLabDetails(DrillService services)
         {
