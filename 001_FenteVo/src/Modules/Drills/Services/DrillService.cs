@@ -185,7 +185,10 @@ namespace FenteVo.Modules.Drills.Services
                 UtilityParticipants.FirstOrDefault(
                     x => x.ParticipantId == pViewModel.ParticipantId);
 
-            // If the participant has no utility record, up is null and reading up.Id throws.
+            // If the participant has no utility record, no link is made and null is returned.
+            if (up == null)
+                return null;
+
             var mem = DrillParticipants.FirstOrDefault(x => x.DrillId == drillId && x.RoleId == pViewModel.RoleId && x.UtilityParticipantId == up.Id);
 
             // An existing link is returned as is, so each drill, role and participant gets one
