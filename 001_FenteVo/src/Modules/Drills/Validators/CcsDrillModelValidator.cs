@@ -85,10 +85,13 @@ namespace FenteVo.Modules.Drills.Validators
                 var questionNumber = 1;
                 var complaints = 0;
                 // An empty NumberOfComplaints counts as 0. Any other value must be a whole number,
-                // because int.Parse throws otherwise.
+                // otherwise a message is added.
                 if (!string.IsNullOrEmpty(ccsDrill.NumberOfComplaints))
                 {
-                    complaints = int.Parse(ccsDrill.NumberOfComplaints);
+                    if (!int.TryParse(ccsDrill.NumberOfComplaints, out complaints))
+                    {
+                        validationMessages.AppendLine("Alert " + number + ":  Please enter a valid number of complaints. ");
+                    }
                 }
                 // A count of zero skips this check. For example, "3" with two complaint entries
                 // adds the message.
