@@ -38,6 +38,11 @@ namespace FenteVo.Modules.Drills.Views
             WqFieldTechInjects.Visibility = Visibility.Collapsed;
             CcsSupervisorInjects.Visibility = Visibility.Collapsed;
             PHSInjects.Visibility = Visibility.Collapsed;
+            DistributionSupervisorChkList.Visibility = Visibility.Visible;
+            ScadaOperatorChkList.Visibility = Visibility.Visible;
+            btnScadaInjects.Visibility = Visibility.Visible;
+            btnUtilityInjects.Visibility = Visibility.Visible;
+            btnSupervisorInjects.Visibility = Visibility.Visible;
 
 
             if (exerciseType == ExerciseType.EsmDrill)
@@ -54,8 +59,8 @@ namespace FenteVo.Modules.Drills.Views
             {
                 phsChklist1.Visibility = Visibility.Visible;
                 phsInject.Visibility = Visibility.Visible;
-                // These controls are not reset at the top, and nothing in this method shows them
-                // again. Once collapsed, they stay collapsed for the rest of this control's life.
+                // These controls are shown again at the top, so collapsing them here lasts only
+                // until the next call.
                 DistributionSupervisorChkList.Visibility = Visibility.Collapsed;
                 ScadaOperatorChkList.Visibility = Visibility.Collapsed;
                 btnScadaInjects.Visibility = Visibility.Collapsed;
@@ -67,8 +72,8 @@ namespace FenteVo.Modules.Drills.Views
             {
                 wqmChklist.Visibility = Visibility.Visible;
                 WqFieldTechInjects.Visibility = Visibility.Visible;
-                // btnUtilityInjects sits inside ESMInjects and is not reset at the top. A later
-                // EsmDrill call shows ESMInjects with this button still collapsed.
+                // btnUtilityInjects sits inside ESMInjects and is shown again at the top, so a
+                // later EsmDrill call shows ESMInjects with this button visible.
                 btnUtilityInjects.Visibility = Visibility.Collapsed;
             }
 
