@@ -74,7 +74,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Documents.Shared
                 }
             }
 
-            objs.Append(".");
+            if (objs.Length > 0) objs.Append(".");
 
             if (objs != null && objs.Length > 0)
             {
@@ -113,7 +113,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Documents.Shared
                     }
                 }
 
-                objs.Append(".");
+                if (objs.Length > 0) objs.Append(".");
 
                 if (objs != null && objs.Length > 0)
                 {
