@@ -96,8 +96,8 @@ namespace FenteVo.Modules.FunctionalFullScale.Helpers
         }
 
         /// <summary>
-        /// Empty text clears the count and every complaint row. Text that does not parse shows a
-        /// message and leaves the model unchanged. CcsDetail must not be null here.
+        /// Empty text clears the count and every complaint row. Text that is not a whole number
+        /// from 0 to 32767 shows a message and leaves the model unchanged. CcsDetail must not be null here.
         /// </summary>
         private void HandleNumberOfComplaintsChanged()
         {
@@ -105,7 +105,8 @@ namespace FenteVo.Modules.FunctionalFullScale.Helpers
             {
                 int number;
 
-                bool success = Int32.TryParse(this.NumberOfComplaints, out number);
+                bool success = Int32.TryParse(this.NumberOfComplaints, out number) &&
+                    number >= 0 && number <= Int16.MaxValue;
 
                 if (success)
                 {
