@@ -288,9 +288,10 @@ namespace FenteVo.Modules.FunctionalFullScale.Helpers
                 // reverse lookup on the original values
                 foreach (var item in this.Model.PritavikFfsComponentAlerts)
                 {
-                    // Matched by ComponentAlertOther because the passed object is not an instance
-                    // from the collection. If several items share that value, the last one wins.
-                    if (item.ComponentAlertOther == passedComponent.ComponentAlertOther)
+                    // Matched by ComponentAlertId and ComponentAlertOther because the passed object
+                    // is not an instance from the collection.
+                    if (item.ComponentAlertId == passedComponent.ComponentAlertId &&
+                        item.ComponentAlertOther == passedComponent.ComponentAlertOther)
                     {
                         // Ensure only one gets selected
                         this.Model.FfsSc.FfsComponentAlert = item;
