@@ -164,7 +164,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Helpers
                     model.NumberOfCases = (short?)number;
                     if (this.Model.PhsDetail.NumberOfCases.HasValue)
                     {
-                        if (this.Model.PhsDetail.NumberOfCases.Value >= 0 ||
+                        if (this.Model.PhsDetail.NumberOfCases.Value >= 0 &&
                             (this.Model.PhsDetail.PritavikFfsPhsDetailComplains != null &&
                              this.Model.PhsDetail.PritavikFfsPhsDetailComplains.Count != model.NumberOfCases))
                         {
