@@ -34,6 +34,8 @@ namespace FenteVo.Modules.FunctionalFullScale.Helpers
                 phsDetailComplain.PropertyChanged += this.HandlePropertyChanged;
             }
 
+            this.Model.PritavikFfsPhsDetailComplains.ListChanged += this.PhsDetailComplainsChanged;
+
             // Draws the table once before any edit. The arguments are unused, so nulls are passed.
             this.HandlePropertyChanged(null, null);
         }
