@@ -168,6 +168,33 @@ namespace FenteVo.Tests
             }
         }
 
+        /// <summary>
+        /// Alert details stored out of number order get back their own water quality parameters.
+        /// </summary>
+        [Fact]
+        public void ReopenedWqmDetailsKeepTheirOwnParameters()
+        {
+            int id;
+            using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
+            {
+                var service = new FfsService(unitOfWork);
+                var model = service.CreateModel();
+                foreach (var (number, station) in new[] { (2, "WQ-2"), (1, "WQ-1") })
+                {
+                    var detail = new PritavikFfsWqmDetail { AlertNumber = (short)number, AlertStation = station };
+                    model.WqmDetails.Add(detail);
+                    model.SelectedWaterQualityParameters.Add(new PritavikFfsWaterQualityParameter { FfsWqmDetail = detail, WqmWaterQualityParameterId = 7, WaterQualityParameterOther = station });
+                }
+                id = service.InsertModel(model);
+            }
+
+            using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
+            {
+                var model = new FfsService(unitOfWork).LoadModel(id);
+                Assert.All(model.SelectedWaterQualityParameters, p => Assert.Equal(p.WaterQualityParameterOther, p.FfsWqmDetail.AlertStation));
+            }
+        }
+
         [Fact]
         public void StepRulesRefuseTheLaboratoryPageUntilItIsFilledAndALoneScAlert()
         {

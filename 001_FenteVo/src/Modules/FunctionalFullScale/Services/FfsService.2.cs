@@ -210,10 +210,10 @@ namespace FenteVo.Modules.FunctionalFullScale.Services
 
             model.WqmDetails = CopyWqmDetails(ffs.PritavikFfsWqmDetails);
             model.NewWaterQualityParameter = new PritavikFfsWaterQualityParameter();
-            // Parameters are matched to details by position: every parameter of the n-th stored
-            // detail is linked to newList[n]. The stored detail list and the copied detail list
-            // must therefore have the same length and the same order. For example, the parameters
-            // of the third stored detail attach to the third copy.
+            // Parameters are matched to details by position: the stored details are ordered by
+            // AlertNumber like the copies, and every parameter of the n-th ordered stored detail is
+            // linked to newList[n]. For example, the parameters of the third stored detail in
+            // AlertNumber order attach to the third copy.
             model.SelectedWaterQualityParameters = CopyWaterQualityParameters(ffs.PritavikFfsWqmDetails, model.WqmDetails);
 
             model.ComponentAlertTime = new ComponentAlertInfo();
@@ -377,7 +377,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Services
         {
             var copyList = new ObservableCollection<PritavikFfsWaterQualityParameter>();
             var count = 0;
-            foreach (var existingItem in existingList)
+            foreach (var existingItem in existingList.OrderBy(a => a.AlertNumber.Value))
             {
                 foreach (var item in existingItem.PritavikFfsWaterQualityParameters)
                 {
