@@ -139,6 +139,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Services
                 };
 
             participant.Role = role;
+            participant.UtilityParticipant = Context.PritavikUtilityParticipants.FirstOrDefault(x => x.Id == participant.UtilityParticipantId);
             participant.UtilityParticipant.Participant = p;
 
             Context.PritavikParticipants.Attach(p);
@@ -252,9 +253,9 @@ namespace FenteVo.Modules.FunctionalFullScale.Services
         public void DeleteComponentAlerts(int ffsId)
         {
             var componentAlerts = Context.PritavikFfsComponentAlerts.Where(x => x.FfsId == ffsId).ToList();
-            // Only the first detail id of each alert is taken; an alert with none gives 0.
+            // Only the first detail id of each alert is taken; alerts with none are skipped.
             var deleteOtherDetails = componentAlerts.Select(c => 
-                c.PritavikFfsOtherDetails.Select(otherDetail => otherDetail.Id).FirstOrDefault()).ToList();
+                c.PritavikFfsOtherDetails.Select(otherDetail => otherDetail.Id).FirstOrDefault()).Where(id => id != 0).ToList();
 
             var deleteComponentAlerts = componentAlerts.Select(c => c.Id).ToList();
 
@@ -305,7 +306,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Services
                 // the list of choices.
                 participantIds.AddRange(from p in ffsParts
                                         let up = FfsPritavikUtilityParticipants.FirstOrDefault(x => x.Id == p.UtilityParticipantId)
-                                        let rol = up != null ? FfsPritavikRoles.FirstOrDefault(l => l.Id == p.RoleId && p.UtilityId == up.Id) : null
+                                        let rol = up != null ? FfsPritavikRoles.FirstOrDefault(l => l.Id == p.RoleId && p.UtilityParticipantId == up.Id) : null
                                         where rol != null
                                         select p.UtilityParticipant.Id);
                 // Offers each utility participant in that role not yet linked to the exercise.
@@ -366,7 +367,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Services
             var ca = Context.PritavikFfsComponentAlerts.FirstOrDefault(x => x.ComponentAlertOther == otherAlert);
 
             // Both strings are equal whenever a row is found, so this test never returns early.
-            if (ca != null && ca.ComponentAlertOther.CompareTo(otherAlert) != 0)
+            if (ca != null && string.Compare(ca.ComponentAlertOther, otherAlert) != 0)
                 return;
 
             var componentAlert = new PritavikFfsComponentAlert
