@@ -54,14 +54,10 @@ namespace FenteVo.Modules.FunctionalFullScale.Validators
 
         private void SetValidatorStrategyNumber5()
         {
-            // All three rules share the Page5 set, so validating page 5 runs every one of them.
+            // Both rules share the Page5 set, so validating page 5 runs both of them.
             RuleSet("Page5",
                     () => RuleFor(m => m.ComponentInfos)
                               .Where(i => i.AlertTypeInfo.Name != "Other")
-                              .NotListEmpty());
-            RuleSet("Page5",
-                    () => RuleFor(m => m.ComponentInfos)
-                              .Where(i => i.AlertTypeInfo.Name == "Other")
                               .NotListEmpty());
             RuleSet("Page5",
                     () => RuleFor(m => m.ComponentInfos)
