@@ -70,7 +70,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Views
                     // While the model holds an alert of type 50 numbered 2, the alert numbered 1
                     // cannot be deleted. The message tells the user why.
                     var obj = _model.ComponentAlertTimes.Where(x => x.AlertTypeId == 50 && x.AlertNumber == 2).FirstOrDefault();
-                    if (obj != null && ((ComponentAlertInfo)item).AlertNumber == 1)
+                    if (obj != null && (item as ComponentAlertInfo)?.AlertNumber == 1)
                     {
                         if (MessageBox.Show("You cannot delete this alert. A Site Characterization alert cannot be the first alert in an exercise. ", "", MessageBoxButton.OK, MessageBoxImage.Hand) == MessageBoxResult.OK)
                         {
