@@ -108,6 +108,36 @@ namespace FenteVo.Tests
             }
         }
 
+        /// <summary>
+        /// A person who also works for another utility, listed there first, is removed from the
+        /// seminar's role.
+        /// </summary>
+        [Fact]
+        public void APersonOfTwoUtilitiesIsRemovedFromTheRole()
+        {
+            ApplicationModel.ExerciseType = ExerciseType.CmSeminar;
+            ApplicationModel.ExerciseTitle = "Shared staff";
+            using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
+            {
+                var service = new SwService(unitOfWork);
+                var hillside = new PritavikUtility { UtilityName = "Hillside Water" };
+                service.Insert(hillside);
+                service.SubmitChanges();
+                var participant = new PritavikParticipant { FirstName = "Pat", LastName = "Hale" };
+                participant.PritavikUtilityParticipants.Add(new PritavikUtilityParticipant { UtilityId = hillside.Id });
+                participant.PritavikUtilityParticipants.Add(new PritavikUtilityParticipant { UtilityId = ApplicationModel.Utility.Id });
+                service.Insert(participant);
+                service.SubmitChanges();
+                var person = new ParticipantRoleViewModel { ParticipantId = participant.Id, RoleId = operatorPerson.RoleId, FirstName = "Pat", LastName = "Hale" };
+
+                var model = service.CreateModel();
+                model.UtilPersonParticipants.Add(person);
+                int id = service.InsertModel(model);
+                service.DeleteSwParticipant(id, person);
+                Assert.Empty(unitOfWork.PritavikSwParticipants);
+            }
+        }
+
         [Fact]
         public void StepRulesRefuseASpeakerWithoutLastNameAndAnOsWorkshopWithoutObjective()
         {

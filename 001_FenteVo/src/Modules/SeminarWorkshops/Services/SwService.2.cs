@@ -309,8 +309,9 @@ namespace FenteVo.Modules.SeminarWorkshops.Services
         }
 
         /// <summary>
-        /// Removes a single participant role from a record. If no utility participant has the given
-        /// ParticipantId, nothing is submitted and the transaction is disposed without a commit.
+        /// Removes a single participant role from a record. If no utility participant with the given
+        /// ParticipantId holds that role in the record, nothing is submitted and the transaction is
+        /// disposed without a commit.
         /// </summary>
         public void DeleteSwParticipant(int swId, ParticipantRoleViewModel pViewModel)
         {
@@ -318,9 +319,11 @@ namespace FenteVo.Modules.SeminarWorkshops.Services
 
             using (IDbTransaction trans = UnitOfWork.BeginTransaction())
             {
-                // The match uses ParticipantId alone, not the utility, and takes the first row
-                // found.
-                PritavikUtilityParticipant up = uow.PritavikUtilityParticipants.ToList().FirstOrDefault(x => x.ParticipantId == pViewModel.ParticipantId);
+                // The match uses ParticipantId and a role row of this record for that utility
+                // participant.
+                var links = uow.PritavikSwParticipants.ToList();
+                PritavikUtilityParticipant up = uow.PritavikUtilityParticipants.ToList().FirstOrDefault(x => x.ParticipantId == pViewModel.ParticipantId
+                    && links.Any(t => t.SwId == swId && t.RoleId == pViewModel.RoleId && t.UtilityParticipantId == x.Id));
 
                 if (up != null)
                 {
