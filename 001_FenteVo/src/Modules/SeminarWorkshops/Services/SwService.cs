@@ -76,6 +76,7 @@ namespace FenteVo.Modules.SeminarWorkshops.Services
 
             // Unlike the full-scale version, nothing here calls SaveChanges.
             participant.Role = role;
+            participant.UtilityParticipant = Context.PritavikUtilityParticipants.FirstOrDefault(l => l.Id == participant.UtilityParticipantId);
             participant.UtilityParticipant.Participant = p;
             model.Sw.PritavikSwParticipants.Add(participant);
             Context.PritavikParticipants.Attach(p);
@@ -90,7 +91,7 @@ namespace FenteVo.Modules.SeminarWorkshops.Services
         public void RemoveParticipant(SwModel model, 
             ParticipantRoleViewModel item)
         {
-            var participant = model.Participants.FirstOrDefault(l => l.ParticipantId == item.ParticipantId &&
+            var participant = model.UtilityParticipants.FirstOrDefault(l => l.ParticipantId == item.ParticipantId &&
                                                                   l.UtilityId == model.Sw.UtilityId);
 
             // Assumes the participant is in the list; a missing match throws on participant.Id.
@@ -188,7 +189,7 @@ namespace FenteVo.Modules.SeminarWorkshops.Services
             // list.
             participantIds.AddRange(from p in swParts
                                     let up = availablePritavikUtilityParticipants.FirstOrDefault(x => x.Id == p.UtilityParticipantId)
-                                    let rol = up == null ? null : availablePritavikRoles.FirstOrDefault(l => l.Id == p.RoleId && p.UtilityId == up.Id)
+                                    let rol = up == null ? null : availablePritavikRoles.FirstOrDefault(l => l.Id == p.RoleId && p.UtilityParticipantId == up.Id)
                                     where rol != null
                                     select p.UtilityParticipant.Id);
 
