@@ -7,6 +7,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using System.Windows.Media;
 using FenteVo.Modules.SeminarWorkshops.Models;
 
 namespace FenteVo.Modules.SeminarWorkshops.Views {
@@ -66,10 +67,14 @@ namespace FenteVo.Modules.SeminarWorkshops.Views {
 
     /// <summary>
     /// On OK the key stays unhandled and the grid deletes the row itself. Cancel marks it handled,
-    /// so the grid never sees it. Other keys pass through.
+    /// so the grid never sees it. Delete typed in a cell being edited goes to the editor without
+    /// the prompt. Other keys pass through.
     /// </summary>
     private void DataGrid_PreviewKeyDown (object sender, KeyEventArgs e) {
-      if (e.Key == Key.Delete) {
+      DependencyObject source = e.OriginalSource as DependencyObject;
+      while (source != null && !(source is DataGridCell)) source = VisualTreeHelper.GetParent (source);
+      DataGridCell cell = source as DataGridCell;
+      if (e.Key == Key.Delete && (cell == null || !cell.IsEditing)) {
         if (MessageBox.Show ("Are you sure to delete this record?", "", MessageBoxButton.OKCancel, MessageBoxImage.Question) == MessageBoxResult.OK) {
           e.Handled = false;
         } else {
