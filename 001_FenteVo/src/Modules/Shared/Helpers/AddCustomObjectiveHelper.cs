@@ -18,11 +18,11 @@ namespace FenteVo.Modules.Shared.Helpers
         public PritavikFfsObjective AddCustomObjective(Models.AddCustomObjectiveModel m, 
             Models.AddCustomObjectiveModel item)
         {
-            // The chosen parent objective must exist, or parentObj.Id throws below.
+            // The chosen parent objective may be missing from the context, e.g. when not yet saved.
             var parentObj = Context.PritavikObjectives.FirstOrDefault(l => l.Id == m.SelectedParentObjective.Id);
 
             // Returns the exercise's link to the parent objective, or null when there is none.
-            PritavikFfsObjective obj = Context.PritavikFfsObjectives.Find(x => x.ObjectiveId == parentObj.Id && x.FfsId == _exerciseId).FirstOrDefault();
+            PritavikFfsObjective obj = parentObj == null ? null : Context.PritavikFfsObjectives.Find(x => x.ObjectiveId == parentObj.Id && x.FfsId == _exerciseId).FirstOrDefault();
           // The new objective is added both to the context and to the model's list, as two
           // separate objects.
           Context.PritavikObjectives.Add(
