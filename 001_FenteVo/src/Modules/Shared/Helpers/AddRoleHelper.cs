@@ -203,7 +203,8 @@ namespace FenteVo.Modules.Shared.Helpers
             // in Id order, the same order SelectedRole used to build it. Empty lines are dropped
             // and each remaining line overwrites one row. Rows beyond the line count are removed,
             // and extra lines are appended to the last row. Example: two rows and text "a\nb\nc\n"
-            // give "a" and "b c ". An empty text leaves the responsibilities untouched.
+            // give "a" and "b c ". A role with no row for this type gets one new row holding all
+            // lines. An empty text leaves the responsibilities untouched.
             if (!string.IsNullOrEmpty(Model.Responsibility))
             {
                 string[] strs = Model.Responsibility.Split('\n');
@@ -237,7 +238,10 @@ namespace FenteVo.Modules.Shared.Helpers
                     for (int j = i; j < aStrings.Count; j++)
                         newString += aStrings[j] + " ";
 
-                    roleresponsibilities.LastOrDefault().Responsibility += newString;
+                    if (roleresponsibilities.Length == 0)
+                        Model.SelectedRole.PritavikRoleExerciseResponsibilities.Add(new PritavikRoleExerciseResponsibility { ExerciseTypeId = (int)exerciseType, Responsibility = newString.Trim() });
+                    else
+                        roleresponsibilities.LastOrDefault().Responsibility += newString;
                 }
             }
 
