@@ -24,7 +24,8 @@ namespace FenteVo.Modules.Shared.Services
         }
 
         /// <summary>
-        /// Replaces all of a role's responsibilities. The stored ones are deleted and saved first,
+        /// Replaces a role's responsibilities for the exercise types found on the incoming role. The
+        /// stored ones of those types are deleted and saved first,
         /// then rebuilt from the incoming role and saved again. If the second save fails, the old
         /// responsibilities are already gone. A role id that matches nothing leaves entity null and
         /// throws.
@@ -33,7 +34,9 @@ namespace FenteVo.Modules.Shared.Services
         {
             var entity = ((ModelUnitOfWork)this.UnitOfWork).FindById<PritavikRole>(role.Id);
 
-            foreach (var exerRole in entity.PritavikRoleExerciseResponsibilities)
+            var incomingTypeIds = role.PritavikRoleExerciseResponsibilities.Select(x => x.ExerciseTypeId).ToList();
+
+            foreach (var exerRole in entity.PritavikRoleExerciseResponsibilities.Where(x => incomingTypeIds.Contains(x.ExerciseTypeId)).ToList())
             {
                 this.Delete(exerRole);
             }
