@@ -266,11 +266,11 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
 				value = value + (esmAlert.AlarmTypeId == 74 ||
 				esmAlert.AlarmTypeId == 61 ? " - " + esmAlert.AlertTypeOther : "");
 
-				// When IsAlarmTypeNoVideo is true, AlarmTypeNoVideoId must match an entry in
-				// EsmIntrusionAlarmTypes, because Name is read straight from the FirstOrDefault
-				// result. Otherwise " With Video" is appended.
+				// When IsAlarmTypeNoVideo is true, the Name of the entry in EsmIntrusionAlarmTypes
+				// that matches AlarmTypeNoVideoId is appended, or no name when none matches.
+				// Otherwise " With Video" is appended.
 				value = value + ((esmAlert.IsAlarmTypeNoVideo.HasValue && esmAlert.IsAlarmTypeNoVideo.Value)
-					? " " + model.EsmIntrusionAlarmTypes.FirstOrDefault(u => u.Id == esmAlert.AlarmTypeNoVideoId).Name
+					? " " + model.EsmIntrusionAlarmTypes.Where(u => u.Id == esmAlert.AlarmTypeNoVideoId).Select(u => u.Name).FirstOrDefault()
 					: " With Video");
 
 				// Id 83 adds the free text in AlarmTypeNoVideoOther. This check does not look at
