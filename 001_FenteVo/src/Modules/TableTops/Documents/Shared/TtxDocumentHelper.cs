@@ -36,7 +36,7 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
                 new[]
                 {
                     alarmType.Name,
-                    detectorType + (isTrained != null ? "-" + isTrained.Name : string.Empty),
+                    (detectorType != null ? detectorType.Name : string.Empty) + (isTrained != null ? "-" + isTrained.Name : string.Empty),
                     (effectiveOption != null ? effectiveOption.Name : string.Empty),
                     initialAwareness.GetValueOrDefault() + " " + damageAssessment.GetValueOrDefault() +
                     " " + protectiveActions.GetValueOrDefault() + " " +
