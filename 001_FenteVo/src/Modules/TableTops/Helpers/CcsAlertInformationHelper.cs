@@ -218,6 +218,8 @@ namespace FenteVo.Modules.TableTops.Helpers
 
             // Unchecks everything first, so selections from the previously edited scenario do not
             // carry over.
+            Model.OtherAestheticQuality = "";
+            ShowAestheticQOther = false;
             foreach (PritavikAestheticQuality aestheticQ in Model.AestheticQualities)
             {
                 aestheticQ.IsChecked = false;
@@ -234,6 +236,7 @@ namespace FenteVo.Modules.TableTops.Helpers
                     if (item.AestheticQualityId == 4)
                     {
                         Model.OtherAestheticQuality = item.Other;
+                        ShowAestheticQOther = true;
                     }
                 }
             }
@@ -246,6 +249,7 @@ namespace FenteVo.Modules.TableTops.Helpers
             // Rebuilt from the checkbox state before validation, so the validator sees the current
             // selection even when no scenario is selected.
             Model.CcsTtxDetail.PritavikTtxCcsAestheticQualities.Clear();
+            Model.CcsTtxDetail.AestheticQualitys = null;
 
             StringBuilder aestheticQualitiesBuilder = new StringBuilder();
             foreach (PritavikAestheticQuality aestheticQ in Model.AestheticQualities)
@@ -321,8 +325,8 @@ namespace FenteVo.Modules.TableTops.Helpers
         {
             if (parameter != null)
             {
-                // Starts false, so any toggle that does not check Other hides the field.
-                bool showOtherQ = false;
+                // Starts from the current state, so toggling a quality other than Other keeps the field as it is.
+                bool showOtherQ = ShowAestheticQOther;
                 PritavikAestheticQuality aestheticQ = (PritavikAestheticQuality)parameter;
                 if (aestheticQ.IsChecked)
                 {
