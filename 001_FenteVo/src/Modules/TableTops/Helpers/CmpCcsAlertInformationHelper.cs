@@ -146,10 +146,10 @@ namespace FenteVo.Modules.TableTops.Helpers
                     {
                         // When a count is already stored, any count of zero or more resizes the
                         // list to the new value.
-                        if (Model.CcsDetail.NumberOfComplaints >= 0 ||
-                        (Model.CcsDetail.PritavikTtxCmCcsDetailComplains != null && Model.CcsDetail.PritavikTtxCmCcsDetailComplains.Count != num)) 
+                        if (num >= 0 && num <= short.MaxValue && (Model.CcsDetail.NumberOfComplaints >= 0 ||
+                        (Model.CcsDetail.PritavikTtxCmCcsDetailComplains != null && Model.CcsDetail.PritavikTtxCmCcsDetailComplains.Count != num))) 
                         {
-                            // The cast to short wraps values outside -32768..32767.
+                            // num is within 0..short.MaxValue here, so the cast is exact.
                             this.ResetComplaintDetails((short)num);
                         }
                     } 
