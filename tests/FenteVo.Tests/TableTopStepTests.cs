@@ -55,6 +55,9 @@ namespace FenteVo.Tests
                 other.IsChecked = true;
                 other.Name = "Lab spill";
                 Assert.Equal("Lab spill", model.PritavikTtxCmComponentAlerts.Single(a => a.ComponentAlertId == 60).ComponentAlertOther);
+                // Renamed afterwards, the same record takes the new name.
+                other.Name = "Lab fire";
+                Assert.Equal("Lab fire", model.PritavikTtxCmComponentAlerts.Single(a => a.ComponentAlertId == 60).ComponentAlertOther);
 
                 helper.CheckList.Single(x => x.Id == 10).IsChecked = false;
                 Assert.Equal(new[] { 50, 60 }, model.PritavikTtxCmComponentAlerts.Select(a => a.ComponentAlertId));

@@ -29,6 +29,7 @@ namespace FenteVo.Modules.TableTops.Helpers
 
         private ObservableCollection<LookUpModel> otherList = new ObservableCollection<LookUpModel>();
         private ObservableCollection<LookUpModel> checkList = new ObservableCollection<LookUpModel>();
+        private Dictionary<LookUpModel, PritavikTtxCmComponentAlert> otherRecords = new Dictionary<LookUpModel, PritavikTtxCmComponentAlert>();
 
         public ICommand AddOtherComponent { get; set; }
 
@@ -115,6 +116,7 @@ namespace FenteVo.Modules.TableTops.Helpers
                         Name = item.ComponentAlertOther,
                         IsChecked = true
                     };
+                    otherRecords[lookup] = item;
                     lookup.PropertyChanged += new PropertyChangedEventHandler(m_PropertyChanged);
                     look.Add(lookup);
                 }
@@ -152,16 +154,12 @@ namespace FenteVo.Modules.TableTops.Helpers
                 var lookup = (LookUpModel) sender;
                 if(lookup.IsChecked)
                 {
-                    // A row ticked with no name yet creates a record with empty text. A later
-                    // change on that row, once it is named, copies the name onto the first record
-                    // whose text is still empty.
-                    var other = Model.PritavikTtxCmComponentAlerts.FirstOrDefault(x => x.ComponentAlertOther == string.Empty);
-                    if (lookup.Name!= string.Empty)
+                    // A ticked row is tied to its own record. The tick creates it, and a later
+                    // change on that row copies the row's name onto it.
+                    PritavikTtxCmComponentAlert other;
+                    if (otherRecords.TryGetValue(lookup, out other))
                     {
-                        if (other != null)
-                        {
-                            other.ComponentAlertOther = lookup.Name;
-                        }
+                        other.ComponentAlertOther = lookup.Name;
                     }
                     else
                     {
@@ -174,9 +172,10 @@ namespace FenteVo.Modules.TableTops.Helpers
                                       };
                         Model.PritavikTtxCmComponentAlerts.Add(c);
                         Model.PritavikTtxCmComponentAlertsSelect.Add(c);
+                        otherRecords[lookup] = c;
                     }
                 }
-                else
+                else if (otherRecords.Remove(lookup))
                 {
                     // Only timings whose type is "Other" and whose name matches this row are
                     // removed, so other named "Other" entries keep their timings.
