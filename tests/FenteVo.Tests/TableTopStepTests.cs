@@ -65,6 +65,26 @@ namespace FenteVo.Tests
             }
         }
 
+        /// <summary>
+        /// Opening an intrusion alert whose video question is unanswered leaves it unanswered, so
+        /// the rule that asks for an answer still holds it back.
+        /// </summary>
+        [Fact]
+        public void CmpEsmAlertOpenedWithTheVideoQuestionUnansweredStaysUnanswered()
+        {
+            ApplicationModel.ExerciseType = ExerciseType.CmpTtx;
+            using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
+            {
+                var service = new CmpTtxService(unitOfWork);
+                var helper = new CmpEsmAlertInformationHelper((ICmpEsmAlertInformation)DrillWizardTests.Stand.For(typeof(ICmpEsmAlertInformation)), service.CreateModel(), service);
+                var detail = new PritavikTtxCmEsmDetail { AlarmTypeId = 138 };
+                helper.AddEditDetailsClicked.Execute(detail);
+
+                Assert.Null(detail.IsAlarmTypeNoVideo);
+                Assert.False(helper.NoVideo);
+            }
+        }
+
         [Fact]
         public void CmpContaminantStepStoresTheIncidentTypeChosen()
         {

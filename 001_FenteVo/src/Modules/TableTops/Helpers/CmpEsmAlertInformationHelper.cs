@@ -309,7 +309,10 @@ namespace FenteVo.Modules.TableTops.Helpers
             }
             else
             {
-                this.HasVideo = false;
+                hasVideo = false;
+                noVideo = false;
+                NotifyPropertyChanged("HasVideo");
+                NotifyPropertyChanged("NoVideo");
             }
             isEditing = false;
         }
