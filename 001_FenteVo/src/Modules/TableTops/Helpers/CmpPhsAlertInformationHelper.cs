@@ -86,7 +86,7 @@ namespace FenteVo.Modules.TableTops.Helpers
             {
                 int number;
                 var res = int.TryParse(NumberOfCases, out number);
-                if (res && number >= 0)
+                if (res && number >= 0 && number <= short.MaxValue)
                 {
                     phsDetail.NumberOfCases = (short)number;
                     // A non-negative count has just been stored, so this test always passes here
