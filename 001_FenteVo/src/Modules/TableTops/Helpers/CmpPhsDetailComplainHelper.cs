@@ -25,6 +25,7 @@ namespace FenteVo.Modules.TableTops.Helpers
             Copy = new ActionCommand(HandleCopy);
  
             // Registering event handlers
+            Model.PritavikTtxCmPhsDetailComplains.ListChanged += PhsDetailComplainsChanged;
             foreach (var removalNotification in Model.PritavikTtxCmPhsDetailComplains)
             {
                 removalNotification.PropertyChanged += HandlePropertyChanged;
@@ -84,6 +85,8 @@ namespace FenteVo.Modules.TableTops.Helpers
             var count = 0;
             foreach (var phsDetailComplain in Model.PritavikTtxCmPhsDetailComplains)
             {
+                phsDetailComplain.PropertyChanged -= HandlePropertyChanged;
+                phsDetailComplain.PropertyChanged += HandlePropertyChanged;
                 phsDetailComplain.CaseNumber = (short)(count + 1);
                 count++;
             }
