@@ -163,13 +163,7 @@ namespace FenteVo.Modules.TableTops.Helpers
 
             if (propertyName == "IsChecked")
             {
-                foreach (var item in CheckList)
-                {
-                    if (item.IsChecked)
-                        ShowOther = item.Id == 7 ? true : false;
-                    else
-                        ShowOther = false;
-                }
+                ShowOther = CheckList.Any(item => item.IsChecked && item.Id == 7);
             }
         }
 
