@@ -118,7 +118,7 @@ namespace FenteVo.Modules.TableTops.Helpers
             // EsmTtx must be assigned before SelectedFacilityType below, because that setter
             // writes to EsmTtx. The date part is always 1 Jan 1900, and only the time of day is
             // filled.
-            EsmTtx = new PritavikTtxEsm { AlertTime = new DateTime(1900, 1, 1, DateTime.Today.Hour, DateTime.Today.Minute, DateTime.Today.Second) };
+            EsmTtx = new PritavikTtxEsm { AlertTime = new DateTime(1900, 1, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second) };
 
             AddEditDetailsClicked = new ActionCommand(HandleAddEditDetails);
             SaveCommand = new ActionCommand(HandleSaveCommand);
@@ -134,7 +134,7 @@ namespace FenteVo.Modules.TableTops.Helpers
             // The parameter must be a PritavikTtxEsm; any other type throws InvalidCastException.
             EsmTtx = (PritavikTtxEsm)parameter;
             if (!EsmTtx.AlertTime.HasValue)
-                EsmTtx.AlertTime = new DateTime(1900, 1, 1, DateTime.Today.Hour, DateTime.Today.Minute, DateTime.Today.Second);
+                EsmTtx.AlertTime = new DateTime(1900, 1, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
 
             SelectedEsmAlarmType = GetEsmAlertType(EsmTtx);
             // A missing FacilityTypeId gives null, which hides the "Other" field and clears
@@ -165,7 +165,7 @@ namespace FenteVo.Modules.TableTops.Helpers
                 {
                     // The record is replaced before the facility type is reset. The setter then
                     // clears FacilityTypeOther on the new record, not on the one just validated.
-                    EsmTtx = new PritavikTtxEsm { AlertTime = new DateTime(1900, 1, 1, DateTime.Today.Hour, DateTime.Today.Minute, DateTime.Today.Second) };
+                    EsmTtx = new PritavikTtxEsm { AlertTime = new DateTime(1900, 1, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second) };
                     SelectedFacilityType = null;
 
                 }
