@@ -228,6 +228,7 @@ namespace FenteVo.Modules.TableTops.Helpers
                     {
                         Model.EsmTtx.AlarmTypeNoVideoId = null;
                         Model.EsmTtx.AlarmTypeNoVideoOther = "";
+                        SelectedNoVideoType = null;
                     }
                 }
             }
