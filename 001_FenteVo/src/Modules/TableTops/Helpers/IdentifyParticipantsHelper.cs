@@ -34,12 +34,12 @@ namespace FenteVo.Modules.TableTops.Helpers
         {
             Action action = () =>
             {
-                // The inner FirstOrDefault() has its Id read directly, so this check expects the
-                // participant to already belong to the exercise's utility.
+                // When the participant does not yet belong to the exercise's utility, the inner
+                // FirstOrDefault() finds nothing and the check is false.
                 if (Model.TtxParticipants.Any(x =>
                                 x.TtxId == Model.Ttx.Id &&
                                 x.RoleId == role.Id && 
-                                x.UtilityParticipantId == Model.UtilityParticipants.Where(u => u.ParticipantId == p.Id && u.UtilityId == Model.Ttx.UtilityId).FirstOrDefault().Id))
+                                x.UtilityParticipantId == Model.UtilityParticipants.Where(u => u.ParticipantId == p.Id && u.UtilityId == Model.Ttx.UtilityId).FirstOrDefault()?.Id))
                     p = Model.UtilityParticipants.FirstOrDefault(u => u.ParticipantId == p.Id && u.UtilityId == Model.Ttx.UtilityId);
                 else
                     p = RepositoryService.AddParticipant(Model, p, role);
@@ -76,7 +76,7 @@ namespace FenteVo.Modules.TableTops.Helpers
                                         Model.UtilityParticipants.Where(
                                             u =>
                                             u.ParticipantId == p.Id && u.UtilityId == Model.Ttx.UtilityId)
-                                        .FirstOrDefault().Id))
+                                        .FirstOrDefault()?.Id))
                                         p =
                                             Model.UtilityParticipants.FirstOrDefault(
                                                 u =>
@@ -114,7 +114,7 @@ namespace FenteVo.Modules.TableTops.Helpers
                                                                                   u =>
                                                                                   u.ParticipantId == p.Id &&
                                                                                   u.UtilityId == Model.Ttx.UtilityId)
-                                                                                  .FirstOrDefault().Id))
+                                                                                  .FirstOrDefault()?.Id))
                                         p =
                                             Model.UtilityParticipants.FirstOrDefault(
                                                 u => u.ParticipantId == p.Id && u.UtilityId == Model.Ttx.UtilityId);
@@ -136,7 +136,7 @@ namespace FenteVo.Modules.TableTops.Helpers
                 if (Model.TtxParticipants.Any(x =>
                                 x.TtxId == Model.Ttx.Id &&
                                 x.RoleId == role.Id && 
-                                x.UtilityParticipantId == Model.UtilityParticipants.Where(u => u.ParticipantId == p.Id && u.UtilityId == Model.Ttx.UtilityId).FirstOrDefault().Id))
+                                x.UtilityParticipantId == Model.UtilityParticipants.Where(u => u.ParticipantId == p.Id && u.UtilityId == Model.Ttx.UtilityId).FirstOrDefault()?.Id))
                     p = Model.UtilityParticipants.FirstOrDefault(u => u.ParticipantId == p.Id && u.UtilityId == Model.Ttx.UtilityId);
                 else p = RepositoryService.AddParticipant(Model, p, role);
 
