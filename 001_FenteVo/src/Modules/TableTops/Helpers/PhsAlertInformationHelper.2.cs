@@ -121,6 +121,11 @@ public class PhsAlertInformationHelper : BaseViewHelper<IPhsAlertInformation, Ph
     {      
         if (SelectedEDS != null)
         {
+            if (IsSaveAvailable && PhsDetail != null)
+            {
+                PhsDetail.PhsTtxEventDetectionSystemId = this.SelectedEDS.Id;
+                return;
+            }
             var number = Model.PhsTtx.PritavikTtxPhsDetails.Count();
             // The number is provisional (count + 1). UpdateAlertNumbers reassigns it by time after
             // saving.
@@ -234,8 +239,8 @@ public class PhsAlertInformationHelper : BaseViewHelper<IPhsAlertInformation, Ph
     private void HandleAddEditDetailsClicked(object parameter)
     {
         var detail = (PritavikTtxPhsDetail)parameter;
-        // SelectedEDS is set first because its setter builds a blank detail, which the next line
-        // then replaces.
+        // SelectedEDS is set first: its setter builds a blank detail (or, while another alert is
+        // being edited, only retags that copy); the next line replaces it either way.
         this.SelectedEDS = this.Model.SelectedEventDetectionSystems.FirstOrDefault(a => a.Id == detail.PhsTtxEventDetectionSystemId);
         this.PhsDetail = this.service.CopyDetail(detail);
         // Setting the count runs HandleNumberOfCasesChanged against the detail just assigned.
@@ -252,9 +257,9 @@ public class PhsAlertInformationHelper : BaseViewHelper<IPhsAlertInformation, Ph
             if (Model.PhsDetails != null)
             {                
                 // The alert itself is skipped by AlertNumber so an edit does not clash with its
-                // own saved time. Only the time of day is compared, so the same clock time on
-                // different dates counts as equal.
-                foreach (var alt in Model.PhsDetails.Where(x => x.AlertNumber != PhsDetail.AlertNumber))
+                // own saved time. Only alerts of the same detection system are compared, by time of
+                // day only, so the same clock time on different dates counts as equal.
+                foreach (var alt in Model.PhsDetails.Where(x => x.AlertNumber != PhsDetail.AlertNumber && x.PhsTtxEventDetectionSystemId == PhsDetail.PhsTtxEventDetectionSystemId))
                 {
                     if (PhsDetail.AlertTime != null)
                     {
