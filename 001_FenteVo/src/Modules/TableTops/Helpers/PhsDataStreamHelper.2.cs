@@ -27,6 +27,7 @@ namespace FenteVo.Modules.TableTops.Helpers
         
         private IPhsTtxService service;
         private ObservableCollection<PritavikPhsTtxEventDetectionSystem> phsEventDetectionSystems;
+        private bool isReverting;
 
         
         #region Properties
@@ -175,13 +176,20 @@ namespace FenteVo.Modules.TableTops.Helpers
 
                 ReSetEds(); // Remove the Eds
 
+                if (isReverting)
+                {
+                    return;
+                }
+
                 // An empty selection is never validated, so clearing the last check is always
                 // accepted.
                 if (Model.SelectedEventDetectionSystems.Count > 0 && !EventDetectionSystemHelper.IsValidEventDetectionSystemCombination(Model.SelectedEventDetectionSystems))
                 {
-                    // Flipping the check back undoes the change. When IsChecked notifies, this
-                    // handler runs again for the restored state before the message is shown.
+                    // Flipping the check back undoes the change. The handler re-enters, restores the
+                    // selection and Eds, and returns early because isReverting is set.
+                    isReverting = true;
                     item.IsChecked = !item.IsChecked;
+                    isReverting = false;
                     MessageBox.Show("The selected combination of event detection systems is not valid. Please click on the Additional Information button to see a list of the valid combinations.");
                     return;
                 }
