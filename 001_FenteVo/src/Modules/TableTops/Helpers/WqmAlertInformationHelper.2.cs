@@ -246,6 +246,9 @@ namespace FenteVo.Modules.TableTops.Helpers
                         this.ShowOther = item.Id == ((int)AlarmParameter.Other) ? true : false;
                     else
                         this.ShowOther = false;
+
+                    if (this.ShowOther)
+                        break;
                 }
             }
             else if (propertyName == "SelectedWqmTtx" && (SelectedWqmTtx != null))
