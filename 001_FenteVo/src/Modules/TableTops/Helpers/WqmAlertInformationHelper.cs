@@ -75,9 +75,13 @@ namespace FenteVo.Modules.TableTops.Helpers
         {
             // In full scenario view, a change of scenario also switches to that scenario's first
             // alert before reloading.
-            if (CurrentViewType == ScenarioType.Full)
-                Model.PritavikTtxWqmDetail.AlertNumber = Model.Alerts.FirstOrDefault(
-                    a => a.ScenarioNumber == ((PritavikTtxWqmDetail) parameter).ScenarioNumber).AlertNumber;
+            if (CurrentViewType == ScenarioType.Full && parameter != null)
+            {
+                var firstAlert = Model.Alerts.FirstOrDefault(
+                    a => a.ScenarioNumber == ((PritavikTtxWqmDetail) parameter).ScenarioNumber);
+                if (firstAlert != null)
+                    Model.PritavikTtxWqmDetail.AlertNumber = firstAlert.AlertNumber;
+            }
 
             LoadDetails(parameter);
         }
@@ -96,7 +100,7 @@ namespace FenteVo.Modules.TableTops.Helpers
             {
                 PritavikAlarmParameter p = Model.AlarmParameters.FirstOrDefault(n => n.Id == q.AlarmParameterId);
 
-                Model.SelectedParameters.Add(p);
+                if (p != null) Model.SelectedParameters.Add(p);
             }
         }
 
