@@ -303,6 +303,7 @@ namespace FenteVo.Modules.TableTops.Helpers
 
             // ReSetScreen below also recomputes this and discards any edit in progress.
             NextScenarioNumber = Model.WqmTtxs.Count() + 1;
+            IsSaveAvailable = false;
             ReSetScreen();
 
         }
@@ -430,6 +431,8 @@ namespace FenteVo.Modules.TableTops.Helpers
             IsSimulated = false;
             IsValid = false;
             IsInValid = false;
+            Model.WqmTtx.IsReal = false;
+            Model.WqmTtx.IsValid = false;
             SelectedAlartCause = null;
             NextScenarioNumber = Model.WqmTtxs.Count() + 1;
 
