@@ -51,7 +51,7 @@ namespace FenteVo.Modules.TableTops.Models
             set
             {
                 // Assigning the instance already held changes nothing and raises no notification.
-                if (esmTtx != null && esmTtx != value)
+                if (esmTtx != value)
                 {
                     esmTtx = value;
                     NotifyPropertyChanged("EsmTtx");
