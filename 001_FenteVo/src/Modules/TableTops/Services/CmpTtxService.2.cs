@@ -148,10 +148,8 @@ namespace FenteVo.Modules.TableTops.Services
             // WATER QUALITY SENSOR NETWORK
             model.WqmDetails = CopyWqmDetails(ttx.PritavikTtxCms[0].PritavikTtxCmWqmDetails);
             model.NewWaterQualityParameter = new PritavikTtxCmWqmWaterQualityParameter();
-            // Parameters are paired by position: those of the nth stored detail go to
-            // WqmDetails[n]. WqmDetails is sorted by AlertNumber, so the pairing only matches when
-            // the stored details are already in AlertNumber order. With stored numbers 2,1, the
-            // parameters of alert 2 land on the copy numbered 1.
+            // Parameters are paired by position: the stored details are sorted by AlertNumber
+            // the same way as WqmDetails, and those of the nth sorted detail go to WqmDetails[n].
             model.SelectedWaterQualityParameters = CopyWaterQualityParameters(ttx.PritavikTtxCms[0].PritavikTtxCmWqmDetails,
                 model.WqmDetails);
             model.ComponentAlertTime = new ComponentAlertInfo();
@@ -329,7 +327,7 @@ namespace FenteVo.Modules.TableTops.Services
                 new ObservableCollection<PritavikTtxCmWqmWaterQualityParameter>();
 
             int index = 0;
-            foreach (PritavikTtxCmWqmDetail i in existingList)
+            foreach (PritavikTtxCmWqmDetail i in existingList.OrderBy(a => a.AlertNumber))
             {
                 EntityCollection<PritavikTtxCmWqmWaterQualityParameter> pritavikTtxCmWqmWaterQualityParameters =
                     i.PritavikTtxCmWqmWaterQualityParameters;
@@ -421,7 +419,7 @@ namespace FenteVo.Modules.TableTops.Services
                     // text, so it points at a row inserted on save. With no match the link stays
                     // null.
                     pritavikTtxCmOtherDetail.TtxCmComponentAlert = model.PritavikTtxCmComponentAlerts.FirstOrDefault(x =>
-                        x.ComponentAlertOther.CompareTo(j.TtxCmComponentAlert.ComponentAlertOther) == 0);
+                        string.Compare(x.ComponentAlertOther, j.TtxCmComponentAlert.ComponentAlertOther) == 0);
 
                     clone.Add(pritavikTtxCmOtherDetail);
                 }
