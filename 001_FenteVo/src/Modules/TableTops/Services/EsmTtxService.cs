@@ -24,7 +24,7 @@ namespace FenteVo.Modules.TableTops.Services
 			var model = new EsmTtxModel();
 			var ttx = Find<PritavikTtx, int>(id);
 			model.Ttx = ttx;
-			LoadModel(model, ttx, ExerciseType.CcsTtx);
+			LoadModel(model, ttx, ExerciseType.EsmTtx);
 			model.EsmTtxs = CopyEsmDetails(ttx.PritavikTtxEsms);
 			return model;
 
