@@ -807,9 +807,11 @@ namespace FenteVo.Modules.TableTops.Services
             using (var transaction = UnitOfWork.BeginTransaction())
             {
                 // Both tables are read into memory and filtered there. The utility participant is
-                // matched on ParticipantId alone, so with several matches the first one is used.
+                // matched on ParticipantId and on having a link row for this TTX and role.
+                var links = unitOfWork.PritavikTtxParticipants.ToList();
                 var up = unitOfWork.PritavikUtilityParticipants
-                    .ToList().FirstOrDefault(x => x.ParticipantId == pViewModel.ParticipantId);
+                    .ToList().FirstOrDefault(x => x.ParticipantId == pViewModel.ParticipantId
+                        && links.Any(t => t.TtxId == swId && t.RoleId == pViewModel.RoleId && t.UtilityParticipantId == x.Id));
 
                 // Returning here disposes the transaction without Commit, so nothing is deleted.
                 if (up == null) return;
