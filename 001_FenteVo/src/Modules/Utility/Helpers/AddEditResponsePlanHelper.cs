@@ -102,9 +102,9 @@ namespace FenteVo.Modules.Utility.Helpers
 				// matching title under another utility also blocks the insert.
 				if (!service.ExistsResponsePlan(plan.PlanTitle,plan.ResponsePlanTypeId))
 				{
-					// The owning utility comes from the application-wide selection, not from
-					// Model.SelectedUtility, which the plan lists are loaded for.
-					plan.UtilityId = ApplicationModel.Utility.Id;
+					// The owning utility comes from Model.SelectedUtility, the same utility
+					// the plan lists are loaded for.
+					plan.UtilityId = Model.SelectedUtility.Id;
 
 					service.Insert(plan);
 					service.SubmitChanges();
