@@ -1,7 +1,9 @@
 using System.Linq;
 using FenteVo.Modules.Shared.Services;
+using FenteVo.Modules.Utility.Helpers;
 using FenteVo.Modules.Utility.Models;
 using FenteVo.Modules.Utility.Services;
+using FenteVo.Modules.Utility.Views;
 using FenteVo.Source.Constants;
 using FenteVo.Source.Models;
 using FenteVo.Source.UI;
@@ -39,6 +41,24 @@ namespace FenteVo.Tests
                 var utility = new PritavikUtility { UtilityName = name };
                 new UtilityService(unitOfWork).InsertUtility(utility);
                 return utility.Id;
+            }
+        }
+
+        /// <summary>
+        /// With no utility chosen yet, the profiles page opens on the first utility and then
+        /// follows the one ticked in its list.
+        /// </summary>
+        [Fact]
+        public void TheProfilesPageOpensOnTheFirstUtilityAndFollowsTheOneTicked()
+        {
+            int first = InsertUtility("Lakeside Water");
+            int second = InsertUtility("Hillside Water");
+            ApplicationModel.Utility = null;
+            using (var helper = new UtilityProfilesHelper((IUtilityProfiles)DrillWizardTests.Stand.For(typeof(IUtilityProfiles)), new UtilityProfilesModel()))
+            {
+                Assert.Equal(first, helper.Model.SelectedUtility.Id);
+                helper.Model.Utilities.Single(u => u.Id == second).IsChecked = true;
+                Assert.Equal(second, helper.CurrentUtility.Id);
             }
         }
 

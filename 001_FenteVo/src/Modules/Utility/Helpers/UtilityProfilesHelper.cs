@@ -122,15 +122,16 @@ namespace FenteVo.Modules.Utility.Helpers
 		private void LoadDefaultModel()
 		{
 			// A utility already chosen in this session takes priority over the default one.
-			if (ApplicationModel.Utility != null)
+			if (ApplicationModel.Utility != null && ApplicationModel.Utility.Id > 0)
 			{
 				this.LoadModel(ApplicationModel.Utility.Id);
 				return;
 			}
 
-			// populate the default utility
+			// populate the default utility, selected through LoadModel so every listed utility gets
+			// the selection handler
 			service.PopulateDefaultUtility(Model);
-			this.CurrentUtility = Model.SelectedUtility;
+			this.LoadModel(Model.SelectedUtility.Id);
 		}
 
 		private void LoadModel(int selectedUtilityId)
