@@ -79,6 +79,7 @@ namespace FenteVo.Source.Models
             if (propertyChangeHandler != null){
                 propertyChangeHandler(this, new PropertyChangedEventArgs(info));
             }
+            OnPropertyChanged(info);
         }
         
         #endregion
