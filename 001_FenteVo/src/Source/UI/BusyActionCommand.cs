@@ -34,6 +34,10 @@ namespace FenteVo.Source.UI
             backgroundWorker.RunWorkerCompleted += (o, ea) =>
             {
                 EventDispatcher.DispatchEvent(new Event("HideBusyCursor"));
+                if (ea.Error != null)
+                {
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ea.Error).Throw();
+                }
             };
 
             EventDispatcher.DispatchEvent(new Event("ShowBusyCursor"));
