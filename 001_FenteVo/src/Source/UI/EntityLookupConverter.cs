@@ -30,7 +30,7 @@ namespace FenteVo.Source.UI
         {
             // WPF may pass unset or null values while bindings are still resolving; returning null
             // keeps the target empty.
-            if (values[0] == null || values[1] == null)
+            if (values[0] == null || values[1] == null || values[1] == System.Windows.DependencyProperty.UnsetValue)
                 return null;
 
             // else, see if we can find the entity
