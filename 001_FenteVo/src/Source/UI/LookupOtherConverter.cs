@@ -17,8 +17,8 @@ namespace FenteVo.Source.UI
             if (!id.HasValue)
                 return default(T);
 
-            // Only two values are passed here, so looking up Id 6 through this overload reads past
-            // the array.
+            // Only two values are passed here, so looking up Id 6 through this overload yields no
+            // text.
             return (T)this.Convert(new object[] { entities, id }, null, property, null);
         }
 
@@ -26,7 +26,7 @@ namespace FenteVo.Source.UI
 
         public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            if (values[0] == null || values[1] == null)
+            if (values[0] == null || values[1] == null || values[1] == System.Windows.DependencyProperty.UnsetValue)
                 return null;
 
             // else, see if we can find the entity
@@ -44,7 +44,7 @@ namespace FenteVo.Source.UI
                     // entity.
                     if (entity.Id == 6)
                     {
-                        return (string)values[2];
+                        return values.Length > 2 ? (string)values[2] : null;
                     }
 
                     if (parameter != null)
