@@ -27,8 +27,6 @@ namespace FenteVo {
 			MessageBox.Show(message, "Error", MessageBoxButton.OK, MessageBoxImage.Error);
 
 			e.Handled = true;
-			// Parsing in Log(Exception) can itself throw, for example when the trace has no line
-			// numbers.
 			FileLogger.Instance.Log(e.Exception);
 
 		}

@@ -89,14 +89,14 @@ namespace FenteVo.Source.Utilities {
 		/// <param name="ex">Caught exception with error message.</param>
 		public void Log(Exception ex) {
 
-			// SPLIT FILE AND FILE LINE ERROR WAS CAUGHT ON
-			var exceptionSplit = ex.StackTrace.Split(Convert.ToChar(":"));
+			// GET FILE AND FILE LINE ERROR WAS CAUGHT ON
+			var stackTrace = new StackTrace(ex, true);
+			var frame = stackTrace.FrameCount > 0 ? stackTrace.GetFrame(0) : null;
 
 			// ASSIGN EXECPTION TO VARIABLES
-			var filePath = exceptionSplit[0].Substring(20);
-			// Expects the last colon piece of the stack trace to start with "line N"; a trace
-			// without it throws here.
-			var lineNumber = Convert.ToInt32(exceptionSplit[exceptionSplit.Length - 1].Split(Convert.ToChar(" "))[1]);
+			var filePath = frame != null ? frame.GetFileName() : null;
+			// Without symbols the frame has no file or line, so those stay empty.
+			Int32? lineNumber = frame != null && frame.GetFileLineNumber() > 0 ? frame.GetFileLineNumber() : (Int32?)null;
 
 			// Adds the inner exception message in brackets when there is one.
 			var message = ex.Message + (ex.InnerException != null ? String.Format(" - ({0})", ex.InnerException.Message) : "");
