@@ -23,7 +23,8 @@ namespace WPFStyley_Sky4.CustomControls
         }
 
         public static readonly DependencyProperty CornerRadius = DependencyProperty.Register("WpfsCornerRadius", typeof(CornerRadius), typeof(SunkenBackground));
-        public static readonly DependencyProperty BackgroundBrush = DependencyProperty.Register("WpfsBackgroundBrush", typeof(Brush), typeof(SunkenBackground));
+        public static readonly DependencyProperty BackgroundBrush = DependencyProperty.Register("WpfsBackgroundBrush", typeof(Brush), typeof(SunkenBackground),
+            new PropertyMetadata(null, (d, e) => ((SunkenBackground)d).OnPropertyChanged("WpfsBackgroundBrush")));
 
         /// <summary>
         /// BackgroundBrush property
@@ -37,9 +38,8 @@ namespace WPFStyley_Sky4.CustomControls
                 // notification and does not repaint.
                 if (GetValue(BackgroundBrush) != value)
                 {
+                    // the metadata callback raises the event
                     SetValue(BackgroundBrush, value);
-                    //call event
-                    OnPropertyChanged("WpfsBackgroundBrush");
                 }
 
             }
