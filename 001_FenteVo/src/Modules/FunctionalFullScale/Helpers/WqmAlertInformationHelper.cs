@@ -131,18 +131,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Helpers
            base.NotifyPropertyChanged(propertyName);
            if (propertyName == "IsChecked")
            {
-               foreach (var item in CheckList)
-               {
-                   if (item.IsChecked)
-                   {
-                       ShowOther = item.Id == 7;
-                   }
-                   else
-                   {
-                       ShowOther = false;
-                   }
-               }
-
+               ShowOther = CheckList.Any(item => item.IsChecked && item.Id == 7);
            }
        }
 
