@@ -25,6 +25,7 @@ namespace FenteVo.Modules.TableTops.Helpers
             Close = new ActionCommand(HandleClose);
             Copy = new ActionCommand(HandleCopy);
             Add = new ActionCommand(HandleAddComplaint);
+            Model.PritavikTtxPhsDetailComplains.ListChanged += PhsDetailComplainsChanged;
             foreach (PritavikTtxPhsDetailComplain item in Model.PritavikTtxPhsDetailComplains)
             {
                 // Each existing complaint redraws the table when any of its properties change.
@@ -89,6 +90,8 @@ namespace FenteVo.Modules.TableTops.Helpers
             foreach (PritavikTtxPhsDetailComplain item in Model.PritavikTtxPhsDetailComplains.Where(a=>a.TtxPhsDetail==Model))
             {
                 // It may have been deleted from among the middle of the list so we need to reset the CaseNumber
+                item.PropertyChanged -= HandlePropertyChanged;
+                item.PropertyChanged += HandlePropertyChanged;
                 item.CaseNumber = (short)(count + 1);
                 count++;
             }
