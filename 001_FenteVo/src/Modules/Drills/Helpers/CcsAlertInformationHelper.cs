@@ -206,15 +206,15 @@ namespace FenteVo.Modules.Drills.Helpers
         }
 
         /// <summary>
-        /// Empty text clears the count and the complaint list. Text that is not a number shows a
-        /// message. A number that differs from the current count resizes the list.
+        /// Empty text clears the count and the complaint list. Text that is not a number of zero or
+        /// more shows a message. A number that differs from the current count resizes the list.
         /// </summary>
         private void HandleNumberOfComplaintsChanged()
         {
             if (Model.CcsDrill != null && !string.IsNullOrEmpty(NumberOfComplaints))
             {
                 int numOfComplains;
-                bool isParsed = int.TryParse(NumberOfComplaints, out numOfComplains);
+                bool isParsed = int.TryParse(NumberOfComplaints, out numOfComplains) && numOfComplains >= 0;
                 if (isParsed)
                 {
                     if (Model.CcsDrill.PritavikCcsDrillComplains == null)
