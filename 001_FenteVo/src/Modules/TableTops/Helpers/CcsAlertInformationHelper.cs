@@ -113,15 +113,15 @@ namespace FenteVo.Modules.TableTops.Helpers
         }
 
         /// <summary>
-        /// Empty text clears both the count and the list. Negative or non-numeric text only shows a
-        /// message and leaves the stored count unchanged.
+        /// Empty text clears both the count and the list. Negative, too large or non-numeric text
+        /// only shows a message and leaves the stored count unchanged.
         /// </summary>
         private void HandleNumberOfComplaintsChanged()
         {
             if (!string.IsNullOrEmpty(NumberOfComplaints))
             {
                 int value;
-                bool parsed = Int32.TryParse(NumberOfComplaints, out value) && value >= 0;
+                bool parsed = Int32.TryParse(NumberOfComplaints, out value) && value >= 0 && value <= short.MaxValue;
                 if (parsed)
                 {
                     // Lifted comparison on a nullable short: a null stored count makes ">= 0"
