@@ -121,9 +121,9 @@ namespace FenteVo.Modules.Drills.Helpers
             // Numbering continues after the existing alerts. For example, with 3 alerts the new
             // one is number 4.
             NextAlertNumber = model.CcsDrills.Count + 1;
-            // Only the time of day matters, so the date is fixed at 1 Jan 1900. DateTime.Today is
-            // midnight, so the time always starts at 00:00:00.
-            Model.CcsDrill = new PritavikCcsDrill() { AlarmNumber = (short)NextAlertNumber, AlarmNotificationTime = new DateTime(1900, 1, 1, DateTime.Today.Hour, DateTime.Today.Minute, DateTime.Today.Second) };
+            // Only the time of day matters, so the date is fixed at 1 Jan 1900. The time starts at
+            // the current time of day.
+            Model.CcsDrill = new PritavikCcsDrill() { AlarmNumber = (short)NextAlertNumber, AlarmNotificationTime = new DateTime(1900, 1, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second) };
             this.IsAddAvailable = true;
             this.IsSaveAvailable = false;
 
@@ -170,7 +170,7 @@ namespace FenteVo.Modules.Drills.Helpers
         private void ReSetScreen()
         {
             Model.CcsDrill = new PritavikCcsDrill() { AlarmNumber = (short)(Model.CcsDrills.Count + 1) };
-            Model.CcsDrill.AlarmNotificationTime = new DateTime(1900, 1, 1, DateTime.Today.Hour, DateTime.Today.Minute, DateTime.Today.Second);
+            Model.CcsDrill.AlarmNotificationTime = new DateTime(1900, 1, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             NumberOfComplaints = string.Empty;
             IsSaveAvailable = false;
             this.IsAddAvailable = true;

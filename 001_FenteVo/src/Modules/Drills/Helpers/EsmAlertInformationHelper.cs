@@ -375,10 +375,10 @@ namespace FenteVo.Modules.Drills.Helpers
             this.service = service;
             //Create EsmAlert
             model.EsmAlert = new PritavikEsmDrill();
-            // DateTime.Today is midnight, so a new alert starts at 00:00:00. The fixed 1900-01-01
+            // A new alert starts at the current time of day. The fixed 1900-01-01
             // date means only time of day counts; the duplicate check and the sort rebuild every
             // time on that same date.
-            model.EsmAlert.AlarmTime = new DateTime(1900, 1, 1, DateTime.Today.Hour, DateTime.Today.Minute, DateTime.Today.Second);
+            model.EsmAlert.AlarmTime = new DateTime(1900, 1, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
 
             // With three listed alerts, the new one is number 4. With none, the value equals the
             // field's initial 1, so the setter leaves AlarmNumber null.
@@ -482,8 +482,8 @@ namespace FenteVo.Modules.Drills.Helpers
         {
             //Create EsmAlert
             Model.EsmAlert = new PritavikEsmDrill();
-            // Same midnight default as the constructor.
-            Model.EsmAlert.AlarmTime = new DateTime(1900, 1, 1, DateTime.Today.Hour, DateTime.Today.Minute, DateTime.Today.Second);
+            // Same default as the constructor.
+            Model.EsmAlert.AlarmTime = new DateTime(1900, 1, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
 
             // The nulls are assigned after the new alert exists, so the setters clear "Other" text
             // and video fields on the fresh alert, not on a listed one.

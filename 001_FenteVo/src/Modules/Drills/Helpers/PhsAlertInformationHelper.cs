@@ -46,9 +46,9 @@ namespace FenteVo.Modules.Drills.Helpers
             this.service = service;
 
             this.NextAlertNumber = this.Model.PhsDrillAlerts.Count + 1;
-            // DateTime.Today has a zero time of day, so a new alert starts at 00:00:00. The fixed
+            // A new alert starts at the current time of day. The fixed
             // 1900-01-01 date means only the time part counts when alerts are compared or sorted.
-            this.Model.PhsAlert = new PritavikPhsDrillAlert { NextNumber = this.NextAlertNumber, AlertTime = new System.DateTime(1900, 1, 1, System.DateTime.Today.Hour, System.DateTime.Today.Minute, System.DateTime.Today.Second) };
+            this.Model.PhsAlert = new PritavikPhsDrillAlert { NextNumber = this.NextAlertNumber, AlertTime = new System.DateTime(1900, 1, 1, System.DateTime.Now.Hour, System.DateTime.Now.Minute, System.DateTime.Now.Second) };
             
             this.IsAddAvailable = true;
             this.IsSaveAvailable = false;
@@ -265,7 +265,7 @@ namespace FenteVo.Modules.Drills.Helpers
                                                               NextNumber = count + 1,
                                                               AlertTime =
                                                                   new System.DateTime(1900, 1 , 1,
-                                                                  System.DateTime.Today.Hour, System.DateTime.Today.Minute, System.DateTime.Today.Second)
+                                                                  System.DateTime.Now.Hour, System.DateTime.Now.Minute, System.DateTime.Now.Second)
                                                           };
             }
             else if (this.SelectedEDS != null && this.Model.PhsAlert != null)
@@ -384,7 +384,7 @@ namespace FenteVo.Modules.Drills.Helpers
         {
             // The alert is replaced first so that a changed NextAlertNumber below writes its
             // number into this new alert.
-            this.Model.PhsAlert = new PritavikPhsDrillAlert { NextNumber = this.Model.PhsDrillAlerts.Count + 1, AlertTime = new System.DateTime(1900, 1, 1, System.DateTime.Today.Hour, System.DateTime.Today.Minute, System.DateTime.Today.Second) };
+            this.Model.PhsAlert = new PritavikPhsDrillAlert { NextNumber = this.Model.PhsDrillAlerts.Count + 1, AlertTime = new System.DateTime(1900, 1, 1, System.DateTime.Now.Hour, System.DateTime.Now.Minute, System.DateTime.Now.Second) };
             this.SelectedEDS = null;
             this.NextAlertNumber = this.Model.PhsDrillAlerts.Count + 1;
             this.IsSaveAvailable = false;

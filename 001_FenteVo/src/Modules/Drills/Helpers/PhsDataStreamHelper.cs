@@ -191,11 +191,11 @@ namespace FenteVo.Modules.Drills.Helpers
                         Model.PhsDrillDetail.ToxidromeId = null;
 
                 Model.PhsDrillAlerts.Clear();
-                // DateTime.Today is midnight, so AlertTime is always 1 Jan 1900 00:00:00.
+                // AlertTime is the current time of day on 1 Jan 1900.
                 Model.PhsAlert = new PritavikPhsDrillAlert
                 {
                     NextNumber = 1,
-                    AlertTime = new DateTime(1900, 1, 1, DateTime.Today.Hour, DateTime.Today.Minute, DateTime.Today.Second)
+                    AlertTime = new DateTime(1900, 1, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second)
                 };
               
             }

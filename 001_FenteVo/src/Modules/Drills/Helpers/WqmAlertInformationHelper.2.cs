@@ -39,7 +39,7 @@ namespace FenteVo.Modules.Drills.Helpers
             // so stored dates never matter.
             Model.WqmDrill = new PritavikWqmDrill 
                                 { AlarmNumber = (short)this.NextAlertNumber, 
-                                    AlarmDetectionTime = new DateTime(1900,1,1,DateTime.Today.Hour,DateTime.Today.Minute,DateTime.Today.Second) };
+                                    AlarmDetectionTime = new DateTime(1900,1,1,DateTime.Now.Hour,DateTime.Now.Minute,DateTime.Now.Second) };
             this.GetAlarmparameters();
             this.UpdateWqmDetail();
             this.IsAddAvailable = true;
@@ -518,7 +518,7 @@ namespace FenteVo.Modules.Drills.Helpers
         {
             Model.WqmDrill = new PritavikWqmDrill();
             // The form's time starts on 1900-01-01, matching the stored form of the time of day.
-            Model.WqmDrill.AlarmDetectionTime = new DateTime(1900, 1, 1, DateTime.Today.Hour, DateTime.Today.Minute, DateTime.Today.Second);
+            Model.WqmDrill.AlarmDetectionTime = new DateTime(1900, 1, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
 
             this.GetAlarmparameters();
             this.OtherInfor = "";

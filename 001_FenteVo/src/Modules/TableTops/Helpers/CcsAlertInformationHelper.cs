@@ -70,9 +70,8 @@ namespace FenteVo.Modules.TableTops.Helpers
             // A detail must exist before the NumberOfComplaints setter runs, because the setter
             // only acts when CcsTtxDetail is non-null.
             Model.CcsTtxDetail = new PritavikTtxCcs();
-            // DateTime.Today carries no time of day, so hour, minute and second are all zero and
-            // the alert time starts at midnight on the fixed date.
-            Model.CcsTtxDetail.AlertTime = new DateTime(1900, 1, 1, DateTime.Today.Hour, DateTime.Today.Minute, DateTime.Today.Second);
+            // The alert time starts at the current time of day on the fixed date.
+            Model.CcsTtxDetail.AlertTime = new DateTime(1900, 1, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
 			AddInfoClicked = new ActionCommand(HandleAddInfoClicked);
 			ComplaintDetailsClicked = new ActionCommand(HandleComplaintDetails);
 			AddEditDetailsClicked = new ActionCommand(HandleAddEditDetails);
@@ -207,7 +206,7 @@ namespace FenteVo.Modules.TableTops.Helpers
             PritavikTtxCcs tmpScenario = (PritavikTtxCcs)parameter;
             if(tmpScenario.AlertTime == null)
             {
-                tmpScenario.AlertTime = new DateTime(1900, 1, 1, DateTime.Today.Hour, DateTime.Today.Minute, DateTime.Today.Second);
+                tmpScenario.AlertTime = new DateTime(1900, 1, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             }
 
             // Must come before NumberOfComplaints is set, so the setter resizes or clears the
@@ -299,8 +298,8 @@ namespace FenteVo.Modules.TableTops.Helpers
                 {
                     //if saved, clear it
                     Model.CcsTtxDetail = new PritavikTtxCcs();
-                    // Same midnight alert time as in the constructor.
-                    Model.CcsTtxDetail.AlertTime = new DateTime(1900, 1, 1, DateTime.Today.Hour, DateTime.Today.Minute, DateTime.Today.Second);
+                    // Same alert time as in the constructor.
+                    Model.CcsTtxDetail.AlertTime = new DateTime(1900, 1, 1, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
                     foreach (PritavikAestheticQuality aestheticQ in Model.AestheticQualities)
                     {
                         aestheticQ.IsChecked = false;
