@@ -50,8 +50,8 @@ namespace FenteVo.Source.Models
             {
                 return this.isChecked;
             }
-            // Raises a notification on every assignment, even when the value is unchanged. It goes
-            // only through PropertyChange, so listeners must subscribe to that event to see it.
+            // Raises a notification on every assignment, even when the value is unchanged, through
+            // both PropertyChanged and PropertyChange.
             set
             {
                 isChecked = value;
@@ -103,6 +103,7 @@ namespace FenteVo.Source.Models
             {
                 this.propertyChange(this, new PropertyChangedEventArgs(info));
             }
+            OnPropertyChanged(info);
         }
 
         /// <summary>
