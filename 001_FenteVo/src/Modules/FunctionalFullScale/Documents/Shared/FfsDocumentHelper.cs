@@ -344,10 +344,9 @@ namespace FenteVo.Modules.FunctionalFullScale.Documents.Shared
                 }
                 else if ((esmAlert.IsAlarmTypeNoVideo != null) && (esmAlert.IsAlarmTypeNoVideo.Value == true))
                 {
-                    // Precondition: when IsAlarmTypeNoVideo is true, AlarmTypeNoVideoId must match
-                    // an entry in EsmIntrusionAlarmTypes. FirstOrDefault returns null otherwise,
-                    // and reading Name then throws NullReferenceException.
-                    alertType += " - Without Video " + model.EsmIntrusionAlarmTypes.Where(a => a.Id == esmAlert.AlarmTypeNoVideoId).FirstOrDefault().Name
+                    // The entry of EsmIntrusionAlarmTypes matching AlarmTypeNoVideoId gives the name,
+                    // or no name when none matches.
+                    alertType += " - Without Video " + model.EsmIntrusionAlarmTypes.Where(a => a.Id == esmAlert.AlarmTypeNoVideoId).Select(a => a.Name).FirstOrDefault()
                                             + ((esmAlert.AlarmTypeNoVideoId == 83 || esmAlert.AlarmTypeNoVideoId == 70) ? 
                                                         " - " + esmAlert.AlarmTypeNoVideoOther : "");
                                         

@@ -170,9 +170,9 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
                 }
                 else if (esmAlert.IsAlarmTypeNoVideo == true)
                 {
-                    // Requires an intrusion type whose Id equals AlarmTypeNoVideoId;
-                    // FirstOrDefault returns null otherwise and reading Name then throws.
-                    result = result + " - Without Video " + model.EsmIntrusionAlarmTypes.FirstOrDefault(t => t.Id == esmAlert.AlarmTypeNoVideoId).Name;
+                    // The intrusion type whose Id equals AlarmTypeNoVideoId gives the name, or no
+                    // name when none matches.
+                    result = result + " - Without Video " + model.EsmIntrusionAlarmTypes.Where(t => t.Id == esmAlert.AlarmTypeNoVideoId).Select(t => t.Name).FirstOrDefault();
                     result = result + (esmAlert.AlarmTypeNoVideoId == 110 ? " - " + esmAlert.AlarmTypeNoVideoOther : "");
                 }
                 else if (esmAlert.IsAlarmTypeNoVideo == false)
@@ -580,9 +580,9 @@ namespace FenteVo.Modules.TableTops.Documents.Shared
                 }
                 else if (esmAlert.IsAlarmTypeNoVideo == true)
                 {
-                    // Requires a CmEsmIntrusionAlarmTypes entry matching AlarmTypeNoVideoId, or
-                    // reading Name on the null result throws.
-                    result = result + " - Without Video " + cmpModel.CmEsmIntrusionAlarmTypes.FirstOrDefault(t => t.Id == esmAlert.AlarmTypeNoVideoId).Name;
+                    // The CmEsmIntrusionAlarmTypes entry matching AlarmTypeNoVideoId gives the name,
+                    // or no name when none matches.
+                    result = result + " - Without Video " + cmpModel.CmEsmIntrusionAlarmTypes.Where(t => t.Id == esmAlert.AlarmTypeNoVideoId).Select(t => t.Name).FirstOrDefault();
                     result = result + (esmAlert.AlarmTypeNoVideoId == 150 ? " - " + esmAlert.AlarmTypeNoVideoOther : "");
                 }
                 else if (esmAlert.IsAlarmTypeNoVideo == false)
