@@ -62,7 +62,7 @@ namespace FenteVo.Modules.TableTops.Views
                     // Blocks deleting alert number 1 while an alert of type 50 is alert number 2,
                     // because that alert would then lead the exercise. The second type check is
                     // redundant once the type equals 50.
-                    if (_model.ComponentAlertTimes.FirstOrDefault(x => x.AlertTypeId == 50 && x.AlertTypeId != null && x.AlertNumber == 2) != null && ((FenteVo.Modules.Shared.Helpers.ComponentAlertInfo)(alertrow)).AlertNumber == 1)
+                    if (_model.ComponentAlertTimes.FirstOrDefault(x => x.AlertTypeId == 50 && x.AlertTypeId != null && x.AlertNumber == 2) != null && (alertrow as FenteVo.Modules.Shared.Helpers.ComponentAlertInfo)?.AlertNumber == 1)
                     {
                         if (MessageBox.Show("You cannot delete this alert. A Site Characterization alert cannot be the first alert in an exercise. ", "", MessageBoxButton.OK, MessageBoxImage.Hand) == MessageBoxResult.OK)
                         {
