@@ -394,9 +394,11 @@ namespace FenteVo.Modules.Drills.Services
 
             try
             {
-                // All utility participants are loaded and the first one with this ParticipantId is
-                // taken, whatever its utility.
-                var up = unitOfWork.PritavikUtilityParticipants.ToList().FirstOrDefault(x => x.ParticipantId == pViewModel.ParticipantId);
+                // All utility participants are loaded and the one with this ParticipantId that has
+                // a link row for this drill and role is taken.
+                var links = unitOfWork.PritavikDrillParticipants.ToList();
+                var up = unitOfWork.PritavikUtilityParticipants.ToList().FirstOrDefault(x => x.ParticipantId == pViewModel.ParticipantId
+                    && links.Any(t => t.DrillId == drillId && t.RoleId == pViewModel.RoleId && t.UtilityParticipantId == x.Id));
 
                 // Returning here skips Commit. The finally block still disposes the transaction,
                 // and nothing is deleted.

@@ -1189,7 +1189,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Services
 
         /// <summary>
         /// Removes one participant's role in an exercise. The utility participant is found by
-        /// ParticipantId alone, and the first match is used. Only the first exercise participant
+        /// ParticipantId and a link row for this exercise and role. Only the first exercise participant
         /// row with that exercise, role and utility participant is deleted. Both tables are read in
         /// full and filtered in memory.
         /// </summary>
@@ -1198,7 +1198,9 @@ namespace FenteVo.Modules.FunctionalFullScale.Services
             var uow = (ModelUnitOfWork)UnitOfWork;
             using (var transaction = UnitOfWork.BeginTransaction())
             {
-                var up = uow.PritavikUtilityParticipants.ToList().FirstOrDefault(x => x.ParticipantId == pViewModel.ParticipantId);
+                var links = uow.PritavikFfsParticipants.ToList();
+                var up = uow.PritavikUtilityParticipants.ToList().FirstOrDefault(x => x.ParticipantId == pViewModel.ParticipantId
+                    && links.Any(t => t.FfsId == ffsId && t.RoleId == pViewModel.RoleId && t.UtilityParticipantId == x.Id));
                 if (up == null)
                 {
                     // No change has been made yet, so leaving without a commit loses nothing.
