@@ -354,6 +354,7 @@ namespace FenteVo.Modules.Drills.Helpers
                         //Clean up target specific model properties
                         Model.EsmAlert.AlarmTypeNoVideoId = null;
                         Model.EsmAlert.AlarmTypeNoVideoOther = "";
+                        SelectedNoVideoType = null;
                     }
                 }
             }
@@ -534,7 +535,10 @@ namespace FenteVo.Modules.Drills.Helpers
             }
             else
             {
-                HasVideo = false;
+                hasVideo = false;
+                noVideo = false;
+                NotifyPropertyChanged("HasVideo");
+                NotifyPropertyChanged("NoVideo");
             }
             isEditing=false;
             // These are set last: their setters clear the "Other" text when the type is not

@@ -169,6 +169,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Helpers
                     {
                         SelectedDetail.AlarmTypeNoVideoId = null;
                         SelectedDetail.AlarmTypeNoVideoOther = "";
+                        SelectedNoVideoType = null;
                     }
                 }
             }
@@ -296,7 +297,10 @@ namespace FenteVo.Modules.FunctionalFullScale.Helpers
             }
             else
             {
-                HasVideo = false;
+                hasVideo = false;
+                noVideo = false;
+                NotifyPropertyChanged("HasVideo");
+                NotifyPropertyChanged("NoVideo");
             }
             isEditing = false;
         }

@@ -189,6 +189,7 @@ namespace FenteVo.Modules.TableTops.Helpers
                     {
                         SelectedDetail.AlarmTypeNoVideoId = null;
                         SelectedDetail.AlarmTypeNoVideoOther = "";
+                        SelectedNoVideoType = null;
                     }
                 }
             }

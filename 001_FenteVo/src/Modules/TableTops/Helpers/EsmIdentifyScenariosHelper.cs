@@ -375,7 +375,12 @@ namespace FenteVo.Modules.TableTops.Helpers
                 SelectedNoVideoType = Model.EsmTtx.AlarmTypeNoVideoId == null ? null : Model.EsmIntrusionAlarmTypes.FirstOrDefault(n => n.Id == Model.EsmTtx.AlarmTypeNoVideoId);
             }
             else
-                HasVideo = false;
+            {
+                hasVideo = false;
+                noVideo = false;
+                NotifyPropertyChanged("HasVideo");
+                NotifyPropertyChanged("NoVideo");
+            }
 
 
             isEditing = false;
