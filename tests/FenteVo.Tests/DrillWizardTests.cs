@@ -68,7 +68,7 @@ namespace FenteVo.Tests
         }
 
         /// <summary>
-        /// Creating or opening a drill (jobs 40–46) builds every step of its wizard at once: each
+        /// Creating or opening a drill builds every step of its wizard at once: each
         /// step helper that takes the drill's model builds, for a new drill and for the same drill
         /// saved and loaded again.
         /// </summary>
@@ -111,7 +111,7 @@ namespace FenteVo.Tests
         }
 
         /// <summary>
-        /// The participants step is built with the drill (job 41–46): it opens on the drill's team
+        /// The participants step is built with the drill: it opens on the drill's team
         /// role and first player role, which the seed gives each drill type.
         /// </summary>
         [Theory]
@@ -147,7 +147,7 @@ namespace FenteVo.Tests
         }
 
         /// <summary>
-        /// A custom event detection system added from the PHS data-stream step (job 37) can be
+        /// A custom event detection system added from the PHS data-stream step can be
         /// ticked at once: user-defined systems are never disabled.
         /// </summary>
         [Fact]
@@ -196,7 +196,7 @@ namespace FenteVo.Tests
         }
 
         /// <summary>
-        /// A termination point added during a drill's information step (job 36) joins the step's
+        /// A termination point added during a drill's information step joins the step's
         /// list once TerminationAdded arrives, and only points of the drill's own type do.
         /// </summary>
         [Fact]
