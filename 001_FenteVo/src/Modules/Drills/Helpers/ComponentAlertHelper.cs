@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections.ObjectModel;
-using System.Runtime.CompilerServices;
 using FenteVo.Source.UI;
 using FenteVo.Source.Models;
 using FluentValidation;
@@ -23,7 +22,7 @@ namespace FenteVo.Modules.Drills.Helpers
 
         private ObservableCollection<LookUpModel> otherList = new ObservableCollection<LookUpModel>();
         private ObservableCollection<LookUpModel> checkList = new ObservableCollection<LookUpModel>();
-        private readonly ConditionalWeakTable<LookUpModel, PritavikFfsComponentAlert> otherAlerts = new ConditionalWeakTable<LookUpModel, PritavikFfsComponentAlert>();
+        private readonly Dictionary<LookUpModel, PritavikFfsComponentAlert> otherAlerts = new Dictionary<LookUpModel, PritavikFfsComponentAlert>();
 
         public System.Windows.Input.ICommand AddOtherComponent { get; set; }
 
@@ -132,7 +131,7 @@ namespace FenteVo.Modules.Drills.Helpers
                             IsChecked = true
                         };
                         lookup.PropertyChanged += m_PropertyChanged;
-                        otherAlerts.Add(lookup, item);
+                        otherAlerts[lookup] = item;
 
                         list.Add(lookup);
                 }
@@ -184,13 +183,10 @@ namespace FenteVo.Modules.Drills.Helpers
 
                     if (otherAlerts.TryGetValue(lookup, out alt))
                     {
-                        if (alt != null)
-                        {
-                            // A reopened exercise's select list holds copies, so its copy is renamed too.
-                            var sel = Model.PritavikFfsComponentAlertsSelect.FirstOrDefault(x => x.ComponentAlertId == 60 && x.ComponentAlertOther == alt.ComponentAlertOther);
-                            if (sel != null) sel.ComponentAlertOther = lookup.Name;
-                            alt.ComponentAlertOther = lookup.Name;
-                        }
+                        // A reopened exercise's select list holds copies, so its copy is renamed too.
+                        var sel = Model.PritavikFfsComponentAlertsSelect.FirstOrDefault(x => x.ComponentAlertId == 60 && x.ComponentAlertOther == alt.ComponentAlertOther);
+                        if (sel != null) sel.ComponentAlertOther = lookup.Name;
+                        alt.ComponentAlertOther = lookup.Name;
                     }
                     else
                     {
@@ -204,14 +200,13 @@ namespace FenteVo.Modules.Drills.Helpers
                          };
                         Model.PritavikFfsComponentAlerts.Add(pritavikFfsComponentAlert);
                         Model.PritavikFfsComponentAlertsSelect.Add(pritavikFfsComponentAlert);
-                        otherAlerts.Add(lookup, pritavikFfsComponentAlert);
+                        otherAlerts[lookup] = pritavikFfsComponentAlert;
                     }
                 }
                 else if (e.PropertyName == "IsChecked")
                 {
                     PritavikFfsComponentAlert alt;
-                    if (!otherAlerts.TryGetValue(lookup, out alt))
-                        alt = Model.PritavikFfsComponentAlerts.FirstOrDefault(x => x.ComponentAlertOther == lookup.Name);
+                    otherAlerts.TryGetValue(lookup, out alt);
                     otherAlerts.Remove(lookup);
 
                     if (Model.ComponentAlertTimes != null)
@@ -228,7 +223,7 @@ namespace FenteVo.Modules.Drills.Helpers
                     }
 
                     // Other records all share Id 60, so the row's own record comes from the row
-                    // map; its text is only a fallback.
+                    // map.
                     if (alt != null)
                     {
                         // Detail rows are detached first, so none still references the record once
