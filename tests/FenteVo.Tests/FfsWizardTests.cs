@@ -2,8 +2,10 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using FenteVo.Modules.Drills.Helpers;
+using FenteVo.Modules.FunctionalFullScale.Helpers;
 using FenteVo.Modules.FunctionalFullScale.Models;
 using FenteVo.Modules.FunctionalFullScale.Services;
+using FenteVo.Modules.FunctionalFullScale.Views;
 using FenteVo.Modules.Shared.Helpers;
 using FenteVo.Modules.Shared.Services;
 using FenteVo.Source.Constants;
@@ -52,6 +54,40 @@ namespace FenteVo.Tests
                 Assert.Contains(model.TeamRoles, r => r.Id == (int)Role.Evaluator);
                 Assert.Empty(new[] { 92, 93, 94, 95, 96, 97, 99, 124 }.Except(model.UtilityCompSpecPersonnelRoles.Select(r => r.Id)));
                 Assert.Empty(Enumerable.Range(112, 12).Except(model.UtilityIncCmdSysPersonnelRoles.Select(r => r.Id)));
+            }
+        }
+
+        private class ConsequenceManagementView : IConsequenceManagement
+        {
+            public bool[] Sections;
+            public void ShowOtherResponseType() { }
+            public void HideOtherResponseType() { }
+            public void ShowSections(bool siteCharacterization, bool wqm, bool ccsOrPhs, bool responsePartner, bool laboratorySampleAnalysis)
+            {
+                Sections = new[] { siteCharacterization, wqm, ccsOrPhs, responsePartner, laboratorySampleAnalysis };
+            }
+            public void Dispose() { }
+        }
+
+        /// <summary>
+        /// The consequence management step shows the site characterization and laboratory sample
+        /// analysis sections of the objectives ticked.
+        /// </summary>
+        [Fact]
+        public void ConsequenceManagementShowsTheSectionsOfTheTickedObjectives()
+        {
+            using (var unitOfWork = UnitOfWorkFactory.CreateUnitOfWork())
+            {
+                var service = new FfsService(unitOfWork);
+                var model = service.CreateModel();
+                var view = new ConsequenceManagementView();
+                model.Objectives.Single(o => o.Id == (int)Objective.FunctionalSiteCharacterization).IsChecked = true;
+                new ConsequenceManagementHelper(view, model, service);
+                Assert.Equal(new[] { true, false, false, false, false }, view.Sections);
+
+                model.Objectives.Single(o => o.Id == (int)Objective.FunctionalLaboratorySampleAnalysis).IsChecked = true;
+                new ConsequenceManagementHelper(view, model, service);
+                Assert.Equal(new[] { true, false, false, false, true }, view.Sections);
             }
         }
 

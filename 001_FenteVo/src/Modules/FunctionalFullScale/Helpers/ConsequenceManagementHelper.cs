@@ -95,7 +95,7 @@ namespace FenteVo.Modules.FunctionalFullScale.Helpers
             PritavikObjective policyObjective = Model.Objectives.FirstOrDefault(x => x.IsChecked && (x.Id == 117 || x.Id == 169));
             PritavikObjective managementObjective = Model.Objectives.FirstOrDefault(x => x.IsChecked && (x.Id == 118 || x.Id == 170));
 
-            View.ShowSections(false, false, false, false, false);
+            View.ShowSections(policyObjective != null, false, false, false, managementObjective != null);
         }
 
         public override void Dispose()
