@@ -1,4 +1,8 @@
 using System;
+using System.IO;
+using System.Linq;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
 using FenteVo.Modules.Drills.Esm;
 using FenteVo.Modules.Drills.Documents.Shared;
 using FenteVo.Modules.Drills.Services;
@@ -19,6 +23,24 @@ namespace FenteVo.Tests
     public class DocumentValueTests
     {
         private static readonly string Time = new DateTime(1900, 1, 1, 9, 30, 0).ToShortTimeString();
+
+        [Fact]
+        public void MergedDocumentsStandInTheBodyInTheirOrder()
+        {
+            string folder = TestDatabase.Create();
+            var sources = new[] { "first", "second" }.Select(name =>
+            {
+                var path = Path.Combine(folder, name + ".docx");
+                using (var document = WordprocessingDocument.Create(path, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+                    document.AddMainDocumentPart().Document = new Document(new Body(new Paragraph(new Run(new Text(name)))));
+                return path;
+            }).ToArray();
+
+            DocumentHelper.MergeDocuments(sources, Path.Combine(folder, "merged.docx"));
+
+            using (var merged = WordprocessingDocument.Open(Path.Combine(folder, "merged.docx"), false))
+                Assert.Equal(new[] { "AltChunkId0", "AltChunkId1" }, merged.MainDocumentPart.Document.Body.Elements<AltChunk>().Select(chunk => chunk.Id.Value));
+        }
 
         [Fact]
         public void ADrillDocumentPrintsItsTimesWithoutTheStorageDate()

@@ -112,7 +112,7 @@ namespace FenteVo.Source.Utilities
             using (WordprocessingDocument myDoc = WordprocessingDocument.Create(destinationFile, WordprocessingDocumentType.Document))
             {
                 MainDocumentPart mainPart = myDoc.AddMainDocumentPart();
-                mainPart.Document = new Document();
+                mainPart.Document = new Document(new Body());
 
                 int altChunkIdCounter = 0;
 
@@ -130,7 +130,7 @@ namespace FenteVo.Source.Utilities
 
                     // Inserting at the running counter keeps the chunks in the same order as
                     // sourceFiles.
-                    mainPart.Document.InsertAt(altChunk, altChunkIdCounter);
+                    mainPart.Document.Body.InsertAt(altChunk, altChunkIdCounter);
                     altChunkIdCounter++;
                 }
 
