@@ -90,7 +90,7 @@ namespace FenteVo.Modules.Drills.Helpers
 
 		public void DisplayPublicHealthPartnerInject(DrillModel model)
 		{
-			var filePath = GetDocumentPath("Drills", "Phs", "PHS_PoisonControlInject.docx");
+			var filePath = GetDocumentPath("Drills", "Phs", "PHS_PublicHealthPartnerInject.docx");
 			OpenDocument(filePath);
 		}
 
