@@ -160,8 +160,8 @@ namespace FenteVo.Modules.Drills.Services
         }
 
         /// <summary>
-        /// Returns the first participant of the drill's utility, or queues a blank one. The
-        /// roleTypeId argument is never read.
+        /// Returns the first participant of the drill's utility, or queues a new one of that
+        /// utility. The roleTypeId argument is never read.
         /// </summary>
         private PritavikUtilityParticipant MapParticipant(int roleTypeId, DrillModel model)
         {
@@ -169,8 +169,7 @@ namespace FenteVo.Modules.Drills.Services
 
             if (up == null)
             {
-                up = new PritavikUtilityParticipant();
-                // The new participant has no fields set before it is queued.
+                up = new PritavikUtilityParticipant { UtilityId = model.Drill.UtilityId };
                 UtilityParticipants.InsertOnSubmit(up);
             }
             return up;
