@@ -318,9 +318,9 @@ namespace FenteVo.Modules.Drills.Services
                 Delete(drillParticipant);
             }
 
-            // The deletions are submitted on their own before the re-inserts. The method has no
-            // transaction, so if the second SubmitChanges fails, the drill keeps no objectives,
-            // plans or participants.
+            // The deletions are submitted on their own before the re-inserts. The method opens no
+            // transaction: each drill service calls it inside its own, which takes the deletions
+            // back if a re-insert fails.
             SubmitChanges();
 
             // Save objectives
