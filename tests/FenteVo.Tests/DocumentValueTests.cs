@@ -27,7 +27,7 @@ namespace FenteVo.Tests
         [Fact]
         public void MergedDocumentsStandInTheBodyInTheirOrder()
         {
-            string folder = TestDatabase.Create();
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
             var sources = new[] { "first", "second" }.Select(name =>
             {
                 var path = Path.Combine(folder, name + ".docx");
